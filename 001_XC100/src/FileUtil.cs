@@ -14,7 +14,7 @@ public class FileUtil
     protected Config config = new Config();
 
     /// <summary>
-    /// Returns the whole file with every line ending normalised to Environment.NewLine, including a
+    /// Returns the whole file with every line ending normalised to CR LF, including a
     /// trailing one after the last line.
     /// </summary>
     public string FileRead(string fileName)
@@ -27,7 +27,7 @@ public class FileUtil
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {
-                    sb.AppendLine(line);
+                    sb.Append(line).Append("\r\n");   // the readers split on CRLF, also where NewLine is LF
                 }
             }
         }

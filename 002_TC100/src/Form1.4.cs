@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using System.IO.Ports;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using DORVORA_v7;
-
 namespace TC100
 {
     public partial class Form1 : Form

@@ -75,7 +75,7 @@ namespace TC100
                 }
                 back_value = "";
                 //--------------接收顯示區----------------
-                back_value += string.Format("{0}{1}", BitConverter.ToString(c), Environment.NewLine);
+                back_value += string.Format("{0}{1}", BitConverter.ToString(c), "\r\n");
                 // Resetting to state 0 lets the parser look for the next ':'. Clearing receiving
                 // ends the wait loop in SendData1, so the next request can be sent.
                 RxState = 0;

@@ -40,8 +40,8 @@ namespace TC100
                 }
                 back_value = "";
                 // BitConverter.ToString writes the bytes as uppercase pairs joined by '-', like
-                // "3A-30-31". Environment.NewLine ends up on the last pair after a Split('-').
-                back_value += string.Format("{0}{1}", BitConverter.ToString(RespBuffer), Environment.NewLine);
+                // "3A-30-31". the CR LF ends up on the last pair after a Split('-').
+                back_value += string.Format("{0}{1}", BitConverter.ToString(RespBuffer), "\r\n");
                 counter11 = 0;
 
                 if (PVC_key_Form4 == 0)

@@ -229,7 +229,7 @@ namespace XC100
 			pic_TB5.Image = LoadResourcImg("TB_複製1");
 			pic_TB6.Enabled = false;
 			pic_TB6.Image = LoadResourcImg("TB_貼上1");
-			pic_TB_State_switch(ORe: false);
+			pic_TB_State_switch(x: false);
 			// If Pulse_mm_key is anything other than 0, 1 or 2, pic_TB12 is left as it was.
 			if (Pulse_mm_key == 1)
 			{
@@ -265,7 +265,7 @@ namespace XC100
 			pic_TB5.Image = LoadResourcImg("TB_複製");
 			pic_TB6.Enabled = true;
 			pic_TB6.Image = LoadResourcImg("TB_貼上");
-			pic_TB_State_switch(ORe: true);
+			pic_TB_State_switch(x: true);
 			// In Software_Mode 2 the unit-conversion button stays disabled, whatever Pulse_mm_key
 			// is.
 			if (Software_Mode == 2)
@@ -313,7 +313,7 @@ namespace XC100
 			pic_TB5.Image = LoadResourcImg("TB_複製");
 			pic_TB6.Enabled = true;
 			pic_TB6.Image = LoadResourcImg("TB_貼上");
-			pic_TB_State_switch(ORe: true);
+			pic_TB_State_switch(x: true);
 			if (Software_Mode == 2)
 			{
 				pic_TB12.Enabled = false;

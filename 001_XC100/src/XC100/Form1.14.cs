@@ -636,7 +636,7 @@ namespace XC100
             // back_value is built. It needs at least 7 characters, otherwise Remove or Substring
             // throws.
             string front = n.Remove(2, n.Length - 2);
-            // Dropping the last two characters strips the Environment.NewLine. The last 5
+            // Dropping the last two characters strips the CR LF. The last 5
             // remaining characters must then be "0D-0A".
             string end = n.Remove(n.Length - 2, 2);
             end = end.Substring(end.Length - 5, 5);
@@ -845,7 +845,7 @@ namespace XC100
                 }
                 back_value = "";
                 // Dash-separated hex plus a newline, which hex_Verification later strips.
-                back_value += String.Format("{0}{1}", BitConverter.ToString(ByteArray), Environment.NewLine);
+                back_value += String.Format("{0}{1}", BitConverter.ToString(ByteArray), "\r\n");
                 RxState = 0;
                 // Clearing receiving is what lets the send thread's wait loop move on to the next
                 // command.

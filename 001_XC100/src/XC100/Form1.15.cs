@@ -8,7 +8,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.CodeDom;
 using System.Drawing.Printing;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace XC100
 {
@@ -536,7 +535,7 @@ namespace XC100
                 back_value = "";
                 // BitConverter.ToString writes each byte as two hex digits separated by dashes.
                 // For example, ':' followed by "0A" and CR LF becomes "3A-30-41-0D-0A".
-                back_value += string.Format("{0}{1}", BitConverter.ToString(packet), Environment.NewLine);
+                back_value += string.Format("{0}{1}", BitConverter.ToString(packet), "\r\n");
                 // The parser is reset before receiving is cleared, so the next frame starts by
                 // waiting for ':'.
                 RxState = 0;

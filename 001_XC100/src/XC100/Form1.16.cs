@@ -54,7 +54,7 @@ namespace XC100
                 // BitConverter.ToString gives dash-separated hex such as "3A-0C-03-0D-0A". The
                 // length test below relies on this form: n bytes give 3n-1 characters plus the
                 // newline.
-                back_value += string.Format("{0}{1}", BitConverter.ToString(start), Environment.NewLine); //接收到IO返回值
+                back_value += string.Format("{0}{1}", BitConverter.ToString(start), "\r\n"); //接收到IO返回值
                 //---------------------------------
                 string value;
                 value = "";

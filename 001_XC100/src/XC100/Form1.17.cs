@@ -19,7 +19,7 @@ namespace XC100
 		private void DisplayText2_2(byte[] buffer)
 		{
 			back_value = "";//進來先清空
-			back_value += string.Format("{0}{1}", BitConverter.ToString(buffer), Environment.NewLine);
+			back_value += string.Format("{0}{1}", BitConverter.ToString(buffer), "\r\n");
 		}
 		/// <summary>
 		/// Decodes one driver reply and shows it on the screen. Which field the reply belongs to is
@@ -31,7 +31,7 @@ namespace XC100
 			// back_value is overwritten on every reply, so it only ever holds the newest frame as
 			// dash-separated hex pairs plus a newline.
 			back_value = "";//進來先清空
-			back_value += string.Format("{0}{1}", BitConverter.ToString(buffer), Environment.NewLine);
+			back_value += string.Format("{0}{1}", BitConverter.ToString(buffer), "\r\n");
 
 			string hex_now1 = "";
 			// Replies are decoded only while Mobile_Out is 1. The alarm 15 branch below sets it to

@@ -196,7 +196,7 @@ namespace XC100
         private void DisplayText3(byte[] buffer)
         {
             back_value = "";
-            back_value += String.Format("{0}{1}", BitConverter.ToString(buffer), Environment.NewLine);
+            back_value += String.Format("{0}{1}", BitConverter.ToString(buffer), "\r\n");
             //---
             if (Motor_Model_New_data_hex_temp == 1)//馬達型號--﻿舊資料
             {
@@ -477,7 +477,7 @@ namespace XC100
                 }              
                 //---------   
                 back_value = "";
-                back_value += String.Format("{0}{1}", BitConverter.ToString(Buffer), Environment.NewLine);
+                back_value += String.Format("{0}{1}", BitConverter.ToString(Buffer), "\r\n");
                 //---
                 LEVEL_Out = 1;
                 timer34_switch = true;

@@ -156,7 +156,7 @@ namespace XC100
 
                     // BitConverter gives dash-separated hex, e.g. "3A-30-31-0D-0A"; LRC and
                     // hex_back_point2 take this text form.
-                    back_value += string.Format("{0}{1}", BitConverter.ToString(RxBuffer), Environment.NewLine);
+                    back_value += string.Format("{0}{1}", BitConverter.ToString(RxBuffer), "\r\n");
 
                 try
                 {
@@ -633,7 +633,7 @@ namespace XC100
                     }
                     back_value = "";
 
-                    back_value += string.Format("{0}{1}", BitConverter.ToString(RxBuffer), Environment.NewLine);
+                    back_value += string.Format("{0}{1}", BitConverter.ToString(RxBuffer), "\r\n");
                 
 
                 if (back_value != null)

@@ -18,9 +18,7 @@ namespace XC100
         #region 通訊參數設定  Declare global variables for serial communication
 
         int t1 = -1;
-        string[] bb1 = null;
 
-        string hex_value = null;
         string back_value = null;
         string Comport1 = null;
         string Comport2 = null;
@@ -31,15 +29,12 @@ namespace XC100
         string strVer = null;
         string strType = null;
 
-        bool Power_cut_off = false;
 
-        int TC_d00_2 = 257;
 
         SerialPort comport = new SerialPort();
         bool sending = false;
         bool receiving = false;
 
-        Form6 FM6 = null;
 
 
         #endregion
@@ -88,67 +83,22 @@ namespace XC100
         #region Variable Declaration
 
         // XC-100 Drivers Variables
-        int unk = 0;
-        int new_data_key = 0;
-        int new_link_key = 0;
-        int All_written_key = 0;
 
-        int[] point_table_num = new int[11];
 
-        int Origin_zero_key = 0;
-        int Pulse_mm_key = 0;
-        int first_mm_key = 0;
-        int Write_key = 0;
-        int checkBox_ft = 0;
-        int Move_Status = 0;
-        int error_link_key = 0;
-        int Thread_Sleep_number = 0;
-        int stop_link_key = 0;
 
         //Variables for TOP TOOL STRIP
-        int Software_Mode = 0;
 
-        int bar_updata_key = 0;
-        int SendData1_Form1_key = 0;
-        int PVC_key_Form4 = 0;
-        int PVC_key_Form1 = 0;
-        int first_servo_onoff_key = 0;
-        int first_servo_onoff_key2 = 0;
-        int try_servo_onoff_key = 0;
 
 
         //Variables for Modbus RX buffer
-        int RxState = 0;
-        int Software_Version_Error = 0;
-        int sp_part_close = 0;
 
         //Variables for Modbus1.1
-        int Modbus11_A1 = 0;
-        int Motor_Database_loding = 0;
-        int Motor_Database_Out = 0;
-        int Motor_Model_Link_error = 0;
-        int Exception_message_key = 0;
-        string SW_NUM = null;
-        string error_Code = null;
-        string Motor_Model_Controller = null;
-        string Motor_Type = null;
-        string Motor_Model_New_data_id = null;
-        string Motor_Model_New_data_hex = null;
-        string Str_RxBuffer = null;
-        string H0800 = null;
-        string H0802 = null;
 
         //Stop Button Message
-        bool Maintenance_cycles_Message_switch = false;
-        public string trademark = null; 
-        string Software_Version = null;
         //Create DataTable 
-        DataTable dt08;
-        DataTable part_change_table;
 
         #endregion
 
-        DataTable Motor_Database;
 
 
         /// <summary>
@@ -297,7 +247,7 @@ namespace XC100
 
                 back_value = "";
                 back_value += string.Format("{0}{1}", BitConverter.ToString(sBuf),
-                                                             Environment.NewLine);
+                                                             "\r\n");
 
 
                 // Progress milestones are fractions of the row count, truncated to whole numbers.
@@ -378,7 +328,7 @@ namespace XC100
             {
                 back_value = "";
                 back_value += string.Format("{0}{1}", BitConverter.ToString(buffer),
-                                                             Environment.NewLine);
+                                                             "\r\n");
 
 
                 Modbus11_A1++;
@@ -625,7 +575,7 @@ namespace XC100
                 }
                 back_value = "";
                 back_value += string.Format("{0}{1}", BitConverter.ToString(sBuf),
-                                                             Environment.NewLine);
+                                                             "\r\n");
 
                 string str21 = "";
                 //Read the module file
@@ -928,7 +878,7 @@ namespace XC100
 
                 back_value = "";
                 back_value += string.Format("{0}{1}", BitConverter.ToString(sBuf),
-                                                             Environment.NewLine);
+                                                             "\r\n");
 
                 kon = "";
 

@@ -24,7 +24,6 @@ namespace XC100
        
 
           
-        int t1;//負責將DATA數據轉換為DATAGRIDVIEW格式
 
         string[] bb1;//儲存位置陣列變換的值
         string G;//準備寫入的字串

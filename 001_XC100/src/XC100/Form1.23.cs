@@ -13,73 +13,13 @@ namespace XC100
     public partial class Form1 : Form
     {
         #region 變數定義
-        private int TC_d01;
-        private int TC_d04;
-        private int TC_d05;
-        private int TC_d06;
-        private int TC_d07;
-        private int TC_d08;
-        private int TC_d09;
-        private int TC_d10;
 
-        private string G;
-        private string hex_value;
-        private TreeView treeView1;
         private System.Windows.Forms.Timer timer1;
-        private DataGridView point_DGV;
-        private DataGridView part_DGV;
         private CheckBox checkBox8;
         private CheckBox checkBox9;
         private CheckBox checkBox10;
         private CheckBox checkBox11;
         private CheckBox checkBox12;
-        private int point_save;
-        private int part_save;
-        private int key1;
-        private int key2;
-        private int key3;
-        private int key4;
-        private int key5;
-        private int[] point_table_num;
-        private int Origin_zero_key;
-        private int save_point_DGV_SelectedRows_Count;
-        private int checkBox_ft;
-        private int Software_Mode;
-        private int Par_0813h_add;
-        private int Par_0815h_add;
-        private int tab_key;
-        private string SW_NUM;
-        private string point_now;
-        private string checkBox_num1;
-        private string checkBox_num2;
-        private string checkBox_num3;
-        private string checkBox_num4;
-        private string checkBox_num5;
-        private string checkBox_num6;
-        private string checkBox_num7;
-        private string checkBox_num8;
-        private string checkBox_num9;
-        private string checkBox_num10;
-        private string checkBox_num11;
-        private string checkBox_num12;
-        private string checkBox_num13;
-        private string checkBox_num14;
-        private string checkBox_total;
-        public string Release_XC100;
-        private string strModel;
-        private string H0813;
-        private string H0815;
-        private DataTable dt01;
-        private DataTable dt04;
-        private DataTable dt05;
-        private DataTable dt06;
-        private DataTable dt07;
-        private DataTable dt08;
-        private DataTable dt09;
-        private DataTable dt10;
-        private DataTable Mobile_Instruction_table_1;
-        private bool m_SendData1;
-        private bool pic43_switch;
         #endregion
 
         #region 讀寫檔

@@ -27,48 +27,7 @@ namespace XC100
         private CheckBox in_checkBox9;
         private CheckBox in_checkBox10;
         private CheckBox in_checkBox8;
-        /// <summary>
-        /// Each keyN is 0 or 1. It becomes 1 on the path that marks the shut-off and fills
-        /// checkBox_numN from Point_moves_Carry, and 0 on the path that sets checkBox_numN back to
-        /// "0000".
-        /// </summary>
-        int key8 = 0;
-        int key9 = 0;
-        int key10 = 0;
-        int key11 = 0;
-        int key12 = 0;
-        int key13 = 0;
-        int key14 = 0;
-        /// <summary>
-        /// Frames are built and stored only when this is 1. The keyN fields still flip when it is
-        /// not.
-        /// </summary>
-        int checkBox_ft = 0;
-        string SW_NUM;
-        /// <summary>
-        /// Hex text for each channel's share of the summed value, parsed base 16. Convert.ToInt32
-        /// turns a null string into 0, so a channel never set adds nothing to the sum.
-        /// </summary>
-        string checkBox_num1;
-        string checkBox_num2;
-        string checkBox_num3;
-        string checkBox_num4;
-        string checkBox_num5;
-        string checkBox_num6;
-        string checkBox_num7;
-        string checkBox_num8;
-        string checkBox_num9;
-        string checkBox_num10;
-        string checkBox_num11;
-        string checkBox_num12;
-        string checkBox_num13;
-        string checkBox_num14;
-        /// <summary>
-        /// The summed value as last passed through convert16, with trailing whitespace removed.
-        /// </summary>
-        string checkBox_total;
         //发送的数据表格
-        private DataTable Mobile_Instruction_table_1;
         /// <summary>
         /// Shut-off toggle for channel 13, driven by checkBox14. A change only builds a frame when
         /// checkBox14 already matches the state being entered: checked when turning the shut-off
@@ -697,11 +656,6 @@ namespace XC100
             }
         }
 
-        /// <summary>
-        /// Every handler here sets this to true after storing a new frame, and none of them sets it
-        /// back to false.
-        /// </summary>
-        private bool m_SendData1;
         #endregion
     }
 }

@@ -5,11 +5,9 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Reflection;
 using Microsoft.Win32;
-using root_Form1.root;
 using XC100.Properties;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Drawing2D;
-using XC100.root;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 namespace XC100 

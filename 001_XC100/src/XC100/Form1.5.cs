@@ -2,13 +2,7 @@ namespace XC100
 {
     partial class Form1
     {
-        private System.Windows.Forms.DataGridView point_DGV;
-        private System.Windows.Forms.DataGridView part_DGV;
         private System.Windows.Forms.DataGridView dataGridView2; //其他徵號
-        public string Release_XC100;
-        private string Ver1;
-        private string Ver2;
-        private System.Data.DataTable dtn1_table;
 
         /// <summary>
         /// Adds the input-signal assignment rows, 0600h–0613h, to part_DGV. Each row is address,

@@ -186,7 +186,7 @@ namespace XC100
                 // added, so neither of them enters it, as Modbus ASCII framing requires. Every
                 // frame needs its own LRC2 call, because a change in any address digit changes the
                 // checksum.
-                s = this.LRC2(str);
+                s = LRC2(str);
                 // Uppercasing before convert16 makes the checksum's letter digits use the same
                 // uppercase A–F as the rest of the frame, where letters appear only as 41 to 46.
                 s = s.ToUpper();
@@ -204,7 +204,7 @@ namespace XC100
                 // Body "03 9010 000E": 14 registers, 9010 through 901D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -213,7 +213,7 @@ namespace XC100
                 // Body "03 9020 000E": 14 registers, 9020 through 902D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -222,7 +222,7 @@ namespace XC100
                 // Body "03 9030 000E": 14 registers, 9030 through 903D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -231,7 +231,7 @@ namespace XC100
                 // Body "03 9040 000E": 14 registers, 9040 through 904D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -240,7 +240,7 @@ namespace XC100
                 // Body "03 9050 000E": 14 registers, 9050 through 905D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -249,7 +249,7 @@ namespace XC100
                 // Body "03 9060 000E": 14 registers, 9060 through 906D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -258,7 +258,7 @@ namespace XC100
                 // Body "03 9070 000E": 14 registers, 9070 through 907D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -267,7 +267,7 @@ namespace XC100
                 // Body "03 9080 000E": 14 registers, 9080 through 908D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -276,7 +276,7 @@ namespace XC100
                 // Body "03 9090 000E": 14 registers, 9090 through 909D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -285,7 +285,7 @@ namespace XC100
                 // Body "03 90A0 000E": 14 registers, 90A0 through 90AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -294,7 +294,7 @@ namespace XC100
                 // Body "03 90B0 000E": 14 registers, 90B0 through 90BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -303,7 +303,7 @@ namespace XC100
                 // Body "03 90C0 000E": 14 registers, 90C0 through 90CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -312,7 +312,7 @@ namespace XC100
                 // Body "03 90D0 000E": 14 registers, 90D0 through 90DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -321,7 +321,7 @@ namespace XC100
                 // Body "03 90E0 000E": 14 registers, 90E0 through 90ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -330,7 +330,7 @@ namespace XC100
                 // Body "03 90F0 000E": 14 registers, 90F0 through 90FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -340,7 +340,7 @@ namespace XC100
                 // digit rolls over.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -349,7 +349,7 @@ namespace XC100
                 // Body "03 9110 000E": 14 registers, 9110 through 911D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -358,7 +358,7 @@ namespace XC100
                 // Body "03 9120 000E": 14 registers, 9120 through 912D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -367,7 +367,7 @@ namespace XC100
                 // Body "03 9130 000E": 14 registers, 9130 through 913D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -376,7 +376,7 @@ namespace XC100
                 // Body "03 9140 000E": 14 registers, 9140 through 914D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -385,7 +385,7 @@ namespace XC100
                 // Body "03 9150 000E": 14 registers, 9150 through 915D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -394,7 +394,7 @@ namespace XC100
                 // Body "03 9160 000E": 14 registers, 9160 through 916D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -403,7 +403,7 @@ namespace XC100
                 // Body "03 9170 000E": 14 registers, 9170 through 917D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -412,7 +412,7 @@ namespace XC100
                 // Body "03 9180 000E": 14 registers, 9180 through 918D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -421,7 +421,7 @@ namespace XC100
                 // Body "03 9190 000E": 14 registers, 9190 through 919D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -430,7 +430,7 @@ namespace XC100
                 // Body "03 91A0 000E": 14 registers, 91A0 through 91AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -439,7 +439,7 @@ namespace XC100
                 // Body "03 91B0 000E": 14 registers, 91B0 through 91BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -448,7 +448,7 @@ namespace XC100
                 // Body "03 91C0 000E": 14 registers, 91C0 through 91CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -457,7 +457,7 @@ namespace XC100
                 // Body "03 91D0 000E": 14 registers, 91D0 through 91DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -466,7 +466,7 @@ namespace XC100
                 // Body "03 91E0 000E": 14 registers, 91E0 through 91ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -475,7 +475,7 @@ namespace XC100
                 // Body "03 91F0 000E": 14 registers, 91F0 through 91FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -484,7 +484,7 @@ namespace XC100
                 // Body "03 9200 000E": 14 registers, 9200 through 920D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -493,7 +493,7 @@ namespace XC100
                 // Body "03 9210 000E": 14 registers, 9210 through 921D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -502,7 +502,7 @@ namespace XC100
                 // Body "03 9220 000E": 14 registers, 9220 through 922D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -511,7 +511,7 @@ namespace XC100
                 // Body "03 9230 000E": 14 registers, 9230 through 923D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -520,7 +520,7 @@ namespace XC100
                 // Body "03 9240 000E": 14 registers, 9240 through 924D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -529,7 +529,7 @@ namespace XC100
                 // Body "03 9250 000E": 14 registers, 9250 through 925D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -538,7 +538,7 @@ namespace XC100
                 // Body "03 9260 000E": 14 registers, 9260 through 926D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -547,7 +547,7 @@ namespace XC100
                 // Body "03 9270 000E": 14 registers, 9270 through 927D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -556,7 +556,7 @@ namespace XC100
                 // Body "03 9280 000E": 14 registers, 9280 through 928D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -565,7 +565,7 @@ namespace XC100
                 // Body "03 9290 000E": 14 registers, 9290 through 929D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -574,7 +574,7 @@ namespace XC100
                 // Body "03 92A0 000E": 14 registers, 92A0 through 92AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -583,7 +583,7 @@ namespace XC100
                 // Body "03 92B0 000E": 14 registers, 92B0 through 92BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -592,7 +592,7 @@ namespace XC100
                 // Body "03 92C0 000E": 14 registers, 92C0 through 92CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -601,7 +601,7 @@ namespace XC100
                 // Body "03 92D0 000E": 14 registers, 92D0 through 92DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -610,7 +610,7 @@ namespace XC100
                 // Body "03 92E0 000E": 14 registers, 92E0 through 92ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -619,7 +619,7 @@ namespace XC100
                 // Body "03 92F0 000E": 14 registers, 92F0 through 92FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -628,7 +628,7 @@ namespace XC100
                 // Body "03 9300 000E": 14 registers, 9300 through 930D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -637,7 +637,7 @@ namespace XC100
                 // Body "03 9310 000E": 14 registers, 9310 through 931D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -646,7 +646,7 @@ namespace XC100
                 // Body "03 9320 000E": 14 registers, 9320 through 932D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -655,7 +655,7 @@ namespace XC100
                 // Body "03 9330 000E": 14 registers, 9330 through 933D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -664,7 +664,7 @@ namespace XC100
                 // Body "03 9340 000E": 14 registers, 9340 through 934D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -673,7 +673,7 @@ namespace XC100
                 // Body "03 9350 000E": 14 registers, 9350 through 935D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -682,7 +682,7 @@ namespace XC100
                 // Body "03 9360 000E": 14 registers, 9360 through 936D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -691,7 +691,7 @@ namespace XC100
                 // Body "03 9370 000E": 14 registers, 9370 through 937D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -700,7 +700,7 @@ namespace XC100
                 // Body "03 9380 000E": 14 registers, 9380 through 938D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -709,7 +709,7 @@ namespace XC100
                 // Body "03 9390 000E": 14 registers, 9390 through 939D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -718,7 +718,7 @@ namespace XC100
                 // Body "03 93A0 000E": 14 registers, 93A0 through 93AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -727,7 +727,7 @@ namespace XC100
                 // Body "03 93B0 000E": 14 registers, 93B0 through 93BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -736,7 +736,7 @@ namespace XC100
                 // Body "03 93C0 000E": 14 registers, 93C0 through 93CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -745,7 +745,7 @@ namespace XC100
                 // Body "03 93D0 000E": 14 registers, 93D0 through 93DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -754,7 +754,7 @@ namespace XC100
                 // Body "03 93E0 000E": 14 registers, 93E0 through 93ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -763,7 +763,7 @@ namespace XC100
                 // Body "03 93F0 000E": 14 registers, 93F0 through 93FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -772,7 +772,7 @@ namespace XC100
                 // Body "03 9400 000E": 14 registers, 9400 through 940D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -781,7 +781,7 @@ namespace XC100
                 // Body "03 9410 000E": 14 registers, 9410 through 941D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -790,7 +790,7 @@ namespace XC100
                 // Body "03 9420 000E": 14 registers, 9420 through 942D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -799,7 +799,7 @@ namespace XC100
                 // Body "03 9430 000E": 14 registers, 9430 through 943D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -808,7 +808,7 @@ namespace XC100
                 // Body "03 9440 000E": 14 registers, 9440 through 944D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -817,7 +817,7 @@ namespace XC100
                 // Body "03 9450 000E": 14 registers, 9450 through 945D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -826,7 +826,7 @@ namespace XC100
                 // Body "03 9460 000E": 14 registers, 9460 through 946D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -835,7 +835,7 @@ namespace XC100
                 // Body "03 9470 000E": 14 registers, 9470 through 947D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -844,7 +844,7 @@ namespace XC100
                 // Body "03 9480 000E": 14 registers, 9480 through 948D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -853,7 +853,7 @@ namespace XC100
                 // Body "03 9490 000E": 14 registers, 9490 through 949D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -862,7 +862,7 @@ namespace XC100
                 // Body "03 94A0 000E": 14 registers, 94A0 through 94AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -871,7 +871,7 @@ namespace XC100
                 // Body "03 94B0 000E": 14 registers, 94B0 through 94BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -880,7 +880,7 @@ namespace XC100
                 // Body "03 94C0 000E": 14 registers, 94C0 through 94CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -889,7 +889,7 @@ namespace XC100
                 // Body "03 94D0 000E": 14 registers, 94D0 through 94DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -898,7 +898,7 @@ namespace XC100
                 // Body "03 94E0 000E": 14 registers, 94E0 through 94ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -907,7 +907,7 @@ namespace XC100
                 // Body "03 94F0 000E": 14 registers, 94F0 through 94FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -916,7 +916,7 @@ namespace XC100
                 // Body "03 9500 000E": 14 registers, 9500 through 950D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -925,7 +925,7 @@ namespace XC100
                 // Body "03 9510 000E": 14 registers, 9510 through 951D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -934,7 +934,7 @@ namespace XC100
                 // Body "03 9520 000E": 14 registers, 9520 through 952D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -943,7 +943,7 @@ namespace XC100
                 // Body "03 9530 000E": 14 registers, 9530 through 953D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -952,7 +952,7 @@ namespace XC100
                 // Body "03 9540 000E": 14 registers, 9540 through 954D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -961,7 +961,7 @@ namespace XC100
                 // Body "03 9550 000E": 14 registers, 9550 through 955D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -970,7 +970,7 @@ namespace XC100
                 // Body "03 9560 000E": 14 registers, 9560 through 956D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -979,7 +979,7 @@ namespace XC100
                 // Body "03 9570 000E": 14 registers, 9570 through 957D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -988,7 +988,7 @@ namespace XC100
                 // Body "03 9580 000E": 14 registers, 9580 through 958D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -997,7 +997,7 @@ namespace XC100
                 // Body "03 9590 000E": 14 registers, 9590 through 959D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1006,7 +1006,7 @@ namespace XC100
                 // Body "03 95A0 000E": 14 registers, 95A0 through 95AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1015,7 +1015,7 @@ namespace XC100
                 // Body "03 95B0 000E": 14 registers, 95B0 through 95BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1024,7 +1024,7 @@ namespace XC100
                 // Body "03 95C0 000E": 14 registers, 95C0 through 95CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1033,7 +1033,7 @@ namespace XC100
                 // Body "03 95D0 000E": 14 registers, 95D0 through 95DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1042,7 +1042,7 @@ namespace XC100
                 // Body "03 95E0 000E": 14 registers, 95E0 through 95ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1051,7 +1051,7 @@ namespace XC100
                 // Body "03 95F0 000E": 14 registers, 95F0 through 95FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1060,7 +1060,7 @@ namespace XC100
                 // Body "03 9600 000E": 14 registers, 9600 through 960D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1069,7 +1069,7 @@ namespace XC100
                 // Body "03 9610 000E": 14 registers, 9610 through 961D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1078,7 +1078,7 @@ namespace XC100
                 // Body "03 9620 000E": 14 registers, 9620 through 962D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1087,7 +1087,7 @@ namespace XC100
                 // Body "03 9630 000E": 14 registers, 9630 through 963D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1096,7 +1096,7 @@ namespace XC100
                 // Body "03 9640 000E": 14 registers, 9640 through 964D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1105,7 +1105,7 @@ namespace XC100
                 // Body "03 9650 000E": 14 registers, 9650 through 965D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1114,7 +1114,7 @@ namespace XC100
                 // Body "03 9660 000E": 14 registers, 9660 through 966D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1123,7 +1123,7 @@ namespace XC100
                 // Body "03 9670 000E": 14 registers, 9670 through 967D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1132,7 +1132,7 @@ namespace XC100
                 // Body "03 9680 000E": 14 registers, 9680 through 968D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1141,7 +1141,7 @@ namespace XC100
                 // Body "03 9690 000E": 14 registers, 9690 through 969D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1150,7 +1150,7 @@ namespace XC100
                 // Body "03 96A0 000E": 14 registers, 96A0 through 96AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1159,7 +1159,7 @@ namespace XC100
                 // Body "03 96B0 000E": 14 registers, 96B0 through 96BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1168,7 +1168,7 @@ namespace XC100
                 // Body "03 96C0 000E": 14 registers, 96C0 through 96CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1177,7 +1177,7 @@ namespace XC100
                 // Body "03 96D0 000E": 14 registers, 96D0 through 96DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1186,7 +1186,7 @@ namespace XC100
                 // Body "03 96E0 000E": 14 registers, 96E0 through 96ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1195,7 +1195,7 @@ namespace XC100
                 // Body "03 96F0 000E": 14 registers, 96F0 through 96FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1204,7 +1204,7 @@ namespace XC100
                 // Body "03 9700 000E": 14 registers, 9700 through 970D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1213,7 +1213,7 @@ namespace XC100
                 // Body "03 9710 000E": 14 registers, 9710 through 971D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1222,7 +1222,7 @@ namespace XC100
                 // Body "03 9720 000E": 14 registers, 9720 through 972D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1231,7 +1231,7 @@ namespace XC100
                 // Body "03 9730 000E": 14 registers, 9730 through 973D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1240,7 +1240,7 @@ namespace XC100
                 // Body "03 9740 000E": 14 registers, 9740 through 974D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1249,7 +1249,7 @@ namespace XC100
                 // Body "03 9750 000E": 14 registers, 9750 through 975D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1258,7 +1258,7 @@ namespace XC100
                 // Body "03 9760 000E": 14 registers, 9760 through 976D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1267,7 +1267,7 @@ namespace XC100
                 // Body "03 9770 000E": 14 registers, 9770 through 977D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1276,7 +1276,7 @@ namespace XC100
                 // Body "03 9780 000E": 14 registers, 9780 through 978D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1285,7 +1285,7 @@ namespace XC100
                 // Body "03 9790 000E": 14 registers, 9790 through 979D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1294,7 +1294,7 @@ namespace XC100
                 // Body "03 97A0 000E": 14 registers, 97A0 through 97AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1303,7 +1303,7 @@ namespace XC100
                 // Body "03 97B0 000E": 14 registers, 97B0 through 97BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1312,7 +1312,7 @@ namespace XC100
                 // Body "03 97C0 000E": 14 registers, 97C0 through 97CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1321,7 +1321,7 @@ namespace XC100
                 // Body "03 97D0 000E": 14 registers, 97D0 through 97DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1330,7 +1330,7 @@ namespace XC100
                 // Body "03 97E0 000E": 14 registers, 97E0 through 97ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1339,7 +1339,7 @@ namespace XC100
                 // Last block read for Ver1, body "03 97F0 000E": 14 registers, 97F0 through 97FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1475,7 +1475,7 @@ namespace XC100
                 // 9000 000E", 9000 through 900D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1484,7 +1484,7 @@ namespace XC100
                 // Body "03 9010 000E": 14 registers, 9010 through 901D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1493,7 +1493,7 @@ namespace XC100
                 // Body "03 9020 000E": 14 registers, 9020 through 902D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1502,7 +1502,7 @@ namespace XC100
                 // Body "03 9030 000E": 14 registers, 9030 through 903D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1511,7 +1511,7 @@ namespace XC100
                 // Body "03 9040 000E": 14 registers, 9040 through 904D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1520,7 +1520,7 @@ namespace XC100
                 // Body "03 9050 000E": 14 registers, 9050 through 905D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1529,7 +1529,7 @@ namespace XC100
                 // Body "03 9060 000E": 14 registers, 9060 through 906D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1538,7 +1538,7 @@ namespace XC100
                 // Body "03 9070 000E": 14 registers, 9070 through 907D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1547,7 +1547,7 @@ namespace XC100
                 // Body "03 9080 000E": 14 registers, 9080 through 908D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1556,7 +1556,7 @@ namespace XC100
                 // Body "03 9090 000E": 14 registers, 9090 through 909D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1565,7 +1565,7 @@ namespace XC100
                 // Body "03 90A0 000E": 14 registers, 90A0 through 90AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1574,7 +1574,7 @@ namespace XC100
                 // Body "03 90B0 000E": 14 registers, 90B0 through 90BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1583,7 +1583,7 @@ namespace XC100
                 // Body "03 90C0 000E": 14 registers, 90C0 through 90CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1592,7 +1592,7 @@ namespace XC100
                 // Body "03 90D0 000E": 14 registers, 90D0 through 90DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1601,7 +1601,7 @@ namespace XC100
                 // Body "03 90E0 000E": 14 registers, 90E0 through 90ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1610,7 +1610,7 @@ namespace XC100
                 // Body "03 90F0 000E": 14 registers, 90F0 through 90FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 30 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1619,7 +1619,7 @@ namespace XC100
                 // Body "03 9100 000E": 14 registers, 9100 through 910D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1628,7 +1628,7 @@ namespace XC100
                 // Body "03 9110 000E": 14 registers, 9110 through 911D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1637,7 +1637,7 @@ namespace XC100
                 // Body "03 9120 000E": 14 registers, 9120 through 912D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1646,7 +1646,7 @@ namespace XC100
                 // Body "03 9130 000E": 14 registers, 9130 through 913D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1655,7 +1655,7 @@ namespace XC100
                 // Body "03 9140 000E": 14 registers, 9140 through 914D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1664,7 +1664,7 @@ namespace XC100
                 // Body "03 9150 000E": 14 registers, 9150 through 915D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1673,7 +1673,7 @@ namespace XC100
                 // Body "03 9160 000E": 14 registers, 9160 through 916D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1682,7 +1682,7 @@ namespace XC100
                 // Body "03 9170 000E": 14 registers, 9170 through 917D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1691,7 +1691,7 @@ namespace XC100
                 // Body "03 9180 000E": 14 registers, 9180 through 918D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1700,7 +1700,7 @@ namespace XC100
                 // Body "03 9190 000E": 14 registers, 9190 through 919D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1709,7 +1709,7 @@ namespace XC100
                 // Body "03 91A0 000E": 14 registers, 91A0 through 91AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1718,7 +1718,7 @@ namespace XC100
                 // Body "03 91B0 000E": 14 registers, 91B0 through 91BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1727,7 +1727,7 @@ namespace XC100
                 // Body "03 91C0 000E": 14 registers, 91C0 through 91CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1736,7 +1736,7 @@ namespace XC100
                 // Body "03 91D0 000E": 14 registers, 91D0 through 91DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1745,7 +1745,7 @@ namespace XC100
                 // Body "03 91E0 000E": 14 registers, 91E0 through 91ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1754,7 +1754,7 @@ namespace XC100
                 // Body "03 91F0 000E": 14 registers, 91F0 through 91FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 31 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1763,7 +1763,7 @@ namespace XC100
                 // Body "03 9200 000E": 14 registers, 9200 through 920D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1772,7 +1772,7 @@ namespace XC100
                 // Body "03 9210 000E": 14 registers, 9210 through 921D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1781,7 +1781,7 @@ namespace XC100
                 // Body "03 9220 000E": 14 registers, 9220 through 922D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1790,7 +1790,7 @@ namespace XC100
                 // Body "03 9230 000E": 14 registers, 9230 through 923D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1799,7 +1799,7 @@ namespace XC100
                 // Body "03 9240 000E": 14 registers, 9240 through 924D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1808,7 +1808,7 @@ namespace XC100
                 // Body "03 9250 000E": 14 registers, 9250 through 925D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1817,7 +1817,7 @@ namespace XC100
                 // Body "03 9260 000E": 14 registers, 9260 through 926D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1826,7 +1826,7 @@ namespace XC100
                 // Body "03 9270 000E": 14 registers, 9270 through 927D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1835,7 +1835,7 @@ namespace XC100
                 // Body "03 9280 000E": 14 registers, 9280 through 928D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1844,7 +1844,7 @@ namespace XC100
                 // Body "03 9290 000E": 14 registers, 9290 through 929D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1853,7 +1853,7 @@ namespace XC100
                 // Body "03 92A0 000E": 14 registers, 92A0 through 92AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1862,7 +1862,7 @@ namespace XC100
                 // Body "03 92B0 000E": 14 registers, 92B0 through 92BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1871,7 +1871,7 @@ namespace XC100
                 // Body "03 92C0 000E": 14 registers, 92C0 through 92CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1880,7 +1880,7 @@ namespace XC100
                 // Body "03 92D0 000E": 14 registers, 92D0 through 92DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1889,7 +1889,7 @@ namespace XC100
                 // Body "03 92E0 000E": 14 registers, 92E0 through 92ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1898,7 +1898,7 @@ namespace XC100
                 // Body "03 92F0 000E": 14 registers, 92F0 through 92FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 32 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1907,7 +1907,7 @@ namespace XC100
                 // Body "03 9300 000E": 14 registers, 9300 through 930D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1916,7 +1916,7 @@ namespace XC100
                 // Body "03 9310 000E": 14 registers, 9310 through 931D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1925,7 +1925,7 @@ namespace XC100
                 // Body "03 9320 000E": 14 registers, 9320 through 932D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1934,7 +1934,7 @@ namespace XC100
                 // Body "03 9330 000E": 14 registers, 9330 through 933D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1943,7 +1943,7 @@ namespace XC100
                 // Body "03 9340 000E": 14 registers, 9340 through 934D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1952,7 +1952,7 @@ namespace XC100
                 // Body "03 9350 000E": 14 registers, 9350 through 935D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1961,7 +1961,7 @@ namespace XC100
                 // Body "03 9360 000E": 14 registers, 9360 through 936D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1970,7 +1970,7 @@ namespace XC100
                 // Body "03 9370 000E": 14 registers, 9370 through 937D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1979,7 +1979,7 @@ namespace XC100
                 // Body "03 9380 000E": 14 registers, 9380 through 938D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1988,7 +1988,7 @@ namespace XC100
                 // Body "03 9390 000E": 14 registers, 9390 through 939D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -1997,7 +1997,7 @@ namespace XC100
                 // Body "03 93A0 000E": 14 registers, 93A0 through 93AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2006,7 +2006,7 @@ namespace XC100
                 // Body "03 93B0 000E": 14 registers, 93B0 through 93BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2015,7 +2015,7 @@ namespace XC100
                 // Body "03 93C0 000E": 14 registers, 93C0 through 93CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2024,7 +2024,7 @@ namespace XC100
                 // Body "03 93D0 000E": 14 registers, 93D0 through 93DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2033,7 +2033,7 @@ namespace XC100
                 // Body "03 93E0 000E": 14 registers, 93E0 through 93ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2042,7 +2042,7 @@ namespace XC100
                 // Body "03 93F0 000E": 14 registers, 93F0 through 93FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 33 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2051,7 +2051,7 @@ namespace XC100
                 // Body "03 9400 000E": 14 registers, 9400 through 940D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2060,7 +2060,7 @@ namespace XC100
                 // Body "03 9410 000E": 14 registers, 9410 through 941D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2069,7 +2069,7 @@ namespace XC100
                 // Body "03 9420 000E": 14 registers, 9420 through 942D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2078,7 +2078,7 @@ namespace XC100
                 // Body "03 9430 000E": 14 registers, 9430 through 943D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2087,7 +2087,7 @@ namespace XC100
                 // Body "03 9440 000E": 14 registers, 9440 through 944D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2096,7 +2096,7 @@ namespace XC100
                 // Body "03 9450 000E": 14 registers, 9450 through 945D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2105,7 +2105,7 @@ namespace XC100
                 // Body "03 9460 000E": 14 registers, 9460 through 946D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2114,7 +2114,7 @@ namespace XC100
                 // Body "03 9470 000E": 14 registers, 9470 through 947D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2123,7 +2123,7 @@ namespace XC100
                 // Body "03 9480 000E": 14 registers, 9480 through 948D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2132,7 +2132,7 @@ namespace XC100
                 // Body "03 9490 000E": 14 registers, 9490 through 949D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2141,7 +2141,7 @@ namespace XC100
                 // Body "03 94A0 000E": 14 registers, 94A0 through 94AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2150,7 +2150,7 @@ namespace XC100
                 // Body "03 94B0 000E": 14 registers, 94B0 through 94BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2159,7 +2159,7 @@ namespace XC100
                 // Body "03 94C0 000E": 14 registers, 94C0 through 94CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2168,7 +2168,7 @@ namespace XC100
                 // Body "03 94D0 000E": 14 registers, 94D0 through 94DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2177,7 +2177,7 @@ namespace XC100
                 // Body "03 94E0 000E": 14 registers, 94E0 through 94ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2186,7 +2186,7 @@ namespace XC100
                 // Body "03 94F0 000E": 14 registers, 94F0 through 94FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 34 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2195,7 +2195,7 @@ namespace XC100
                 // Body "03 9500 000E": 14 registers, 9500 through 950D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2204,7 +2204,7 @@ namespace XC100
                 // Body "03 9510 000E": 14 registers, 9510 through 951D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2213,7 +2213,7 @@ namespace XC100
                 // Body "03 9520 000E": 14 registers, 9520 through 952D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2222,7 +2222,7 @@ namespace XC100
                 // Body "03 9530 000E": 14 registers, 9530 through 953D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2231,7 +2231,7 @@ namespace XC100
                 // Body "03 9540 000E": 14 registers, 9540 through 954D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2240,7 +2240,7 @@ namespace XC100
                 // Body "03 9550 000E": 14 registers, 9550 through 955D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2249,7 +2249,7 @@ namespace XC100
                 // Body "03 9560 000E": 14 registers, 9560 through 956D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2258,7 +2258,7 @@ namespace XC100
                 // Body "03 9570 000E": 14 registers, 9570 through 957D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2267,7 +2267,7 @@ namespace XC100
                 // Body "03 9580 000E": 14 registers, 9580 through 958D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2276,7 +2276,7 @@ namespace XC100
                 // Body "03 9590 000E": 14 registers, 9590 through 959D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2285,7 +2285,7 @@ namespace XC100
                 // Body "03 95A0 000E": 14 registers, 95A0 through 95AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2294,7 +2294,7 @@ namespace XC100
                 // Body "03 95B0 000E": 14 registers, 95B0 through 95BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2303,7 +2303,7 @@ namespace XC100
                 // Body "03 95C0 000E": 14 registers, 95C0 through 95CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2312,7 +2312,7 @@ namespace XC100
                 // Body "03 95D0 000E": 14 registers, 95D0 through 95DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2321,7 +2321,7 @@ namespace XC100
                 // Body "03 95E0 000E": 14 registers, 95E0 through 95ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2330,7 +2330,7 @@ namespace XC100
                 // Body "03 95F0 000E": 14 registers, 95F0 through 95FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 35 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2339,7 +2339,7 @@ namespace XC100
                 // Body "03 9600 000E": 14 registers, 9600 through 960D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2348,7 +2348,7 @@ namespace XC100
                 // Body "03 9610 000E": 14 registers, 9610 through 961D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2357,7 +2357,7 @@ namespace XC100
                 // Body "03 9620 000E": 14 registers, 9620 through 962D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2366,7 +2366,7 @@ namespace XC100
                 // Body "03 9630 000E": 14 registers, 9630 through 963D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2375,7 +2375,7 @@ namespace XC100
                 // Body "03 9640 000E": 14 registers, 9640 through 964D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2384,7 +2384,7 @@ namespace XC100
                 // Body "03 9650 000E": 14 registers, 9650 through 965D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2393,7 +2393,7 @@ namespace XC100
                 // Body "03 9660 000E": 14 registers, 9660 through 966D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2402,7 +2402,7 @@ namespace XC100
                 // Body "03 9670 000E": 14 registers, 9670 through 967D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2411,7 +2411,7 @@ namespace XC100
                 // Body "03 9680 000E": 14 registers, 9680 through 968D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2420,7 +2420,7 @@ namespace XC100
                 // Body "03 9690 000E": 14 registers, 9690 through 969D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2429,7 +2429,7 @@ namespace XC100
                 // Body "03 96A0 000E": 14 registers, 96A0 through 96AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2438,7 +2438,7 @@ namespace XC100
                 // Body "03 96B0 000E": 14 registers, 96B0 through 96BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2447,7 +2447,7 @@ namespace XC100
                 // Body "03 96C0 000E": 14 registers, 96C0 through 96CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2456,7 +2456,7 @@ namespace XC100
                 // Body "03 96D0 000E": 14 registers, 96D0 through 96DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2465,7 +2465,7 @@ namespace XC100
                 // Body "03 96E0 000E": 14 registers, 96E0 through 96ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2474,7 +2474,7 @@ namespace XC100
                 // Body "03 96F0 000E": 14 registers, 96F0 through 96FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 36 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2483,7 +2483,7 @@ namespace XC100
                 // Body "03 9700 000E": 14 registers, 9700 through 970D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 30 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2492,7 +2492,7 @@ namespace XC100
                 // Body "03 9710 000E": 14 registers, 9710 through 971D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 31 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2501,7 +2501,7 @@ namespace XC100
                 // Body "03 9720 000E": 14 registers, 9720 through 972D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 32 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2510,7 +2510,7 @@ namespace XC100
                 // Body "03 9730 000E": 14 registers, 9730 through 973D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 33 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2519,7 +2519,7 @@ namespace XC100
                 // Body "03 9740 000E": 14 registers, 9740 through 974D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 34 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2528,7 +2528,7 @@ namespace XC100
                 // Body "03 9750 000E": 14 registers, 9750 through 975D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 35 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2537,7 +2537,7 @@ namespace XC100
                 // Body "03 9760 000E": 14 registers, 9760 through 976D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 36 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2546,7 +2546,7 @@ namespace XC100
                 // Body "03 9770 000E": 14 registers, 9770 through 977D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 37 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2555,7 +2555,7 @@ namespace XC100
                 // Body "03 9780 000E": 14 registers, 9780 through 978D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 38 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2564,7 +2564,7 @@ namespace XC100
                 // Body "03 9790 000E": 14 registers, 9790 through 979D.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 39 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2573,7 +2573,7 @@ namespace XC100
                 // Body "03 97A0 000E": 14 registers, 97A0 through 97AD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 41 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2582,7 +2582,7 @@ namespace XC100
                 // Body "03 97B0 000E": 14 registers, 97B0 through 97BD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 42 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2591,7 +2591,7 @@ namespace XC100
                 // Body "03 97C0 000E": 14 registers, 97C0 through 97CD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 43 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2600,7 +2600,7 @@ namespace XC100
                 // Body "03 97D0 000E": 14 registers, 97D0 through 97DD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 44 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2609,7 +2609,7 @@ namespace XC100
                 // Body "03 97E0 000E": 14 registers, 97E0 through 97ED.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 45 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2618,7 +2618,7 @@ namespace XC100
                 // Last block read for Ver2, body "03 97F0 000E": 14 registers, 97F0 through 97FD.
                 row = this.hex_table.NewRow();
                 str = this.SW_NUM + " 30 33 39 37 46 30 30 30 30 45";
-                s = this.LRC2(str);
+                s = LRC2(str);
                 s = s.ToUpper();
                 s = this.convert16(s).TrimEnd(new char[0]);
                 s = str + " " + s;
@@ -2634,7 +2634,7 @@ namespace XC100
             // Only the address digits and the count of 0002 differ from the block frames. The same
             // checksum, case, trim and framing steps follow, so each frame still gets its own LRC.
             str = this.SW_NUM + " 30 33 30 42 30 36 30 30 30 32";
-            s = this.LRC2(str);
+            s = LRC2(str);
             s = s.ToUpper();
             s = this.convert16(s).TrimEnd(new char[0]);
             s = str + " " + s;
@@ -2643,7 +2643,7 @@ namespace XC100
             // Body "03 0B08 0002": registers 0B08 and 0B09.
             row = this.hex_table.NewRow();
             str = this.SW_NUM + " 30 33 30 42 30 38 30 30 30 32";
-            s = this.LRC2(str);
+            s = LRC2(str);
             s = s.ToUpper();
             s = this.convert16(s).TrimEnd(new char[0]);
             s = str + " " + s;
@@ -2652,7 +2652,7 @@ namespace XC100
             // Body "03 0B0A 0002": registers 0B0A and 0B0B.
             row = this.hex_table.NewRow();
             str = this.SW_NUM + " 30 33 30 42 30 41 30 30 30 32";
-            s = this.LRC2(str);
+            s = LRC2(str);
             s = s.ToUpper();
             s = this.convert16(s).TrimEnd(new char[0]);
             s = str + " " + s;
@@ -2661,7 +2661,7 @@ namespace XC100
             // Body "03 0B0C 0002": registers 0B0C and 0B0D.
             row = this.hex_table.NewRow();
             str = this.SW_NUM + " 30 33 30 42 30 43 30 30 30 32";
-            s = this.LRC2(str);
+            s = LRC2(str);
             s = s.ToUpper();
             s = this.convert16(s).TrimEnd(new char[0]);
             s = str + " " + s;
@@ -2670,7 +2670,7 @@ namespace XC100
             // Body "03 0B0E 0002": registers 0B0E and 0B0F.
             row = this.hex_table.NewRow();
             str = this.SW_NUM + " 30 33 30 42 30 45 30 30 30 32";
-            s = this.LRC2(str);
+            s = LRC2(str);
             s = s.ToUpper();
             s = this.convert16(s).TrimEnd(new char[0]);
             s = str + " " + s;
@@ -2679,7 +2679,7 @@ namespace XC100
             // Body "03 0B10 0002": registers 0B10 and 0B11.
             row = this.hex_table.NewRow();
             str = this.SW_NUM + " 30 33 30 42 31 30 30 30 30 32";
-            s = this.LRC2(str);
+            s = LRC2(str);
             s = s.ToUpper();
             s = this.convert16(s).TrimEnd(new char[0]);
             s = str + " " + s;
@@ -2688,7 +2688,7 @@ namespace XC100
             // Body "03 0B12 0002": registers 0B12 and 0B13.
             row = this.hex_table.NewRow();
             str = this.SW_NUM + " 30 33 30 42 31 32 30 30 30 32";
-            s = this.LRC2(str);
+            s = LRC2(str);
             s = s.ToUpper();
             s = this.convert16(s).TrimEnd(new char[0]);
             s = str + " " + s;
@@ -2698,7 +2698,7 @@ namespace XC100
             // 0B16, is requested inside the release lists, not here.
             row = this.hex_table.NewRow();
             str = this.SW_NUM + " 30 33 30 42 31 34 30 30 30 32";
-            s = this.LRC2(str);
+            s = LRC2(str);
             s = s.ToUpper();
             s = this.convert16(s).TrimEnd(new char[0]);
             s = str + " " + s;

@@ -11,31 +11,11 @@ namespace XC100
         //====================================================================================================
         // Program
 
-        public String Release_XC100;
-        /// <summary>
-        /// Ver1 and Ver2 are the values Release_XC100 is compared against in hex_MakeDataTable4.
-        /// They must be set before that call, or neither branch matches.
-        /// </summary>
-        String Ver1;
-        String Ver2;
 
         //====================================================================================================
         // 명령어 해독 Data Table 자체에서 쓰기는 파기
 
-        DataTable hex_table4;                   // Yellow 예외처리1
-        /// <summary>
-        /// The part and point change tables take their column names from Language_Change. Their row
-        /// writers look columns up by the same translated names.
-        /// </summary>
-        DataTable part_change_table;            // Yellow 예외처리2
-        DataTable point_change_table;           // Yellow 예외처리3
-        DataTable Yellow_Exception_table;       // Yellow 예외처리4
 
-        /// <summary>
-        /// This table has a single string column "msg" and only ever grows, because no method here
-        /// clears its rows.
-        /// </summary>
-        DataTable Motor_Database;               // 모터 컨트롤러 Data base
 
         #region Yellow 예외처리 클래스
         /// <summary>

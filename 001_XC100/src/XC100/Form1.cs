@@ -78,6 +78,11 @@ namespace XC100
         int key5 = 0;       //儲存連線的Port代號
         int key6 = 0;       /* 切換連線Port顏色 */
         int key7 = 0;       //檢查連線Port舊代號，為了正確跳色
+        /// <summary>
+        /// Each keyN is 0 or 1. It becomes 1 on the path that marks the shut-off and fills
+        /// checkBox_numN from Point_moves_Carry, and 0 on the path that sets checkBox_numN back to
+        /// "0000".
+        /// </summary>
         int key8 = 0;       //檢查連線Port舊代號，為了正確跳色
         int key9 = 0;       //儲存連線的Port代號
         int key10 = 0;
@@ -130,6 +135,10 @@ namespace XC100
         int All_Point_Write_key = 0;                //point的寫入按鍵
         int All_part_Write_key = 0;                 //part的寫入按鍵
 
+        /// <summary>
+        /// Frames are built and stored only when this is 1. The keyN fields still flip when it is
+        /// not.
+        /// </summary>
         int checkBox_ft = 0;
         int Move_Status = 0;     //此時MOVE信號輸出
 
@@ -247,6 +256,10 @@ namespace XC100
 
         string SW_NUM = "";
         string point_now = "0";
+        /// <summary>
+        /// Hex text for each channel's share of the summed value, parsed base 16. Convert.ToInt32
+        /// turns a null string into 0, so a channel never set adds nothing to the sum.
+        /// </summary>
         string checkBox_num1 = "0000"; //point dgv選到的第1個
         string checkBox_num2 = "0000"; //point dgv選到的第2個
         string checkBox_num3 = "0000"; //point dgv選到的第3個
@@ -261,6 +274,9 @@ namespace XC100
         string checkBox_num12 = "0000";//point dgv選到的第12個
         string checkBox_num13 = "0000";//point dgv選到的第13個
         string checkBox_num14 = "0000";//point dgv選到的第14個
+        /// <summary>
+        /// The summed value as last passed through convert16, with trailing whitespace removed.
+        /// </summary>
         string checkBox_total = "0000";//point選到的總個數
 
         string point_DGV_befor_j = "0";       //point修改DGV時，的暫存參數(確認前)
@@ -367,6 +383,10 @@ namespace XC100
         bool Maintenance_cycles_Message_switch = true; //是否顯示保養訊息
 
         public string trademark = "Evvivo-Single";      //Evvivo-Single，Talvolia
+        /// <summary>
+        /// Ver1 and Ver2 are the values Release_XC100 is compared against in hex_MakeDataTable4.
+        /// They must be set before that call, or neither branch matches.
+        /// </summary>
         string Ver1 = "XC100_01.08";            //0604把舊版本的資料重新補回去
         string Ver2 = "XC100_01.12";            //0604把舊版本的資料重新補回去
 
@@ -390,6 +410,10 @@ namespace XC100
         DataTable hex_table2 = new DataTable();
         DataTable hex_table3 = new DataTable();
         DataTable hex_table4 = new DataTable();
+        /// <summary>
+        /// The part and point change tables take their column names from Language_Change. Their row
+        /// writers look columns up by the same translated names.
+        /// </summary>
         DataTable part_change_table = new DataTable();
         DataTable point_change_table = new DataTable();
         DataTable part_change_Instruction_table = new DataTable();
@@ -402,10 +426,18 @@ namespace XC100
         DataTable Mobile_Instruction_table_2 = new DataTable();
         DataTable Mobile_Instruction_table_3 = new DataTable();
         DataTable Mobile_Instruction_table_4 = new DataTable();
+        /// <summary>
+        /// This table has a single string column "msg" and only ever grows, because no method here
+        /// clears its rows.
+        /// </summary>
         DataTable Motor_Database = new DataTable();
 
         bool m_SendData3 = false;   //即時伺服狀態傳送暫存的變數值
         bool m_SendData2 = false;
+        /// <summary>
+        /// Every handler here sets this to true after storing a new frame, and none of them sets it
+        /// back to false.
+        /// </summary>
         bool m_SendData1 = false;
         Color _BorderColor = Color.FromArgb(192, 192, 192);     //DataGridView色彩調整
 

@@ -46,7 +46,7 @@ namespace XC100
                 // BitConverter writes bytes as uppercase hex joined by '-', and a trailing NewLine
                 // is added. Later splits on '-' rely on this format, and the LRC check receives
                 // the text with the header and CR/LF included.
-                back_value += String.Format("{0}{1}", BitConverter.ToString(datas2), Environment.NewLine);
+                back_value += String.Format("{0}{1}", BitConverter.ToString(datas2), "\r\n");
                 counter11 = 0;
 
                 if (PVC_key_Form4 == 0)

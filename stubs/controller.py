@@ -1,0 +1,181 @@
+#!/usr/bin/env python3
+"""Stand-in for the servo controller (XC100 / TC100): answers Modbus ASCII on a pseudo-terminal from a register map.
+
+Prints the port path the program must open, then serves requests until killed.
+  --set ADDR=VALUE   hex; 1-4 digits set one register, 5-8 digits set ADDR (high word) and ADDR+1
+  --control FIFO     while running, each line "ADDR=VALUE" written to FIFO sets registers the same way
+  --dump FILE        every register as "ADDR=VALUE" lines, rewritten after each write
+"""
+import argparse
+import os
+import select
+import signal
+import sys
+import tty
+
+MODEL = {'XC100': 'XC100', 'TC100': 'TC-100'}
+VERSION = {'XC100': '0112', 'TC100': '0227'}
+JOG_STEP = 100                      # pulses added to the position on each position read while jogging
+
+ap = argparse.ArgumentParser(description=__doc__, formatter_class=argparse.RawDescriptionHelpFormatter)
+ap.add_argument('--controller', choices=MODEL, default='XC100')
+ap.add_argument('--version', help='firmware version digits: XC100 0108/0112, TC100 0101/0216/0222/0227 (default: the last)')
+ap.add_argument('--mode', type=int, default=0, help='software mode (0C0E), must match the [Mode] of the program INI')
+ap.add_argument('--type', default='MOTOR1', help='motor type text (10D0)')
+ap.add_argument('--station', default='01')
+ap.add_argument('--link', help='port path (default /tmp/tty<controller>)')
+ap.add_argument('--set', action='append', default=[], metavar='ADDR=VALUE')
+ap.add_argument('--control', metavar='FIFO')
+ap.add_argument('--dump', metavar='FILE')
+ap.add_argument('-v', '--verbose', action='store_true', help='log each request and reply on stderr')
+a = ap.parse_args()
+
+regs = {}
+jog = 0                             # +1 / -1 while jogging
+
+
+def put(addr, words):
+    for i, w in enumerate(words):
+        regs[(addr + i) & 0xFFFF] = w & 0xFFFF
+
+
+def put32(addr, value):
+    put(addr, [value >> 16, value])
+
+
+def get32(addr):
+    v = regs.get(addr, 0) << 16 | regs.get(addr + 1, 0)
+    return v - (1 << 32) if v & 0x80000000 else v
+
+
+def put_text(addr, text, count):
+    b = text.encode('ascii').ljust(count * 2, b'\0')
+    put(addr, [b[i] << 8 | b[i + 1] for i in range(0, count * 2, 2)])
+
+
+def setting(s):
+    addr, value = s.split('=')
+    if len(value.strip()) > 4:
+        put32(int(addr, 16), int(value, 16))
+    else:
+        put(int(addr, 16), [int(value, 16)])
+
+
+def dump():
+    if a.dump:
+        with open(a.dump + '.tmp', 'w') as f:
+            f.writelines('%04X=%04X\n' % kv for kv in sorted(regs.items()))
+        os.replace(a.dump + '.tmp', a.dump)
+
+
+def set_position(p):
+    put32(0x1008, p)                # position read by the monitor
+    put32(0x100A, p)
+
+
+def write(addr, words):
+    """Store a 06/10 write and apply its effect on the machine state."""
+    global jog
+    if addr == 0x999A and words[0] == 0x0808:       # clear count
+        put32(0x10F2, 0)
+        return
+    put(addr, words)
+    if addr == 0x2011:                              # servo: 0 on, 1 off
+        regs[0x100C] = 1 if words[0] == 0 else 0
+        if words[0]:
+            jog = 0
+    elif addr == 0x201E:                            # command
+        c, jog = words[0], 0
+        if c == 0x0000:                             # relative move by 2000
+            set_position(get32(0x1008) + get32(0x2000))
+        elif c == 0x0001:                           # absolute move to 2002
+            set_position(get32(0x2002))
+        elif c == 0x0002:                           # continuous, direction 2005 (0 +, 1 -)
+            jog = -1 if regs.get(0x2005, 0) else 1
+        elif c == 0x0003:                           # home
+            set_position(0)
+        elif c == 0x0006:                           # alarm reset
+            regs[0x1005] = 0
+        elif c == 0x000B:                           # jog +
+            jog = 1
+        elif c == 0x000C:                           # jog -
+            jog = -1
+        # 0007 deviation reset, 0008 slow stop: only the jog stop above
+
+
+def frame(body):
+    return (':%s%02X\r\n' % (body, -sum(bytes.fromhex(body)) & 0xFF)).encode()
+
+
+def answer(text):
+    """One request (text between ':' and CR LF) -> reply bytes, or None when not for this station."""
+    body, lrc = text[:-2], text[-2:]
+    if body[:2] != a.station.upper():
+        return None
+    if -sum(bytes.fromhex(body)) & 0xFF != int(lrc, 16):
+        print('bad LRC: ' + text, file=sys.stderr)
+        return None
+    st, fn, data = body[:2], body[2:4], body[4:]
+    if fn == '03':
+        addr, n = int(data[0:4], 16), int(data[4:8], 16)
+        if jog and addr == 0x1008:
+            set_position(get32(0x1008) + jog * JOG_STEP)
+        return frame(st + fn + '%02X' % (2 * n) + ''.join('%04X' % regs.get((addr + i) & 0xFFFF, 0) for i in range(n)))
+    if fn == '06':
+        write(int(data[0:4], 16), [int(data[4:8], 16)])
+        dump()
+        return frame(body)
+    if fn == '10':
+        n = int(data[4:8], 16)
+        write(int(data[0:4], 16), [int(data[10 + 4 * i:14 + 4 * i], 16) for i in range(n)])
+        dump()
+        return frame(st + fn + data[:8])
+    if fn == '32':                                  # motor database download
+        return frame(st + fn + data[:4])
+    return frame(st + '%02X' % (int(fn, 16) | 0x80) + '01')
+
+
+# identify registers
+put(0x10F0, [int(a.version or VERSION[a.controller], 16)])
+put_text(0x10E0, MODEL[a.controller], 16)
+put32(0x0C0E, a.mode)
+put_text(0x10D0, a.type, 16)
+for s in a.set:
+    setting(s)
+dump()
+
+master, slave = os.openpty()        # the stand-in keeps the slave open so the program may close and reopen it
+tty.setraw(slave)
+link = a.link or '/tmp/tty' + a.controller
+if os.path.lexists(link):
+    os.unlink(link)
+os.symlink(os.ttyname(slave), link)
+signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
+print(link, flush=True)
+
+inputs = [master]
+if a.control:
+    if not os.path.exists(a.control):
+        os.mkfifo(a.control)
+    inputs.append(os.open(a.control, os.O_RDWR | os.O_NONBLOCK))
+pending = {fd: b'' for fd in inputs}
+try:
+    while True:
+        for fd in select.select(inputs, [], [])[0]:
+            pending[fd] += os.read(fd, 4096)
+            while b'\n' in pending[fd]:
+                line, pending[fd] = pending[fd].split(b'\n', 1)
+                line = line.decode('ascii', 'replace').strip()
+                if fd != master:
+                    if line:
+                        setting(line)
+                        dump()
+                elif ':' in line:
+                    req = line[line.rindex(':') + 1:]
+                    reply = answer(req)
+                    if reply:
+                        os.write(master, reply)
+                    if a.verbose:
+                        print(req, '->', reply, file=sys.stderr, flush=True)
+finally:
+    os.unlink(link)

@@ -1,0 +1,66 @@
+extern alias xc;
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts a program's main form as the program does, in the shared output folder, answering the
+/// start-up dialog (Form5) with its preselected choice, and reaches the form's own members.
+/// </summary>
+static class Ui
+{
+    const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+    public static string Out
+    {
+        get
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs"))) dir = dir.Parent;
+            return Path.Combine(dir.FullName, "out");
+        }
+    }
+
+    /// <summary>Constructs the form (Form5 is closed by a timer inside its modal loop) and runs Load.</summary>
+    public static T Start<T>(Func<T> make) where T : Form
+    {
+        Environment.CurrentDirectory = Out;
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                if (f.GetType().Name == "Form5") f.Close();
+        };
+        timer.Start();
+        T form = make();
+        timer.Stop();
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    public static xc::XC100.Form1 StartXC() => Start(() => new xc::XC100.Form1());
+
+    public static object Call(object o, string name, params object[] args)
+    {
+        var t = o as Type ?? o.GetType();
+        try { return t.GetMethod(name, All).Invoke(o is Type ? null : o, args); }
+        catch (TargetInvocationException e) { throw e.InnerException; }
+    }
+
+    public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
+    public static void Set(object o, string name, object v) => o.GetType().GetField(name, All).SetValue(o, v);
+
+    /// <summary>Pumps messages until cond holds or the time is up.</summary>
+    public static bool Wait(Func<bool> cond, int ms = 10000)
+    {
+        var end = DateTime.Now.AddMilliseconds(ms);
+        while (!cond() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        return cond();
+    }
+}
