@@ -1,4 +1,5 @@
 extern alias xc;
+extern alias tc;
 using System;
 using System.IO;
 using System.Linq;
@@ -45,6 +46,21 @@ static class Ui
     }
 
     public static xc::XC100.Form1 StartXC() => Start(() => new xc::XC100.Form1());
+    public static tc::TC100.Form1 StartTC() => Start(() => new tc::TC100.Form1());
+
+    /// <summary>Runs action; while it waits in a modal dialog named dialog, inspect sees the dialog and closes it.</summary>
+    public static void OnDialog(string dialog, Action<Form> inspect, Action action)
+    {
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == dialog && x.Visible);
+            if (f != null) { timer.Stop(); inspect(f); }
+        };
+        timer.Start();
+        action();
+        timer.Stop();
+    }
 
     public static object Call(object o, string name, params object[] args)
     {
