@@ -31,7 +31,7 @@ namespace XC100
 
 
 
-        SerialPort comport = new SerialPort();
+        SerialPort comport = null;   // CreateComport builds it with the chosen port
         bool sending = false;
         bool receiving = false;
 
