@@ -697,11 +697,10 @@ namespace TC100
             this.sp2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sp2.Panel1Collapsed = true;
             this.sp1.Panel2.Controls.Add(this.sp2);
-            // panel28
-            this.panel28.Name = "panel28";
-            this.panel28.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel28.AutoScroll = true;
-            this.sp2.Panel1.Controls.Add(this.panel28);
+            // panel35
+            this.panel35.Name = "panel35";
+            this.panel35.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp2.Panel1.Controls.Add(this.panel35);
             // sp3
             this.sp3.Name = "sp3";
             this.sp3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -717,10 +716,11 @@ namespace TC100
             this.sp4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sp4.Panel1Collapsed = true;
             this.sp3.Panel2.Controls.Add(this.sp4);
-            // panel35
-            this.panel35.Name = "panel35";
-            this.panel35.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sp4.Panel1.Controls.Add(this.panel35);
+            // panel28
+            this.panel28.Name = "panel28";
+            this.panel28.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel28.AutoScroll = true;
+            this.sp4.Panel1.Controls.Add(this.panel28);
             // panel3
             this.panel3.Name = "panel3";
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1573,6 +1573,12 @@ namespace TC100
             this.mode.Items.AddRange(new object[] { "00:INC", "01:ABS", "02:ORG", "03:+TSL", "04:-TSL" });
             this.point_DGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "no" }, this.mode });
             this.part_DGV.ColumnCount = 5;
+            this.part_DGV.Columns[0].HeaderText = "位址 Address";
+            this.part_DGV.Columns[1].HeaderText = "名稱 Name";
+            this.part_DGV.Columns[2].HeaderText = "說明 Description";
+            this.part_DGV.Columns[3].HeaderText = "範圍 Range";
+            this.part_DGV.Columns[4].HeaderText = "設定值 Value";
+            this.part_DGV.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.chart1.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             this.chart2.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             this.chart3.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));

@@ -918,11 +918,10 @@ namespace XC100
             this.sp2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sp2.Panel1Collapsed = true;
             this.sp1.Panel2.Controls.Add(this.sp2);
-            // panel25
-            this.panel25.Name = "panel25";
-            this.panel25.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel25.AutoScroll = true;
-            this.sp2.Panel1.Controls.Add(this.panel25);
+            // panel35
+            this.panel35.Name = "panel35";
+            this.panel35.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp2.Panel1.Controls.Add(this.panel35);
             // sp3
             this.sp3.Name = "sp3";
             this.sp3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -938,10 +937,11 @@ namespace XC100
             this.sp4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sp4.Panel1Collapsed = true;
             this.sp3.Panel2.Controls.Add(this.sp4);
-            // panel35
-            this.panel35.Name = "panel35";
-            this.panel35.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sp4.Panel1.Controls.Add(this.panel35);
+            // panel25
+            this.panel25.Name = "panel25";
+            this.panel25.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel25.AutoScroll = true;
+            this.sp4.Panel1.Controls.Add(this.panel25);
             // panel3
             this.panel3.Name = "panel3";
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -2685,7 +2685,15 @@ namespace XC100
             this.mode.HeaderText = "mode";
             this.point_DGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "no" }, this.mode });
             this.part_DGV.ColumnCount = 5;
-            this.dataGridView1.ColumnCount = 4;
+            this.part_DGV.Columns[0].HeaderText = "位址 Address";
+            this.part_DGV.Columns[1].HeaderText = "名稱 Name";
+            this.part_DGV.Columns[2].HeaderText = "說明 Description";
+            this.part_DGV.Columns[3].HeaderText = "範圍 Range";
+            this.part_DGV.Columns[4].HeaderText = "設定值 Value";
+            this.part_DGV.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridView1.ColumnCount = 2;
+            this.dataGridView1.Columns[0].HeaderText = "No.";
+            this.dataGridView1.Columns[1].HeaderText = "異警 Alarm";
             this.chart1.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             this.chart2.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
             this.chart3.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
