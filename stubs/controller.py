@@ -11,6 +11,7 @@ import os
 import select
 import signal
 import sys
+import time
 import tty
 
 MODEL = {'XC100': 'XC100', 'TC100': 'TC-100'}
@@ -23,6 +24,7 @@ ap.add_argument('--version', help='firmware version digits: XC100 0108/0112, TC1
 ap.add_argument('--mode', type=int, default=0, help='software mode (0C0E), must match the [Mode] of the program INI')
 ap.add_argument('--type', default='MOTOR1', help='motor type text (10D0)')
 ap.add_argument('--station', default='01')
+ap.add_argument('--baud', type=int, default=9600, help='each reply waits the time request and reply take on a line at this rate (0: no wait)')
 ap.add_argument('--link', help='port path (default /tmp/tty<controller>)')
 ap.add_argument('--set', action='append', default=[], metavar='ADDR=VALUE')
 ap.add_argument('--control', metavar='FIFO')
@@ -140,6 +142,8 @@ put(0x10F0, [int(a.version or VERSION[a.controller], 16)])
 put_text(0x10E0, MODEL[a.controller], 16)
 put32(0x0C0E, a.mode)
 put_text(0x10D0, a.type, 16)
+put32(0x0C10, 0x1)                  # maintenance cycles 100000 = 0x186A0, the program joins the hex of 0C10 and 0C12
+put32(0x0C12, 0x86A0)
 for s in a.set:
     setting(s)
 dump()
@@ -174,6 +178,8 @@ try:
                     req = line[line.rindex(':') + 1:]
                     reply = answer(req)
                     if reply:
+                        if a.baud:
+                            time.sleep((len(line) + len(reply)) * 10.0 / a.baud)
                         os.write(master, reply)
                     if a.verbose:
                         print(req, '->', reply, file=sys.stderr, flush=True)

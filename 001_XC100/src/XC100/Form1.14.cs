@@ -917,6 +917,8 @@ namespace XC100
             Modbus1_A2 = 0;
             Modbus1_time_count = 0; //計時計數器
             Modbus1_time.Enabled = true;
+            // INCHING_value_ValueChanged writes row 0 when the first page opens, before SendData2 builds it.
+            Mobile_Instruction_MakeDataTable_1();
 
             comport = CreateComport(comport);
             // Reads on the port time out after 2 seconds.

@@ -130,9 +130,8 @@ namespace XC100
 				point_now = (point_DGV.Rows[e.RowIndex].Index.ToString());
 				if (e.ColumnIndex != -1)
 				{
-				    // Value.ToString() throws if the entered cell holds a null value, so every
-				    // cell that can be entered needs a value.
-				    point_DGV_befor_j = (point_DGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+				    // Mono enters the first cell of a row Rows.Add adds before it sets the values.
+				    point_DGV_befor_j = Convert.ToString(point_DGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                 }				
 			}
 		}

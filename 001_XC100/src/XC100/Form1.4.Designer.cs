@@ -3488,6 +3488,11 @@ namespace XC100
             this.panel4.PerformLayout();
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
+            this.hScrollBar6.Maximum = 1000;
+            this.hScrollBar7.Maximum = 1000;
+            this.numericUpDown1.Maximum = new decimal(1000);
+            this.numericUpDown2.Maximum = new decimal(1000);
+            this.pic_TB13.Click += new System.EventHandler(this.pic_TB13_Click);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
