@@ -2703,6 +2703,11 @@ namespace XC100
             this.Name = "Form1";
             this.Text = "XC100";
             this.Load += new System.EventHandler(this.Form1_Load);
+            this.hScrollBar6.Maximum = 1000;
+            this.hScrollBar7.Maximum = 1000;
+            this.numericUpDown1.Maximum = new decimal(1000);
+            this.numericUpDown2.Maximum = new decimal(1000);
+            this.pic_TB13.Click += new System.EventHandler(this.pic_TB13_Click);
             this.pic_TB1.Click += new System.EventHandler(this.toolStripButton1_Click);
             this.pic_TB2.Click += new System.EventHandler(this.toolStripButton2_Click);
             this.pic_TB3.Click += new System.EventHandler(this.toolStripButton3_Click);
