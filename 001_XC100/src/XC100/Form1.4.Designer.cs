@@ -633,32 +633,32 @@ namespace XC100
             this.label116.Font = new System.Drawing.Font("Microsoft JhengHei", 11F);
             // label95
             this.label95.AutoSize = true;
-            this.label95.Location = new System.Drawing.Point(116, 6);
+            this.label95.Location = new System.Drawing.Point(760, 9);
             this.label95.Name = "label95";
             this.label95.Text = "";
             // label94
             this.label94.AutoSize = true;
-            this.label94.Location = new System.Drawing.Point(154, 6);
+            this.label94.Location = new System.Drawing.Point(860, 9);
             this.label94.Name = "label94";
             this.label94.Text = "";
             // label91
             this.label91.AutoSize = true;
-            this.label91.Location = new System.Drawing.Point(192, 6);
+            this.label91.Location = new System.Drawing.Point(960, 9);
             this.label91.Name = "label91";
             this.label91.Text = "";
             // label89
             this.label89.AutoSize = true;
-            this.label89.Location = new System.Drawing.Point(230, 6);
+            this.label89.Location = new System.Drawing.Point(1060, 9);
             this.label89.Name = "label89";
             this.label89.Text = "";
             // pictureBox96
-            this.pictureBox96.Location = new System.Drawing.Point(268, 6);
+            this.pictureBox96.Location = new System.Drawing.Point(1100, 2);
             this.pictureBox96.Size = new System.Drawing.Size(30, 30);
             this.pictureBox96.Name = "pictureBox96";
             this.pictureBox96.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox96.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // pictureBox137
-            this.pictureBox137.Location = new System.Drawing.Point(304, 6);
+            this.pictureBox137.Location = new System.Drawing.Point(1136, 2);
             this.pictureBox137.Size = new System.Drawing.Size(30, 30);
             this.pictureBox137.Name = "pictureBox137";
             this.pictureBox137.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
