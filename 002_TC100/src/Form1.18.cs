@@ -182,6 +182,7 @@ namespace TC100
                 // The parser is reset before receiving is cleared, so the next frame starts by
                 // waiting for ':'.
                 RxState = 0;
+                counter10 = 0;
                 // This is the only place shown that ends the wait loops in SendData2 for tables 1,
                 // 2 and 3.
                 receiving = false;

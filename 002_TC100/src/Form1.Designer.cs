@@ -1762,6 +1762,17 @@ namespace TC100
             this.splitContainer10.Panel2.PerformLayout();
             this.splitContainer3.Panel2.ResumeLayout(false);
             this.splitContainer3.Panel2.PerformLayout();
+            this.pic_TB1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.pic_TB13.Click += new System.EventHandler(this.pic_TB13_Click);
+            this.Modbus1_time.Tick += new System.EventHandler(this.Modbus1_time_Tick);
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            this.timer6.Tick += new System.EventHandler(this.timer6_Tick);
+            this.timer9.Tick += new System.EventHandler(this.timer9_Tick);
+            this.timer10.Tick += new System.EventHandler(this.timer10_Tick);
+            this.timer11.Tick += new System.EventHandler(this.timer11_Tick);
+            this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
+            this.hScrollBar6.Maximum = 1000;
+            this.hScrollBar7.Maximum = 1000;
             this.ResumeLayout(false);
             this.PerformLayout();
         }
