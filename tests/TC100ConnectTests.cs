@@ -29,15 +29,18 @@ static class TcLink
     public static void Connect(tc::TC100.Form1 f)
     {
         // Form4 opens inside the reply handler (a modal loop of its own), so its timer is set first.
+        // A session already showing is given up on OK; its port closes 0.5 s later (timer9).
+        Ui.OnDialog("MessageBoxForm", d => d.DialogResult = DialogResult.OK, () =>
         Ui.OnDialog("Form4", d => Ui.Call(d, "ok_Click", null, EventArgs.Empty), () =>
         {
             Ui.OnDialog("Form2", d =>
             {
+                Ui.Wait(() => !Ui.Get<Timer>(f, "timer9").Enabled);
                 Ui.Get<ComboBox>(d, "cbPort").Text = Port;
                 Ui.Call(d, "ok_Click", null, EventArgs.Empty);
             }, () => Ui.Call(f, "toolStripButton1_Click", null, EventArgs.Empty));
             Assert.True(Ui.Wait(() => Ui.Get<Label>(f, "label95").Visible && !Ui.Get<Timer>(f, "timer2").Enabled, 30000));
-        });
+        }));
     }
 }
 

@@ -103,7 +103,7 @@ namespace TC100
             }
             else if (FM2.s1 != null)
             {
-                MessageBox.Show(Language_Change("toolStripButton1_Click_3"));
+                MessageBox.Show(Language_Change("Exception_Show_1"));
             }
         }
 

@@ -1773,6 +1773,15 @@ namespace TC100
             this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
             this.hScrollBar6.Maximum = 1000;
             this.hScrollBar7.Maximum = 1000;
+            this.pic_TB4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.point_DGV.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.point_DGV_CellEndEdit);
+            this.part_DGV.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.part_DGV_CellEndEdit);
+            this.pic_TB9.Click += new System.EventHandler(this.pic_TB9_Click);
+            this.pic_TB10.Click += new System.EventHandler(this.pic_TB10_Click);
+            this.hScrollBar6.ValueChanged += new System.EventHandler(this.hScrollBar6_ValueChanged);
+            this.hScrollBar7.ValueChanged += new System.EventHandler(this.hScrollBar7_ValueChanged);
+            this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.numericUpDown2.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
