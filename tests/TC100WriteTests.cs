@@ -42,4 +42,29 @@ public class TC100WriteTests
             }
         }
     }
+
+    /// <summary>Push force: the box moves the slider and its value goes to 0400h through the monitor exchange.</summary>
+    [Fact]
+    public void PushForce_WritesThroughTheMonitorExchange()
+    {
+        string dump = Path.GetTempFileName();
+        using (var controller = TcLink.Controller("0222", "--dump " + dump))
+        {
+            var f = Ui.StartTC();
+            try
+            {
+                TcLink.Connect(f);
+                Ui.Get<NumericUpDown>(f, "numericUpDown1").Value = 400;
+                Assert.Equal(400, Ui.Get<HScrollBar>(f, "hScrollBar6").Value);
+                Assert.True(Ui.Wait(() => File.ReadAllText(dump).Contains("0400=0190")));
+                Assert.Equal("400", Ui.Get<DataTable>(f, "dt04").Rows[0][4].ToString());
+            }
+            finally
+            {
+                f.Dispose();
+                controller.Kill();
+                File.Delete(dump);
+            }
+        }
+    }
 }
