@@ -12,11 +12,13 @@ public class TC100FileTests
     const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
 
     /// <summary>
-    /// Runs action answering every message box with result and every file dialog with path
-    /// (Mono's file dialog: CommonDialog.DialogForm around the FileDialog).
+    /// Runs action answering the message boxes with results in turn (the last one repeated, OK
+    /// when none) and every file dialog with path (Mono's file dialog: CommonDialog.DialogForm
+    /// around the FileDialog).
     /// </summary>
-    internal static void Answering(Action action, string path, DialogResult result = DialogResult.OK)
+    internal static void Answering(Action action, string path, params DialogResult[] results)
     {
+        int n = 0;
         var timer = new Timer { Interval = 200 };
         timer.Tick += (s, e) =>
         {
@@ -24,7 +26,7 @@ public class TC100FileTests
             {
                 if (d.GetType().Name == "MessageBoxForm")
                 {
-                    d.DialogResult = result;
+                    d.DialogResult = results.Length == 0 ? DialogResult.OK : results[Math.Min(n++, results.Length - 1)];
                 }
                 else if (d.GetType().Name == "DialogForm")
                 {
@@ -81,6 +83,37 @@ public class TC100FileTests
         {
             f.Dispose();
             Directory.Delete(dir, true);
+        }
+    }
+
+    /// <summary>
+    /// Closing with changed points and parameters offers to save both (Form1_FormClosing): Yes
+    /// writes the points, Cancel at the parameters keeps the program open.
+    /// </summary>
+    [Fact]
+    public void Close_OffersToSaveTheChanges()
+    {
+        string prg = Path.Combine(Path.GetTempPath(), "tc100close" + Environment.TickCount + ".prg");
+        var f = Ui.StartTC();
+        try
+        {
+            var tree = Ui.Get<TreeView>(f, "treeView1");
+            Ui.OnDialog("Form8", d => Ui.Call(d, "pictureBox1_Click", null, EventArgs.Empty),
+                () => Ui.Call(f, "toolStripButton2_Click", null, EventArgs.Empty));
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            var points = Ui.Get<DataGridView>(f, "point_DGV");
+            points.Rows[2].Cells[3].Value = "30";
+            Ui.Call(f, "point_DGV_CellEndEdit", points, new DataGridViewCellEventArgs(3, 2));
+            Ui.Call(f, "part_DGV_CellEndEdit", points, new DataGridViewCellEventArgs(4, 0));
+
+            Answering(() => f.Close(), prg, DialogResult.Yes, DialogResult.OK, DialogResult.Cancel);
+            Assert.False(f.IsDisposed);
+            Assert.Equal("30", File.ReadAllLines(prg)[3].Split(',')[2]);     // point 2, speed
+        }
+        finally
+        {
+            f.Dispose();
+            File.Delete(prg);
         }
     }
 }
