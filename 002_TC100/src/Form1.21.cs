@@ -134,5 +134,50 @@ namespace TC100
             string body = SW_NUM + " 30 36 " + convert16(register).TrimEnd() + " " + convert16(Convert.ToString(int.Parse(n), 16).PadLeft(4, '0').ToUpper()).TrimEnd();
             return "3A " + body + " " + convert16(LRC2(body).ToUpper()).TrimEnd() + " 0D 0A";
         }
+
+        /// <summary>
+        /// Page tabs: 點位置 (pictureBox70), 監測 (72), 參數 (73) and the eight parameter groups
+        /// (74..81) select their tree node, which opens the page (treeView1_AfterSelect).
+        /// </summary>
+        private void Tab_Click(object sender, EventArgs e)
+        {
+            part_DGV.EndEdit();
+            point_DGV.EndEdit();
+            TreeNode root = treeView1.Nodes[0];
+            PictureBox[] tabs = { pictureBox70, pictureBox72, pictureBox73, pictureBox74, pictureBox75, pictureBox76, pictureBox77, pictureBox78, pictureBox79, pictureBox80, pictureBox81 };
+            int tab = Array.IndexOf(tabs, sender);
+            treeView1.SelectedNode = tab == 0 ? root.Nodes[0] : tab == 1 ? root.Nodes[2] : root.Nodes[3].Nodes[Math.Max(tab - 3, 0)];
+        }
+
+        /// <summary>
+        /// Chart tabs of the point page: PT (pictureBox116, chart1), VT (118, chart2) and both
+        /// (119, chart3) in place of the point list (t3 1, switch_POINT_PAGE).
+        /// </summary>
+        private void pictureBox116_Click(object sender, EventArgs e)
+        {
+            Chart_page(2);
+        }
+
+        private void pictureBox118_Click(object sender, EventArgs e)
+        {
+            Chart_page(3);
+        }
+
+        private void pictureBox119_Click(object sender, EventArgs e)
+        {
+            Chart_page(4);
+        }
+
+        private void Chart_page(int page)
+        {
+            splitContainer8.Panel1Collapsed = true;
+            splitContainer8.Panel2Collapsed = false;
+            splitContainer9.Panel1Collapsed = page != 2;
+            splitContainer9.Panel2Collapsed = page == 2;
+            splitContainer10.Panel1Collapsed = page != 3;
+            splitContainer10.Panel2Collapsed = page == 3;
+            t3 = page;
+            panel17.Visible = false;
+        }
     }
 }

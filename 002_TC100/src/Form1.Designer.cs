@@ -1782,6 +1782,20 @@ namespace TC100
             this.hScrollBar7.ValueChanged += new System.EventHandler(this.hScrollBar7_ValueChanged);
             this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
             this.numericUpDown2.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.pictureBox70.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox72.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox73.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox74.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox75.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox76.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox77.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox78.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox79.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox80.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox81.Click += new System.EventHandler(this.Tab_Click);
+            this.pictureBox116.Click += new System.EventHandler(this.pictureBox116_Click);
+            this.pictureBox118.Click += new System.EventHandler(this.pictureBox118_Click);
+            this.pictureBox119.Click += new System.EventHandler(this.pictureBox119_Click);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
