@@ -118,8 +118,8 @@ namespace TC100
             SendData2_key = 1;
             new_link_key = 0;
             new_data_key = 1;
-            treeView1.Nodes[0].Text = trademark + " (OFF)";
-            treeView1.Nodes[0].ForeColor = Color.Black;
+            treeView1.Nodes[0].Text = trademark + " - (OFFLINE)　　";
+            treeView1.Nodes[0].ForeColor = Color.FromArgb(255, 0, 0);
             pictureBox72.Image = LoadResourcImg("監測1");
             pictureBox72.Enabled = false;
             pic_TB1.Enabled = true;
