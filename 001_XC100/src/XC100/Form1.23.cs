@@ -367,7 +367,7 @@ namespace XC100
             // instead of pasting an older clipboard.
             save_point_DGV_SelectedRows_Count = 0;
             //判断point_DGV当前选中的单元格是否大于0，这有利于在未选中任何单元格时还按复制按钮出现的错误
-            if (point_DGV.GetCellCount(DataGridViewElementStates.Selected) > 0)
+            if (point_DGV.SelectedCells.Count > 0)
             {
                 if (point_DGV.GetClipboardContent() != null)
                 {

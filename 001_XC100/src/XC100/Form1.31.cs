@@ -31,7 +31,7 @@ namespace XC100
 				// copies the selected cells of part_DGV, and no row count is saved.
 				if (t2 == 0)
                 {
-					 if (point_DGV.GetCellCount(DataGridViewElementStates.Selected) > 0)
+					 if (point_DGV.SelectedCells.Count > 0)
 					{
 						// GetClipboardContent returns null when there is nothing to copy, for
 						// example when the ClipboardCopyMode setting disables copying. In that
@@ -130,9 +130,9 @@ namespace XC100
 				point_now = (point_DGV.Rows[e.RowIndex].Index.ToString());
 				if (e.ColumnIndex != -1)
 				{
-				    // Value.ToString() throws if the entered cell holds a null value, so every
-				    // cell that can be entered needs a value.
-				    point_DGV_befor_j = (point_DGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+				    // Mono enters the first cell of a row added to an empty grid before its values
+				    // are set; a null value is kept as "".
+				    point_DGV_befor_j = Convert.ToString(point_DGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                 }				
 			}
 		}

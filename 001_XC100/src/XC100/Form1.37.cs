@@ -53,7 +53,7 @@ namespace XC100
                 {
                     StartInfo =
                     {
-                        FileName = "./TC100.exe",
+                        FileName = System.IO.Path.GetFullPath("./TC100.exe"),
                         UseShellExecute = false,
                         CreateNoWindow = true
                     }

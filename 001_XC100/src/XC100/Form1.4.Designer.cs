@@ -615,6 +615,7 @@ namespace XC100
             this.panel11.Name = "panel11";
             this.panel11.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel11.Height = 34;
+            this.panel11.Width = 1280;
             this.panel11.BackColor = System.Drawing.Color.FromArgb(40, 40, 48);
             this.panel11.ForeColor = System.Drawing.Color.White;
             // statusStrip1
@@ -3496,6 +3497,10 @@ namespace XC100
             this.panel4.PerformLayout();
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
+            this.pic_TB14.Click += new System.EventHandler(this.pic_TB14_Click);
+            this.pic_TB12.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.toolStripButton11.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.point_DGV.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.ResumeLayout(false);
             this.PerformLayout();
         }

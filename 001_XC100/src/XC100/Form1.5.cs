@@ -223,18 +223,6 @@ namespace XC100
                         iRowIndex <= point_DGV.Rows.Count - 1)
                     {
                         System.Windows.Forms.DataGridViewCell cell = point_DGV[iColumnIndex, iRowIndex];
-                        //貼上資料從第5欄起,要偏移一欄
-                        if (Release_XC100 == Ver1)
-                        {
-                            // Under Ver1, a clipboard value whose column key is 5 or higher lands
-                            // one grid column to the right. That column is not checked against the
-                            // column count, so the target column must exist.
-                            if (colIndex >= 5)
-                            {
-                                cell = point_DGV[iColumnIndex + 1, iRowIndex];
-
-                            }
-                        }
                         cell.Value = clipboardValues[rowIndex][colIndex];
                     }
 
@@ -262,13 +250,6 @@ namespace XC100
                      iRowIndex <= point_DGV.Rows.Count - 1)
                     {
                         System.Windows.Forms.DataGridViewCell cell = dataGridView2[iColumnIndex, iRowIndex];
-                        //貼上資料從第5欄起,要偏移一欄
-                        if (Release_XC100 == Ver1)
-                        {
-                            if (colIndex >= 5)
-                            { cell = dataGridView2[iColumnIndex + 1, iRowIndex]; }
-
-                        }
                         cell.Value = clipboardValues[rowIndex][colIndex];
                     }
 
