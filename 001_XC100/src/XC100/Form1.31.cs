@@ -31,7 +31,7 @@ namespace XC100
 				// copies the selected cells of part_DGV, and no row count is saved.
 				if (t2 == 0)
                 {
-					 if (point_DGV.GetCellCount(DataGridViewElementStates.Selected) > 0)
+					 if (point_DGV.SelectedCells.Count > 0)
 					{
 						// GetClipboardContent returns null when there is nothing to copy, for
 						// example when the ClipboardCopyMode setting disables copying. In that

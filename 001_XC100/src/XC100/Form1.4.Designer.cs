@@ -615,6 +615,7 @@ namespace XC100
             this.panel11.Name = "panel11";
             this.panel11.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel11.Height = 34;
+            this.panel11.Width = 1280;
             this.panel11.BackColor = System.Drawing.Color.FromArgb(40, 40, 48);
             this.panel11.ForeColor = System.Drawing.Color.White;
             // statusStrip1
@@ -2663,6 +2664,10 @@ namespace XC100
             this.Modbus11_time.Interval = 500;
             this.timer38.Interval = 100;
             this.timer1.Interval = 100;
+            this.pic_TB14.Click += new System.EventHandler(this.pic_TB14_Click);
+            this.pic_TB12.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.toolStripButton11.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.point_DGV.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton1, this.toolStripButton2, this.toolStripButton3, this.toolStripButton4, this.toolStripButton11, this.toolStripButton14 });
             this.toolStripButton1.Text = "連線 Connect";
             this.toolStripButton2.Text = "新增資料 New";
