@@ -208,6 +208,7 @@ namespace TC100
             this.splitContainer10 = new System.Windows.Forms.SplitContainer();
             this.splitContainer8 = new System.Windows.Forms.SplitContainer();
             this.splitContainer9 = new System.Windows.Forms.SplitContainer();
+            this.toolTip1 = new System.Windows.Forms.ToolTip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -1559,6 +1560,20 @@ namespace TC100
             this.timer2.Interval = 100;
             this.timer6.Interval = 100;
             this.timer9.Interval = 100;
+            this.toolTip1.SetToolTip(this.pic_TB1, "連線 Connect");
+            this.toolTip1.SetToolTip(this.pic_TB2, "新增資料 New");
+            this.toolTip1.SetToolTip(this.pic_TB3, "開啟 Open");
+            this.toolTip1.SetToolTip(this.pic_TB4, "儲存 Save");
+            this.toolTip1.SetToolTip(this.pic_TB5, "複製 Copy");
+            this.toolTip1.SetToolTip(this.pic_TB6, "貼上 Paste");
+            this.toolTip1.SetToolTip(this.pic_TB7, "點讀取 Read points");
+            this.toolTip1.SetToolTip(this.pic_TB8, "參數讀取 Read parameters");
+            this.toolTip1.SetToolTip(this.pic_TB9, "點回寫 Write points");
+            this.toolTip1.SetToolTip(this.pic_TB10, "參數回寫 Write parameters");
+            this.toolTip1.SetToolTip(this.pic_TB11, "全部回寫 Write all");
+            this.toolTip1.SetToolTip(this.pic_TB12, "單位 Unit mm/pulse");
+            this.toolTip1.SetToolTip(this.pic_TB13, "連線終止 Disconnect");
+            this.toolStrip1.Visible = false;
             this.pic_TB1.Click += new System.EventHandler(this.toolStripButton1_Click);
             this.pic_TB13.Click += new System.EventHandler(this.pic_TB13_Click);
             this.Modbus1_time.Tick += new System.EventHandler(this.Modbus1_time_Tick);
@@ -2009,6 +2024,7 @@ namespace TC100
         private System.Windows.Forms.SplitContainer splitContainer10;
         private System.Windows.Forms.SplitContainer splitContainer8;
         private System.Windows.Forms.SplitContainer splitContainer9;
+        private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.Panel panel1;
