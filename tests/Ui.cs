@@ -31,6 +31,8 @@ static class Ui
     public static T Start<T>(Func<T> make) where T : Form
     {
         Environment.CurrentDirectory = Out;
+        // Mono's file dialogs open on the desktop folder and stop at a message box when it is missing.
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         var timer = new Timer { Interval = 200 };
         timer.Tick += (s, e) =>
         {
