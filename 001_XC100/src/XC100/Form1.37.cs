@@ -246,6 +246,9 @@ namespace XC100
             Modbus8_A2 = 0;
             Modbus8_time_count = 0;
             Modbus8_time.Enabled = true;
+            // The monitor's watchdog, left running by pictureBox82_MouseDown, would cut this
+            // exchange short (timer10_Tick clears receiving, then reports 0x41).
+            timer10.Enabled = false;
 
             // One read of one word a history entry, 1100h to 1131h.
             hex_table2.Rows.Clear();

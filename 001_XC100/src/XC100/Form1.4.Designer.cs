@@ -3501,6 +3501,11 @@ namespace XC100
             this.panel4.PerformLayout();
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
+            this.pic_TB7.Click += new System.EventHandler(this.pic_TB7_Click);
+            this.pic_TB8.Click += new System.EventHandler(this.pic_TB8_Click);
+            this.pic_TB9.Click += new System.EventHandler(this.pic_TB9_Click);
+            this.pic_TB10.Click += new System.EventHandler(this.pic_TB10_Click);
+            this.pic_TB11.Click += new System.EventHandler(this.pic_TB11_Click);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -220,7 +220,7 @@ namespace XC100
 
                     // For this register, an extra long-form write to 0B04 is queued before the
                     // short-form frame for the same row. msg0_part is then set back to the
-                    // short-form prefix.
+                    // short-form prefix and msg_part, which held that frame, to the register.
                     if (msg_part == "010A")
                     {
                         msg0_part = SW_NUM + " 31 30";
@@ -247,7 +247,7 @@ namespace XC100
                         part_change_Instruction_MakeDataTable(msg107_part_end);
 
                         msg0_part = SW_NUM + " 30 36";
-
+                        msg_part = "010A";
                     }
                     msg2_part = convert16(msg_part).TrimEnd();//16进制
                     msg_hex_part = part_DGV.Rows[hr].Cells[4].Value.ToString();//文本值
@@ -454,7 +454,7 @@ namespace XC100
         /// </summary>
         private void Point_Writeback_MakeDataTable()//1.修改后的dataGridView_data 2.修改后的point_change_table
         {
-
+            point_change_Instruction_table.Clear();
 
             // The condition is always true, so the conversion step always runs.
             if (1 == 1)
