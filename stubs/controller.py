@@ -17,6 +17,7 @@ import tty
 MODEL = {'XC100': 'XC100', 'TC100': 'TC-100'}
 VERSION = {'XC100': '0112', 'TC100': '0227'}
 JOG_STEP = 100                      # pulses added to the position on each position read while jogging
+MOVE_READS = 5                      # a move, homing included, reaches its target in this many position reads
 
 ap = argparse.ArgumentParser(description=__doc__, formatter_class=argparse.RawDescriptionHelpFormatter)
 ap.add_argument('--controller', choices=MODEL, default='XC100')
@@ -34,6 +35,9 @@ a = ap.parse_args()
 
 regs = {}
 jog = 0                             # +1 / -1 while jogging
+target = None                       # where the running move goes
+pace = 0                            # pulses of that move per position read
+homing = False                      # the running move is homing: DO bit 0 (1020) comes on at its end
 
 
 def put(addr, words):
@@ -75,9 +79,36 @@ def set_position(p):
     put32(0x100A, p)
 
 
+def go(p):
+    global target, pace
+    target, pace = p, max(abs(p - get32(0x1008)) // MOVE_READS, 1)
+
+
+def motion():
+    """Run state (1000: 1 running, 0 stopped) and speed (1006) follow jog and the running move."""
+    regs[0x1000] = int(bool(jog) or target is not None)
+    regs[0x1006] = regs.get(0x2014, 0) if regs[0x1000] else 0
+
+
+def step():
+    """On each position read: jog or the running move goes on."""
+    global target
+    p = get32(0x1008)
+    if jog:
+        p += jog * JOG_STEP
+    elif target is not None:
+        p = target if abs(target - p) <= pace else p + (pace if target > p else -pace)
+        if p == target:
+            target = None
+            if homing:
+                regs[0x1020] = regs.get(0x1020, 0) | 1
+    set_position(p)
+    motion()
+
+
 def write(addr, words):
     """Store a 06/10 write and apply its effect on the machine state."""
-    global jog
+    global jog, target, homing
     if addr == 0x999A and words[0] == 0x0808:       # clear count
         put32(0x10F2, 0)
         return
@@ -85,24 +116,32 @@ def write(addr, words):
     if addr == 0x2011:                              # servo: 0 on, 1 off
         regs[0x100C] = 1 if words[0] == 0 else 0
         if words[0]:
-            jog = 0
+            jog, target = 0, None
     elif addr == 0x201E:                            # command
-        c, jog = words[0], 0
+        c, jog, target, homing = words[0], 0, None, words[0] == 0x0003
         if c == 0x0000:                             # relative move by 2000
-            set_position(get32(0x1008) + get32(0x2000))
+            go(get32(0x1008) + get32(0x2000))
         elif c == 0x0001:                           # absolute move to 2002
-            set_position(get32(0x2002))
+            go(get32(0x2002))
         elif c == 0x0002:                           # continuous, direction 2005 (0 +, 1 -)
             jog = -1 if regs.get(0x2005, 0) else 1
         elif c == 0x0003:                           # home
-            set_position(0)
+            go(0)
         elif c == 0x0006:                           # alarm reset
             regs[0x1005] = 0
         elif c == 0x000B:                           # jog +
             jog = 1
         elif c == 0x000C:                           # jog -
             jog = -1
-        # 0007 deviation reset, 0008 slow stop: only the jog stop above
+        # 0007 deviation reset, 0008 slow stop: only the stop above
+    elif addr == 0x2040 and regs.get(0x0608) and words[0] >> (regs[0x0608] - 1) & 1:
+        # START input (number in 0608) on: the point the select inputs (060A..0610, bit 1..64) give moves
+        n = sum(1 << i for i in range(7) if regs.get(0x060A + i) and words[0] >> (regs[0x060A + i] - 1) & 1)
+        regs[0x100E] = n
+        regs[0x2014] = regs.get(0x9003 + 0x10 * n, 0)  # point block 9nn0: mode (1 ABS), position, speed ...
+        p = get32(0x9001 + 0x10 * n)
+        go(p if regs.get(0x9000 + 0x10 * n) == 1 else get32(0x1008) + p)
+    motion()
 
 
 def frame(body):
@@ -120,8 +159,8 @@ def answer(text):
     st, fn, data = body[:2], body[2:4], body[4:]
     if fn == '03':
         addr, n = int(data[0:4], 16), int(data[4:8], 16)
-        if jog and addr == 0x1008:
-            set_position(get32(0x1008) + jog * JOG_STEP)
+        if addr == 0x1008:
+            step()
         return frame(st + fn + '%02X' % (2 * n) + ''.join('%04X' % regs.get((addr + i) & 0xFFFF, 0) for i in range(n)))
     if fn == '06':
         write(int(data[0:4], 16), [int(data[4:8], 16)])
