@@ -27,10 +27,37 @@ static class Ui
         }
     }
 
+    static Timer guard;
+    static readonly System.Collections.Generic.Dictionary<Form, DateTime> opened = new System.Collections.Generic.Dictionary<Form, DateTime>();
+
+    /// <summary>
+    /// Closes a modal dialog that no test answers within a minute (one a program's timer opens
+    /// after its test has ended), so that the run goes on to the next test.
+    /// </summary>
+    static void Guard()
+    {
+        if (guard != null) return;
+        guard = new Timer { Interval = 1000 };
+        guard.Tick += (s, e) =>
+        {
+            foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToArray())
+            {
+                if (!opened.ContainsKey(d)) opened[d] = DateTime.Now;
+                else if (DateTime.Now - opened[d] > TimeSpan.FromMinutes(1))
+                {
+                    Console.WriteLine("Unanswered dialog closed: " + d.GetType().Name + " " + d.Text);
+                    if (d.GetType().Name == "MessageBoxForm") d.DialogResult = DialogResult.Cancel; else d.Close();
+                }
+            }
+        };
+        guard.Start();
+    }
+
     /// <summary>Constructs the form (Form5 is closed by a timer inside its modal loop) and runs Load.</summary>
     public static T Start<T>(Func<T> make) where T : Form
     {
         Environment.CurrentDirectory = Out;
+        Guard();
         // Mono's file dialogs open on the desktop folder and stop at a message box when it is missing.
         Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         var timer = new Timer { Interval = 200 };

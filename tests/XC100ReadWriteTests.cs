@@ -276,7 +276,7 @@ public class XC100ReadWriteTests
                 Assert.Equal("MOTOR1", Ui.Get<string>(f, "Motor_Type"));
 
                 Ui.Call(f, "pic_TB10_Click", null, EventArgs.Empty);
-                Assert.True(Run(() => boxes.Any(b => b.StartsWith("Motor data written")), 40000));
+                Assert.True(Run(() => boxes.Any(b => b.StartsWith("Motor data written")), 90000));
                 Assert.Contains(boxes, b => b.StartsWith("The controller's motor type differs"));
                 Assert.Equal("00000001", c.Reg("0B00") + c.Reg("0B01"));     // MOTOR1 in Athena.prx
                 lock (c.Requests)
