@@ -190,4 +190,42 @@ public class XC100ConnectTests
             finally { f.Dispose(); }
         }
     }
+    /// <summary>
+    /// The maintenance gate: the hidden buttons and the answer box start hidden on every page;
+    /// five double-clicks on pictureBox30 show the challenge, a wrong answer keeps button5 hidden,
+    /// the right one (rnd of the challenge) shows it.
+    /// </summary>
+    [Fact]
+    public void MaintenanceGate_ShowsButton5OnlyForTheRightAnswer()
+    {
+        using (var c = new StandIn(""))
+        {
+            var f = Ui.StartXC();
+            try
+            {
+                Assert.True(ConnectAndRead(f, c.Port));
+                var tree = Ui.Get<TreeView>(f, "treeView1");
+                string[] gated = { "button1", "button5", "button6", "textBox1" };
+                foreach (var node in new[] { tree.Nodes[0].Nodes[0], tree.Nodes[0].Nodes[1], tree.Nodes[0].Nodes[2], tree.Nodes[0].Nodes[3].Nodes[0] })
+                {
+                    tree.SelectedNode = node;
+                    Ui.Wait(() => false, 300);
+                    Assert.DoesNotContain(gated, n => Ui.Get<Control>(f, n).Visible);
+                }
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                for (int i = 0; i < 6; i++) Ui.Call(f, "pictureBox30_DoubleClick", null, EventArgs.Empty);
+                var answer = Ui.Get<TextBox>(f, "textBox1");
+                Assert.True(answer.Visible);
+                int challenge = int.Parse(answer.Text);
+                answer.Text = "1";
+                Ui.Call(f, "pictureBox30_DoubleClick", null, EventArgs.Empty);
+                Assert.False(Ui.Get<Button>(f, "button5").Visible);
+                answer.Text = Ui.Call(f, "rnd", challenge).ToString();
+                Ui.Call(f, "pictureBox30_DoubleClick", null, EventArgs.Empty);
+                Assert.True(Ui.Get<Button>(f, "button5").Visible);
+                Assert.False(Ui.Get<Button>(f, "button6").Visible);
+            }
+            finally { Disconnect(f); }
+        }
+    }
 }

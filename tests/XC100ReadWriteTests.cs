@@ -234,10 +234,17 @@ public class XC100ReadWriteTests
             {
                 Assert.True(Connect(f, c.Port));
                 c.Set("9013=0064");
+                c.Set("9011=000004E2");
                 Ui.Call(f, "pic_TB7_Click", null, EventArgs.Empty);
                 Assert.True(Run(() => boxes.Contains("Point read complete."), 30000));
                 Run(() => false, 1000);
                 Assert.Equal("100", PointCell(f, 1, "Point_speed_add"));
+                Assert.Equal("12.50", PointCell(f, 1, "Point_move_add"));     // 1250 pulses, shown in mm
+                Ui.Call(f, "pic_TB9_Click", null, EventArgs.Empty);
+                Assert.True(Run(() => boxes.Contains("Completed."), 30000));
+                Assert.Equal("000004E2", c.Reg("9011") + c.Reg("9012"));
+                Run(() => false, 1000);
+                boxes.Clear();
 
                 Ui.Call(f, "pic_TB13_Click", null, EventArgs.Empty);
                 c.Set("0101=0009");

@@ -267,6 +267,8 @@ namespace XC100
                                 pic_TB5.Image = LoadResourcImg("TB_複製1");
                                 pic_TB6.Enabled = false;
                                 pic_TB6.Image = LoadResourcImg("TB_貼上1");
+                                // The points page shows what was read, converted to mm, before timer32 copies it for the writes.
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[0];
 
                                 PVC_key_Form1 = 0;
                                 PVC_key_Form4 = 0;

@@ -10,6 +10,7 @@ namespace XC100
         private void pic_TB7_Click(object sender, EventArgs e)
         {
             Toolbar_stop();
+            first_mm_key = 0;       // the points page converts what is read once more, as after connecting
             Toolbar_job(1, 128, Perform_value_connection9);
         }
 

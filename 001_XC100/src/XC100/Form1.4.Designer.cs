@@ -974,16 +974,19 @@ namespace XC100
             this.button5.Location = new System.Drawing.Point(208, 6);
             this.button5.Size = new System.Drawing.Size(90, 28);
             this.button5.Name = "button5";
+            this.button5.Visible = false;
             this.button5.Text = "button5";
             // button6
             this.button6.Location = new System.Drawing.Point(304, 6);
             this.button6.Size = new System.Drawing.Size(90, 28);
             this.button6.Name = "button6";
+            this.button6.Visible = false;
             this.button6.Text = "button6";
             // textBox1
             this.textBox1.Location = new System.Drawing.Point(400, 6);
             this.textBox1.Size = new System.Drawing.Size(120, 23);
             this.textBox1.Name = "textBox1";
+            this.textBox1.Visible = false;
             // button8
             this.button8.Location = new System.Drawing.Point(526, 6);
             this.button8.Size = new System.Drawing.Size(90, 28);
@@ -2327,6 +2330,7 @@ namespace XC100
             this.button1.Location = new System.Drawing.Point(52, 190);
             this.button1.Size = new System.Drawing.Size(90, 28);
             this.button1.Name = "button1";
+            this.button1.Visible = false;
             this.button1.Text = "button1";
             // button2
             this.button2.Location = new System.Drawing.Point(148, 190);
