@@ -8,12 +8,18 @@ namespace TC100
     public partial class Form1 : Form
     {
         /// <summary>
-        /// An edited point cell goes to dataGridView2 too, which Save_point_data and
-        /// Point_Writeback_MakeDataTable read; the exit then offers to save the points.
+        /// An edited point cell goes to dataGridView2 too (in mm, a length typed in pulses is
+        /// converted), which Save_point_data and Point_Writeback_MakeDataTable read; the exit then
+        /// offers to save the points.
         /// </summary>
         private void point_DGV_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            dataGridView2.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = point_DGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            object value = point_DGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            if (Pulse_mm_key == 1 && (e.ColumnIndex == Point_move_add || e.ColumnIndex == Point_rh_add || e.ColumnIndex == Point_rl_add))
+            {
+                value = Unit_Conversion_1_1(decimal.Parse(value.ToString())).ToString("f2");
+            }
+            dataGridView2.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = value;
             point_save = 1;
         }
 
