@@ -104,27 +104,28 @@ public class TC100ToolbarTests
         }
     }
 
-    /// <summary>pic_TB11 writes the points and the parameters of the page shown in one pass.</summary>
+    /// <summary>pic_TB11 writes the points and the parameters of the page shown in one pass; the grid keeps its unit.</summary>
     [Fact]
     public void WriteAll_WritesPointsAndParameters()
     {
         string dump = Path.GetTempFileName();
-        using (var controller = TcLink.Controller("0222", "--dump " + dump))
+        using (var controller = TcLink.Controller("0222", "--set 9011=000004E2", "--dump " + dump))
         {
             var f = Ui.StartTC();
             try
             {
                 TcLink.Connect(f);
-                var points = Points(f);
-                points.Rows[1].Cells[3].Value = "70";
-                Ui.Call(f, "point_DGV_CellEndEdit", points, new DataGridViewCellEventArgs(3, 1));
                 var tree = Ui.Get<TreeView>(f, "treeView1");
                 tree.SelectedNode = tree.Nodes[0].Nodes[3].Nodes[1];
                 var grid = Ui.Get<DataGridView>(f, "part_DGV");
                 grid.Rows[0].Cells[4].Value = "300";
                 Ui.Call(f, "part_DGV_CellEndEdit", grid, new DataGridViewCellEventArgs(4, 0));
+                var points = Points(f);
+                points.Rows[1].Cells[3].Value = "70";
+                Ui.Call(f, "point_DGV_CellEndEdit", points, new DataGridViewCellEventArgs(3, 1));
                 Ui.Call(f, "pic_TB11_Click", null, EventArgs.Empty);
                 Assert.True(Ui.Wait(() => File.ReadAllText(dump).Contains("0400=012C") && File.ReadAllText(dump).Contains("9013=0046")));
+                Assert.Equal("12.50", points.Rows[1].Cells[2].Value);     // shown in mm again
             }
             finally
             {

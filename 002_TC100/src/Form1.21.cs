@@ -35,10 +35,26 @@ namespace TC100
         /// <summary>點回寫 (pic_TB9): the frames of Point_Writeback_MakeDataTable.</summary>
         private void pic_TB9_Click(object sender, EventArgs e)
         {
+            Point_frames();
+            Write_table(point_change_Instruction_table);
+        }
+
+        /// <summary>
+        /// Point_Writeback_MakeDataTable's frames; the lengths it leaves in the grid as pulses are
+        /// shown in mm again, as XC100's ModbusRxProcess6 does.
+        /// </summary>
+        private void Point_frames()
+        {
             point_DGV.EndEdit();
             point_change_Instruction_table.Clear();
             Point_Writeback_MakeDataTable();
-            Write_table(point_change_Instruction_table);
+            for (int z = 0; z <= TC_d00 && Pulse_mm_key == 0; z++)
+            {
+                foreach (int c in new int[] { Point_move_add, Point_rh_add, Point_rl_add })
+                {
+                    point_DGV.Rows[z].Cells[c].Value = Unit_Conversion_1_1(decimal.Parse(point_DGV.Rows[z].Cells[c].Value.ToString())).ToString("f2");
+                }
+            }
         }
 
         /// <summary>參數回寫 (pic_TB10): the frames of Parameters_Writeback_MakeDataTable2 for the page shown.</summary>

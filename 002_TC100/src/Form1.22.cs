@@ -46,10 +46,8 @@ namespace TC100
         /// <summary>全部回寫 (pic_TB11): the frames pic_TB9 and pic_TB10 write, the points first, in one pass.</summary>
         private void pic_TB11_Click(object sender, EventArgs e)
         {
-            point_DGV.EndEdit();
+            Point_frames();
             part_DGV.EndEdit();
-            point_change_Instruction_table.Clear();
-            Point_Writeback_MakeDataTable();
             Parameters_Writeback_MakeDataTable2();
             DataTable frames = point_change_Instruction_table.Copy();
             frames.Merge(part_change_Instruction_table);
