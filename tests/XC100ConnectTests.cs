@@ -218,7 +218,10 @@ public class XC100ConnectTests
                 Assert.True(answer.Visible);
                 int challenge = int.Parse(answer.Text);
                 answer.Text = "1";
-                Ui.Call(f, "pictureBox30_DoubleClick", null, EventArgs.Empty);
+                bool refused = false;
+                Ui.OnDialog("MessageBoxForm", d => { refused = true; d.DialogResult = DialogResult.OK; },
+                    () => Ui.Call(f, "pictureBox30_DoubleClick", null, EventArgs.Empty));
+                Assert.True(refused);
                 Assert.False(Ui.Get<Button>(f, "button5").Visible);
                 answer.Text = Ui.Call(f, "rnd", challenge).ToString();
                 Ui.Call(f, "pictureBox30_DoubleClick", null, EventArgs.Empty);

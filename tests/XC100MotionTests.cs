@@ -60,6 +60,8 @@ public class XC100MotionTests
         Ui.OnDialog("Form4", d => Ui.Call(d, "ok_Click", null, EventArgs.Empty),
             () => Assert.True(Ui.Wait(() => Text(f, "label41") == "0：servo OFF", 30000)));
         Assert.True(Ui.Wait(() => Ui.Get<int>(f, "on_off_Key") == 0, 5000));
+        // The virtual inputs send only after the monitor has read them once (checkBox_ft).
+        Assert.True(Ui.Wait(() => Ui.Get<int>(f, "checkBox_ft") == 1, 5000));
         return f;
     }
 
