@@ -36,6 +36,18 @@ public class TC100ToolbarTests
                     new[] { grid.Rows[10].Cells[2].Value, grid.Rows[10].Cells[3].Value, grid.Rows[11].Cells[2].Value, grid.Rows[11].Cells[3].Value });
                 Assert.Equal(new[] { 1, 1 }, new[] { Ui.Get<int[]>(f, "point_table_num")[10], Ui.Get<int[]>(f, "point_table_num")[11] });
                 Assert.Equal(Color.FromArgb(196, 255, 255), grid.Rows[11].DefaultCellStyle.BackColor);
+                // The parameter grid's copy puts its cells on the clipboard; a point paste is then refused.
+                var tree = Ui.Get<TreeView>(f, "treeView1");
+                tree.SelectedNode = tree.Nodes[0].Nodes[3].Nodes[1];
+                var part = Ui.Get<DataGridView>(f, "part_DGV");
+                part.ClearSelection();
+                part.Rows[0].Cells[1].Selected = true;
+                Ui.Call(f, "複製ToolStripMenuItem1_Click", null, EventArgs.Empty);
+                Assert.Equal(part.Rows[0].Cells[1].Value.ToString(), Clipboard.GetText().Trim());
+                bool refused = false;
+                Ui.OnDialog("MessageBoxForm", d => { refused = true; d.DialogResult = DialogResult.OK; },
+                    () => Ui.Call(f, "貼上ToolStripMenuItem_Click", null, EventArgs.Empty));
+                Assert.True(refused);
             }
             finally
             {

@@ -87,6 +87,17 @@ namespace TC100
             }
         }
 
+        private void 複製ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            // Copying from part_DGV clears the row-copy count, so a later paste into point_DGV is
+            // refused.
+            save_point_DGV_SelectedRows_Count = 0;
+            if (part_DGV.GetCellCount(DataGridViewElementStates.Selected) > 0)
+            {
+                Clipboard.SetDataObject(part_DGV.GetClipboardContent());
+            }
+        }
+
         private void 貼上ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (save_point_DGV_SelectedRows_Count != 0)

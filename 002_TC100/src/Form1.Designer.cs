@@ -748,22 +748,22 @@ namespace TC100
             this.label110.AutoSize = true;
             this.label110.Location = new System.Drawing.Point(112, 6);
             this.label110.Name = "label110";
-            this.label110.Text = "label110";
+            this.label110.Text = "";
             // label111
             this.label111.AutoSize = true;
             this.label111.Location = new System.Drawing.Point(182, 6);
             this.label111.Name = "label111";
-            this.label111.Text = "label111";
+            this.label111.Text = "";
             // label112
             this.label112.AutoSize = true;
             this.label112.Location = new System.Drawing.Point(252, 6);
             this.label112.Name = "label112";
-            this.label112.Text = "label112";
+            this.label112.Text = "";
             // label113
             this.label113.AutoSize = true;
             this.label113.Location = new System.Drawing.Point(322, 6);
             this.label113.Name = "label113";
-            this.label113.Text = "label113";
+            this.label113.Text = "";
             this.panel16.Controls.Add(this.comboBox1);
             this.panel16.Controls.Add(this.label110);
             this.panel16.Controls.Add(this.label111);
@@ -1598,6 +1598,7 @@ namespace TC100
             this.pic_TB12.Click += new System.EventHandler(this.toolStripButton11_Click);
             this.toolStripButton11.Click += new System.EventHandler(this.toolStripButton11_Click);
             this.複製ToolStripMenuItem.Click += new System.EventHandler(this.複製ToolStripMenuItem_Click);
+            this.複製ToolStripMenuItem1.Click += new System.EventHandler(this.複製ToolStripMenuItem1_Click);
             this.貼上ToolStripMenuItem.Click += new System.EventHandler(this.貼上ToolStripMenuItem_Click);
             this.point_DGV.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.point_DGV_CellEnter);
             this.point_DGV.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;

@@ -786,6 +786,7 @@ namespace XC100
             this.pictureBox134.Name = "pictureBox134";
             this.pictureBox134.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox134.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox134.Visible = false;
             // pictureBox70
             this.pictureBox70.Location = new System.Drawing.Point(696, 6);
             this.pictureBox70.Size = new System.Drawing.Size(40, 40);
@@ -992,6 +993,7 @@ namespace XC100
             this.button8.Size = new System.Drawing.Size(90, 28);
             this.button8.Name = "button8";
             this.button8.Text = "button8";
+            this.button8.Visible = false;
             // panel8
             this.panel8.Location = new System.Drawing.Point(6, 40);
             this.panel8.Size = new System.Drawing.Size(300, 28);
@@ -1008,22 +1010,22 @@ namespace XC100
             this.label110.AutoSize = true;
             this.label110.Location = new System.Drawing.Point(6, 6);
             this.label110.Name = "label110";
-            this.label110.Text = "label110";
+            this.label110.Text = "";
             // label111
             this.label111.AutoSize = true;
             this.label111.Location = new System.Drawing.Point(76, 6);
             this.label111.Name = "label111";
-            this.label111.Text = "label111";
+            this.label111.Text = "";
             // label112
             this.label112.AutoSize = true;
             this.label112.Location = new System.Drawing.Point(146, 6);
             this.label112.Name = "label112";
-            this.label112.Text = "label112";
+            this.label112.Text = "";
             // label113
             this.label113.AutoSize = true;
             this.label113.Location = new System.Drawing.Point(216, 6);
             this.label113.Name = "label113";
-            this.label113.Text = "label113";
+            this.label113.Text = "";
             this.panel8.Controls.Add(this.label110);
             this.panel8.Controls.Add(this.label111);
             this.panel8.Controls.Add(this.label112);
@@ -2733,6 +2735,7 @@ namespace XC100
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.剪下ToolStripMenuItem, this.複製ToolStripMenuItem, this.貼上ToolStripMenuItem, this.動作ToolStripMenuItem });
             this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.複製ToolStripMenuItem1 });
             this.剪下ToolStripMenuItem.Text = "剪下";
+            this.剪下ToolStripMenuItem.Visible = false;
             this.複製ToolStripMenuItem.Text = "複製";
             this.貼上ToolStripMenuItem.Text = "貼上";
             this.動作ToolStripMenuItem.Text = "動作";
