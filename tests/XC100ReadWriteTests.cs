@@ -95,7 +95,7 @@ public class XC100ReadWriteTests
     }
 
     /// <summary>pic_TB1 -> Form2 (port) -> Form4 (read all); true once the monitor shows the servo state.</summary>
-    bool Connect(xc::XC100.Form1 f, string port)
+    bool Connect(xc::XC100.Form1 f, string port, Func<Form, bool> answer = null)
     {
         bool read = false;
         Later(() => Ui.Call(f, "toolStripButton1_Click", null, EventArgs.Empty));
@@ -114,9 +114,9 @@ public class XC100ReadWriteTests
                 read = true;
                 return true;
             }
-            return false;
+            return answer != null && answer(d);
         });
-        Run(() => false, 1000);
+        Run(() => false, 1000, answer);
         return done;
     }
 
@@ -346,10 +346,16 @@ public class XC100ReadWriteTests
             var f = Ui.StartXC();
             try
             {
-                Assert.True(Connect(f, c.Port));
+                // the maintenance message is read for three seconds, as a person does; the link stays up
+                Func<Form, bool> slowly = d => BoxText(d).StartsWith("Maintenance") && Ui.Wait(() => false, 3000);
+                Assert.True(Connect(f, c.Port, slowly));
                 var tree = Ui.Get<TreeView>(f, "treeView1");
                 tree.SelectedNode = tree.Nodes[0].Nodes[2];
-                Assert.True(Run(() => Ui.Get<PictureBox>(f, "pictureBox90").Visible && Ui.Get<Label>(f, "label115").Text == "100005", 10000));
+                Assert.True(Run(() => Ui.Get<PictureBox>(f, "pictureBox90").Visible && Ui.Get<Label>(f, "label115").Text == "100005", 10000, slowly));
+                Assert.Contains("Maintenance count reached. Please service the actuator.", boxes);
+                Run(() => false, 3000);
+                Assert.DoesNotContain(boxes, b => b.Contains("0x41"));
+                Assert.Equal(0, Ui.Get<int>(f, "link_timeout_key"));        // set when the link drops
                 Ui.Call(f, "pictureBox90_Click", null, EventArgs.Empty);
                 Assert.True(Run(() => Ui.Get<Label>(f, "label115").Text == "0", 10000));
                 Assert.Equal("00000000", c.Reg("10F2") + c.Reg("10F3"));

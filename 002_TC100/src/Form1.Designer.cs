@@ -838,17 +838,17 @@ namespace TC100
             this.label119.AutoSize = true;
             this.label119.Location = new System.Drawing.Point(328, 6);
             this.label119.Name = "label119";
-            this.label119.Text = "label119";
+            this.label119.Text = "";
             // label157
             this.label157.AutoSize = true;
             this.label157.Location = new System.Drawing.Point(398, 6);
             this.label157.Name = "label157";
-            this.label157.Text = "label157";
+            this.label157.Text = "";
             // label158
             this.label158.AutoSize = true;
             this.label158.Location = new System.Drawing.Point(468, 6);
             this.label158.Name = "label158";
-            this.label158.Text = "label158";
+            this.label158.Text = "";
             // label4
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(538, 6);
@@ -1060,32 +1060,32 @@ namespace TC100
             this.label159.AutoSize = true;
             this.label159.Location = new System.Drawing.Point(6, 6);
             this.label159.Name = "label159";
-            this.label159.Text = "label159";
+            this.label159.Text = "";
             // label139
             this.label139.AutoSize = true;
             this.label139.Location = new System.Drawing.Point(76, 6);
             this.label139.Name = "label139";
-            this.label139.Text = "label139";
+            this.label139.Text = "";
             // label140
             this.label140.AutoSize = true;
             this.label140.Location = new System.Drawing.Point(146, 6);
             this.label140.Name = "label140";
-            this.label140.Text = "label140";
+            this.label140.Text = "";
             // label142
             this.label142.AutoSize = true;
             this.label142.Location = new System.Drawing.Point(216, 6);
             this.label142.Name = "label142";
-            this.label142.Text = "label142";
+            this.label142.Text = "";
             // label155
             this.label155.AutoSize = true;
             this.label155.Location = new System.Drawing.Point(286, 6);
             this.label155.Name = "label155";
-            this.label155.Text = "label155";
+            this.label155.Text = "";
             // label160
             this.label160.AutoSize = true;
             this.label160.Location = new System.Drawing.Point(356, 6);
             this.label160.Name = "label160";
-            this.label160.Text = "label160";
+            this.label160.Text = "";
             this.panel41.Controls.Add(this.groupBox1);
             this.panel41.Controls.Add(this.groupBox4);
             this.panel41.Controls.Add(this.groupBox5);

@@ -978,7 +978,9 @@ namespace XC100
                                             // DISCHARGE replies do not show the warning again.
                                             if (pic43_switch)
                                             {
+                                                timer10.Enabled = false;
                                                 MessageBox.Show(Language_Change("pictureBox43_Click_1"), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                                timer10.Enabled = true;
                                                 pic43_switch = false;
                                             }
 
@@ -1417,7 +1419,9 @@ namespace XC100
                                     {
                                         if (int.Parse(label115.Text) >= int.Parse(Maintenance_cycles))
                                         {
+                                            timer10.Enabled = false;
                                             MessageBox.Show(Language_Change("DisplayText2_42"));
+                                            timer10.Enabled = true;
                                             Maintenance_cycles_Message_switch = false;
                                             pictureBox90.Visible = true;
 

@@ -1597,12 +1597,12 @@ namespace XC100
             this.label66.AutoSize = true;
             this.label66.Location = new System.Drawing.Point(440, 30);
             this.label66.Name = "label66";
-            this.label66.Text = "label66";
+            this.label66.Text = "";
             // label67
             this.label67.AutoSize = true;
             this.label67.Location = new System.Drawing.Point(502, 30);
             this.label67.Name = "label67";
-            this.label67.Text = "label67";
+            this.label67.Text = "";
             // label69
             this.label69.AutoSize = true;
             this.label69.Location = new System.Drawing.Point(564, 30);
@@ -1612,7 +1612,7 @@ namespace XC100
             this.label70.AutoSize = true;
             this.label70.Location = new System.Drawing.Point(6, 54);
             this.label70.Name = "label70";
-            this.label70.Text = "label70";
+            this.label70.Text = "";
             // label72
             this.label72.AutoSize = true;
             this.label72.Location = new System.Drawing.Point(68, 54);
@@ -1627,7 +1627,7 @@ namespace XC100
             this.label74.AutoSize = true;
             this.label74.Location = new System.Drawing.Point(192, 54);
             this.label74.Name = "label74";
-            this.label74.Text = "label74";
+            this.label74.Text = "";
             // label75
             this.label75.AutoSize = true;
             this.label75.Location = new System.Drawing.Point(254, 54);
@@ -1642,7 +1642,7 @@ namespace XC100
             this.label79.AutoSize = true;
             this.label79.Location = new System.Drawing.Point(378, 54);
             this.label79.Name = "label79";
-            this.label79.Text = "label79";
+            this.label79.Text = "";
             // label82
             this.label82.AutoSize = true;
             this.label82.Location = new System.Drawing.Point(440, 54);
@@ -2353,22 +2353,22 @@ namespace XC100
             this.label139.AutoSize = true;
             this.label139.Location = new System.Drawing.Point(436, 190);
             this.label139.Name = "label139";
-            this.label139.Text = "label139";
+            this.label139.Text = "";
             // label140
             this.label140.AutoSize = true;
             this.label140.Location = new System.Drawing.Point(506, 190);
             this.label140.Name = "label140";
-            this.label140.Text = "label140";
+            this.label140.Text = "";
             // label142
             this.label142.AutoSize = true;
             this.label142.Location = new System.Drawing.Point(576, 190);
             this.label142.Name = "label142";
-            this.label142.Text = "label142";
+            this.label142.Text = "";
             // label155
             this.label155.AutoSize = true;
             this.label155.Location = new System.Drawing.Point(6, 236);
             this.label155.Name = "label155";
-            this.label155.Text = "label155";
+            this.label155.Text = "";
             this.panel13.Controls.Add(this.pictureBox1);
             this.panel13.Controls.Add(this.pictureBox2);
             this.panel13.Controls.Add(this.pictureBox3);
