@@ -51,13 +51,19 @@ public class XC100OfflineTests
 
     static readonly (string, Action<Form>) Ok = ("MessageBox", d => d.Close());
 
-    /// <summary>New data through New_data_rule and Form8, with the model at index model.</summary>
-    static void NewData(Form1 f, int model) =>
+    /// <summary>
+    /// New data through New_data_rule and Form8, with the model at index model; then waits, as a
+    /// person does, for timer3 to open the first page (it refills the point grid when it does).
+    /// </summary>
+    static void NewData(Form1 f, int model)
+    {
         Answering(() => Ui.Call(f, "New_data_rule"), ("Form8", d =>
         {
             Ui.Get<ComboBox>(d, "modelComboBox").SelectedIndex = model;
             Ui.Call(d, "okButton_Click", null, EventArgs.Empty);
         }));
+        Ui.Wait(() => !Ui.Get<Timer>(f, "timer3").Enabled, 5000);
+    }
 
     static string Par(Form1 f, string table, string name) =>
         Ui.Get<DataTable>(f, table).Rows.Cast<DataRow>().First(r => (string)r[1] == name)[4].ToString();
