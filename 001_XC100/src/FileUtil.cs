@@ -244,7 +244,7 @@ public class FileUtil
             // conflicts, and that failure is read as "in use"; any other open failure is reported
             // the same way.
             IntPtr hFile = _lopen(fileFullName, OF_READWRITE | OF_SHARE_DENY_NONE);
-            if (hFile == HFILE_ERROR)
+            if (unchecked((int)hFile.ToInt64()) == HFILE_ERROR.ToInt32())
             {
                 //文件被打開
                 return 1;
