@@ -799,7 +799,7 @@ namespace XC100
             int ARFCN_numN1 = (Par_00_num + Par_01_num + Par_04_num + Par_05_num + Par_06_num + Par_07_num + Par_08_num + Par_09_num + 8 + 1) * 2;
             string[] TwoByteArray = new string[all_para_num];
 
-            if (Release_XC100_now == Ver1 || Release_XC100_data == Ver2)
+            if (Release_XC100_now == Ver1 || Release_XC100_now == Ver2)
             {
                 if (Release_XC100_data == Ver1 || Release_XC100_data == Ver2)
                 {
