@@ -53,10 +53,9 @@ namespace XC100
                             (port as SerialPort).Write(byteValue, 0, byteValue.Length);
                             receiving = true;
                             byte[] data = new byte[1024];
-                            // This spins without a timeout or sleep. It exits only when the
-                            // handler invoked below sets receiving to false, so a reply that never
-                            // completes keeps this thread here.
-                            while (receiving)
+                            // This spins without a timeout or sleep. It exits when the handler
+                            // invoked below sets receiving to false, or when Mobile_Out leaves 1.
+                            while (receiving && Mobile_Out == 1)
                             {
                                 if (comport.BytesToRead > 0)
                                 {
@@ -136,6 +135,10 @@ namespace XC100
                                     SendData2_ex_no = 0; //立即ex無次數接收
 
                                 }
+                            }
+                            if (Mobile_Out != 1)
+                            {
+                                break;
                             }
 
                             // on / off state
