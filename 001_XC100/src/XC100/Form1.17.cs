@@ -796,7 +796,8 @@ namespace XC100
 							string VHex_now1 = "";
 							// Input bits are read from a 12-bit string, so position 11 is the
 							// lowest bit and input 1.
-							VHex_now1 = Convert.ToString(Convert.ToInt32(hex_now1), 2).PadLeft(12, '0');
+							string VHex_now2 = Convert.ToString(Convert.ToInt32(hex_now1), 2).PadLeft(14, '0');
+							VHex_now1 = VHex_now2.Substring(VHex_now2.Length - 12);
 
 							// checkBox_ft is set to 1 at the end of this block, so the check boxes
 							// are loaded from the driver only once. Later replies for dispcont 12
@@ -976,26 +977,26 @@ namespace XC100
 								}
 
 								//2016.07.11
-								if (VHex_now1.Substring(0, 1) == "1")
+								if (VHex_now2.Substring(VHex_now2.Length - 13, 1) == "1")
 								{
 									key13 = 1;
 									in_checkBox13.Checked = true;
 									checkBox14.Checked = true;
 								}
-								else if (VHex_now1.Substring(0, 1) == "0")
+								else if (VHex_now2.Substring(VHex_now2.Length - 13, 1) == "0")
 								{
 									key13 = 0;
 									in_checkBox13.Checked = false;
 									checkBox14.Checked = false;
 								}
 
-								if (VHex_now1.Substring(0, 1) == "1")
+								if (VHex_now2.Substring(VHex_now2.Length - 14, 1) == "1")
 								{
 									key14 = 1;
 									in_checkBox14.Checked = true;
 									checkBox15.Checked = true;
 								}
-								else if (VHex_now1.Substring(0, 1) == "0")
+								else if (VHex_now2.Substring(VHex_now2.Length - 14, 1) == "0")
 								{
 									key14 = 0;
 									in_checkBox14.Checked = false;
