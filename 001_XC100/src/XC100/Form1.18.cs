@@ -463,6 +463,7 @@ namespace XC100
         private void ModbusRxProcess4()
         {
             Byte tempValue;
+            if (RxState == 3)
             {
                 
                 char[] array = Str_RxBuffer.ToCharArray();
