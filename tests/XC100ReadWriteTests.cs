@@ -235,10 +235,12 @@ public class XC100ReadWriteTests
                 Assert.True(Connect(f, c.Port));
                 c.Set("9013=0064");
                 c.Set("9011=000004E2");
+                c.Set("97F3=0064");
                 Ui.Call(f, "pic_TB7_Click", null, EventArgs.Empty);
                 Assert.True(Run(() => boxes.Contains("Point read complete."), 30000));
                 Run(() => false, 1000);
                 Assert.Equal("100", PointCell(f, 1, "Point_speed_add"));
+                Assert.Equal("100", PointCell(f, 127, "Point_speed_add"));     // the last point too
                 Assert.Equal("12.50", PointCell(f, 1, "Point_move_add"));     // 1250 pulses, shown in mm
                 Ui.Call(f, "pic_TB9_Click", null, EventArgs.Empty);
                 Assert.True(Run(() => boxes.Contains("Completed."), 30000));

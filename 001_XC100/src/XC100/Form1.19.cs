@@ -232,7 +232,7 @@ namespace XC100
                             }
                             /*存入[add]point參數dt00*/
 
-                            if (unk == 127)
+                            if (unk == 128)
                             {
       
                                 Modbus9_time.Enabled = false;
