@@ -544,7 +544,8 @@ namespace XC100 {
         transfer_string = ((int)Unit_Conversion_3_2(value_convert)).ToString();
       }
       if (System.Convert.ToInt32(transfer_string) < 0) {
-        move_value1.Text = (-1 * System.Convert.ToInt32(move_value1.Text)).ToString();
+        move_value1.Text = (-1 * move_value1.Value).ToString();
+        transfer_string = (-1 * System.Convert.ToInt32(transfer_string)).ToString();
       }
       hex_value = Generating_instruction_2014(move_Speed1.Value.ToString());//速度
       Mobile_Instruction_table_3.Rows[0][0] = hex_value;
