@@ -143,6 +143,13 @@ public class XC100OfflineTests
             Answering(() => Ui.Call(f, "toolStripButton3_Click", null, EventArgs.Empty), ("DialogForm", d => FileName(d, par)), Ok);
             Assert.Equal("250", Par(f, "dt01", "InPositionZone"));
             Assert.Equal("150", Par(f, "dt01", "PKp"));
+
+            // a point file of another version is not loaded
+            File.WriteAllText(prg, File.ReadAllText(prg).Replace("XC100 V01.12-0", "XC100 V09.99-0"));
+            var shown = new System.Collections.Generic.List<string>();
+            Answering(() => Ui.Call(f, "toolStripButton3_Click", null, EventArgs.Empty), ("DialogForm", d => FileName(d, prg)),
+                ("MessageBox", d => { shown.Add((string)d.GetType().GetField("msgbox_text", Hidden).GetValue(d)); d.Close(); }));
+            Assert.Equal(new[] { "File version not supported." }, shown);
         }
         finally { f.Dispose(); }
     }

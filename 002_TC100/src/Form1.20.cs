@@ -42,7 +42,7 @@ namespace TC100
                     }
                     else
                     {
-                        G = G + strModel + " V" + Release_TC100.Substring(6) + "-" + Software_Mode + "\r\nComment=\r\n";
+                        G = strModel + " V" + Release_TC100.Substring(6) + "-" + Software_Mode + "\r\nComment=\r\n";
                         DataTable[] tables = { dt01, dt04, dt05, dt06, dt07, dt08, dt09, dt10 };
                         int[] last = { TC_d01, TC_d04, TC_d05, TC_d06, TC_d07, TC_d08, TC_d09, TC_d10 };
                         for (int t = 0; t < tables.Length; t++)

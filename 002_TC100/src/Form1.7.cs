@@ -90,9 +90,9 @@ namespace TC100
         /// </summary>
         private void Save_point_data()              //來自Save_Data
         {
-            // The output is appended to G, not written over it. The first line is the model, " V",
-            // the version text from its seventh character onward, "-", and the software mode.
-            G = G + strModel + " V" + Release_TC100.Substring(6) + "-" + Software_Mode + "\r\n";
+            // The first line is the model, " V", the version text from its seventh character
+            // onward, "-", and the software mode.
+            G = strModel + " V" + Release_TC100.Substring(6) + "-" + Software_Mode + "\r\n";
             // The bounds are inclusive, so TC_d00 + 1 rows are written, each with columns 1 to
             // Point_Rows. Column 0 is never written.
             for (int i = 0; i <= TC_d00; i++)

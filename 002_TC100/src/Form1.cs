@@ -474,7 +474,7 @@ namespace TC100
                                 // index 6 on, "-" and Software_Mode. Release_TC100 must be at
                                 // least 6 characters long or Substring throws; exactly 6 gives an
                                 // empty version part.
-                                G = G + strModel + " V" + Release_TC100.Substring(6) + "-" + Software_Mode + "\r\nComment=\r\n";
+                                G = strModel + " V" + Release_TC100.Substring(6) + "-" + Software_Mode + "\r\nComment=\r\n";
 
                                 // TC_d01 is the last row index, not a row count, because the loop
                                 // is inclusive. Every table below follows the same rule.

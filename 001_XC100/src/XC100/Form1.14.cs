@@ -858,7 +858,7 @@ namespace XC100
         {
             // Header line: model, the release from character 6 on, and the mode. Release_XC100
             // must be at least 6 characters long.
-            G = G + strModel + " V" + Release_XC100.Substring(6) + "-" + Software_Mode + "\r\n";
+            G = strModel + " V" + Release_XC100.Substring(6) + "-" + Software_Mode + "\r\n";
             // Both bounds are inclusive: rows 0..TC_d00 and columns up to Point_Rows. Column 0 is
             // skipped. A null cell throws NullReferenceException.
             for (int i = 0; i <= TC_d00; i++)

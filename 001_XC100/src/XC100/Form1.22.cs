@@ -293,6 +293,30 @@ namespace XC100
                             }
 
 
+                            if (!(str == Ver1 || str == Ver2))
+                            {
+                                TopMost = true;
+                                MessageBox.Show(Language_Change("Software_Version_Error_2"));//Software_Version_Error
+                                TopMost = false;
+                                FM6.Close();
+                                State.Text = "";
+                                backgroundWorker1.ReportProgress(0);//進度條
+                                Open_top_left_mean2();
+                                if (H0813 == "0" && H0815 == "0")
+                                {
+                                    treeView1.SelectedNode = treeView1.Nodes[0].Nodes[0];
+                                    treeView1.SelectedNode = treeView1.Nodes[0].Nodes[3].Nodes[0];
+                                    tab_key = 1;
+                                }
+                                else
+                                {
+                                    treeView1.SelectedNode = treeView1.Nodes[0].Nodes[0];
+                                    point_DGV.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.ColumnHeader;
+                                    point_DGV.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+                                }
+                                return;
+                            }
+
                             // TopMost is switched on only while the message is up, so the main
                             // form stays in front of the progress window and is released again
                             // after.
@@ -804,7 +828,7 @@ namespace XC100
                             // Header line written first: strModel, " V", Release_XC100 from index
                             // 6 on, "-" and the current mode, which the loader reads back from
                             // index 13.
-                            G = G + strModel + " V" + Release_XC100.Substring(6) + "-" + Software_Mode + "\r\n";
+                            G = strModel + " V" + Release_XC100.Substring(6) + "-" + Software_Mode + "\r\n";
 
 
                             // G must be empty before this point, because the file text is built by

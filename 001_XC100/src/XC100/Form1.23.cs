@@ -96,13 +96,11 @@ namespace XC100
                                     dialog.Filter = Language_Change("Parm_save") + "|*.par";               //存檔時可選擇副档名
                                     if (dialog.ShowDialog() == DialogResult.OK)
                                     {
-                                        // G is appended to, not assigned, so it must be empty
-                                        // here; the position branch clears it after writing.
                                         // Header example: strModel "M", Release_XC100 "XC100 1.2",
                                         // Software_Mode 1 gives "M V1.2-1" followed by an empty
                                         // "Comment=" line. Substring(6) needs Release_XC100 to
                                         // have at least six characters.
-                                        G = G + strModel + " V" + Release_XC100.Substring(6) + "-" + Software_Mode + "\r\nComment=" + "\r\n";
+                                        G = strModel + " V" + Release_XC100.Substring(6) + "-" + Software_Mode + "\r\nComment=" + "\r\n";
                                         // Each group below writes one "key=value" line per row:
                                         // column 1 is the key, column 4 the value, and columns 0,
                                         // 2 and 3 are read but not written.
