@@ -97,8 +97,10 @@ namespace XC100
                     string hexString_2 = "32 30 34 30";
                     // key6 goes back to 0, and the word below is cleared to 0000. This drops point
                     // 6 out of the sum while the other points keep their words. This path rebuilds
-                    // the frame without testing checkBox_ft.
+                    // the frame only when checkBox_ft is 1.
                     key6 = 0;
+                    if (checkBox_ft != 1)
+                        return;
 
                     //6号关闭，将该点命令改为00 00，存储
                     checkBox_num6 = "0000";
@@ -183,7 +185,7 @@ namespace XC100
                     string hexString_1 = SW_NUM + " " + "30 36";
                     string hexString_2 = "32 30 34 30";
                     key7 = 0;
-                    // Unlike point 6's switch-off path, clearing point 7 depends on checkBox_ft.
+                    // As in point 6's switch-off path, clearing point 7 depends on checkBox_ft.
                     // When it is not 1, only key7 changes and the old word stays in the sum.
                     if (checkBox_ft == 1)
                     {
