@@ -1213,7 +1213,7 @@ namespace XC100
                     narrow = 0;
                     // In unit 0 the full 205-pixel bar equals 1. For example, 0.5 gives 102.5, and
                     // the int cast makes it 102.
-                    narrow = (int)Math.Round(Convert.ToDouble(205 / (a_speed / b_speed)), 2, MidpointRounding.AwayFromZero);
+                    narrow = b_speed == 0 ? 0 : (int)Math.Round(Convert.ToDouble(205 / (a_speed / b_speed)), 2, MidpointRounding.AwayFromZero);
                     pictureBox132.Left = narrow;
                 }
                 else if (Pulse_mm_key == 1)
@@ -1222,7 +1222,7 @@ namespace XC100
                     a_speed = 100;
                     b_speed = INCHING_value.Value;
                     narrow = 0;
-                    narrow = (int)Math.Round(Convert.ToDouble(205 / (a_speed / b_speed)), 0, MidpointRounding.AwayFromZero);
+                    narrow = b_speed == 0 ? 0 : (int)Math.Round(Convert.ToDouble(205 / (a_speed / b_speed)), 0, MidpointRounding.AwayFromZero);
                     pictureBox132.Left = narrow;
                 }
                 else if (Pulse_mm_key == 2)
@@ -1231,7 +1231,7 @@ namespace XC100
                     a_speed = 39;
                     b_speed = INCHING_value.Value;
                     narrow = 0;
-                    narrow = (int)Math.Round(Convert.ToDouble(205 / (a_speed / b_speed)), 0, MidpointRounding.AwayFromZero);
+                    narrow = b_speed == 0 ? 0 : (int)Math.Round(Convert.ToDouble(205 / (a_speed / b_speed)), 0, MidpointRounding.AwayFromZero);
                     pictureBox132.Left = narrow;
                 }
                 #endregion
