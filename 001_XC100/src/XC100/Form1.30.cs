@@ -41,10 +41,9 @@ namespace XC100
 
                 decimal range = 1000; decimal current = numericUpDown1.Value; int arrow_left = 0;
                 // Places the arrow marker proportionally along a 156-pixel track for a 0..1000
-                // range, rounding halves away from zero. Example: value 500 gives 156 / (1000 /
-                // 500) = 78. A value of 0 divides by zero in decimal, which throws, and the empty
-                // catch then leaves the arrow where it was.
-                arrow_left = (int)(Math.Round(Convert.ToDouble(156m / (range / current)), 0, MidpointRounding.AwayFromZero));
+                // range, rounding halves away from zero. Example: value 500 gives 156 * 500 /
+                // 1000 = 78, and 0 gives 0.
+                arrow_left = (int)(Math.Round(Convert.ToDouble(156m * current / range), 0, MidpointRounding.AwayFromZero));
                 pictureBox124.Left = arrow_left;
             }
             catch { }
@@ -96,10 +95,9 @@ namespace XC100
                 //trackbar修改時影響箭頭
 
                 decimal range = 1000; decimal current = numericUpDown2.Value; int arrow_left = 0;
-                // Same proportional placement as the first trackbar: 156 / (1000 / value), so 250
-                // gives 39. A zero value throws on the division and the catch leaves the arrow
-                // unmoved.
-                arrow_left = (int)(Math.Round(Convert.ToDouble(156m / (range / current)), 0, MidpointRounding.AwayFromZero));
+                // Same proportional placement as the first trackbar: 156 * value / 1000, so 250
+                // gives 39.
+                arrow_left = (int)(Math.Round(Convert.ToDouble(156m * current / range), 0, MidpointRounding.AwayFromZero));
                 pictureBox135.Left = arrow_left;
             }
             catch { }

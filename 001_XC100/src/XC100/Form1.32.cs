@@ -598,7 +598,7 @@ namespace XC100
             decimal out1 = 1000;
             decimal in1 = numericUpDown1.Value;
             int v1 = 0;
-            v1 = Convert.ToInt32(Math.Round(Convert.ToDouble(156 / (out1 / in1)), 0, MidpointRounding.AwayFromZero));//定義給函數
+            v1 = Convert.ToInt32(Math.Round(Convert.ToDouble(156 * in1 / out1), 0, MidpointRounding.AwayFromZero));//定義給函數
             pictureBox124.Left = v1;
         }
 
@@ -639,7 +639,7 @@ namespace XC100
             decimal out1 = 1000;
             decimal in1 = numericUpDown2.Value;
             int v1 = 0;
-            v1 = Convert.ToInt32(Math.Round(Convert.ToDouble(156 / (out1 / in1)), 0, MidpointRounding.AwayFromZero));//定義給函數
+            v1 = Convert.ToInt32(Math.Round(Convert.ToDouble(156 * in1 / out1), 0, MidpointRounding.AwayFromZero));//定義給函數
             pictureBox135.Left = v1;
         }
 
