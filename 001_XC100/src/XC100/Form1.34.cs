@@ -499,14 +499,14 @@ namespace XC100
             }
             else if (Software_Mode == 1)
             {
-                // Mode 1 checks the range for both of its move types; any other type only gets the
-                // message and queues nothing.
-                if (a == "02:ABS-T" || a == "01:INC-T")
+                // Mode 1 checks the range for both of its move types; the open and close types
+                // skip it, and any other type only gets the message and queues nothing.
+                if (a == "02:ABS-T" || a == "01:INC-T" || a == "03:OPEN" || a == "04:OPEN-R" || a == "03:CLOSE" || a == "04:CLOSE-R" || a == "05:CLOSE" || a == "06:CLOSE-R" || a == "05:OPEN" || a == "06:OPEN-R")
                 {
                     string b = point_DGV.Rows[Convert.ToInt32(point_now)].Cells[2].Value.ToString();
                     decimal c = decimal.Parse(b);
                     int ok = 1;
-                    if (c > move_value2.Maximum || c < move_value2.Minimum)
+                    if ((a == "02:ABS-T" || a == "01:INC-T") && (c > move_value2.Maximum || c < move_value2.Minimum))
                     {
                         ok = 0;
                         MessageBox.Show(Language_Change("pictureBox23_MouseDown_1"));
