@@ -635,6 +635,8 @@ namespace XC100
                 {
                     if (Timecount == 0)
                     {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
                         pictureBox137.Image = LoadResourcImg("恢復連線");
                         pictureBox137.Visible = true;
 
@@ -654,6 +656,7 @@ namespace XC100
                             }
                         }
                         button4.Text = "開始計時";
+                        }));
                         try
                         {
                             Thread myThread = Thread.CurrentThread;
