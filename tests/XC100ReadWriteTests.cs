@@ -343,7 +343,7 @@ public class XC100ReadWriteTests
     [Fact]
     public void MaintenanceReset_ClearsTheCount()
     {
-        using (var c = new StandIn("--set 10F2=000186A5"))        // 100005 of 100000 cycles
+        using (var c = new StandIn("--set 10F2=000003E8 --set 0C12=00000010"))        // 1000 of 65552 (0x10010) cycles
         {
             var f = Ui.StartXC();
             try
@@ -353,6 +353,10 @@ public class XC100ReadWriteTests
                 Assert.True(Connect(f, c.Port, slowly));
                 var tree = Ui.Get<TreeView>(f, "treeView1");
                 tree.SelectedNode = tree.Nodes[0].Nodes[2];
+                Assert.True(Run(() => Ui.Get<Label>(f, "label115").Text == "1000", 10000));
+                Run(() => false, 2000);
+                Assert.DoesNotContain(boxes, b => b.StartsWith("Maintenance"));
+                c.Set("10F2=000186A5");
                 Assert.True(Run(() => Ui.Get<PictureBox>(f, "pictureBox90").Visible && Ui.Get<Label>(f, "label115").Text == "100005", 10000, slowly));
                 Assert.Contains("Maintenance count reached. Please service the actuator.", boxes);
                 Run(() => false, 3000);

@@ -557,11 +557,10 @@ namespace XC100
                                 else if (unk == TC_d10_2 + 9)  //Maintenance_cycles_2
                                 {
                                     MC2 = acc;
-                                    // The two words are joined as hex text without padding. For
-                                    // example MC1=1 and MC2=0x0010 give "110", which is 272,
-                                    // whereas padding would give 0x10010. A low word below 0x1000
-                                    // therefore changes the result.
-                                    Maintenance_cycles = Convert.ToInt32((Convert.ToString((int.Parse(MC1)), 16)) + (Convert.ToString((int.Parse(MC2)), 16)), 16).ToString();
+                                    // The two words are joined as hex text, with the low word
+                                    // padded to four digits. For example MC1=1 and MC2=0x0010
+                                    // give "10010", which is 0x10010.
+                                    Maintenance_cycles = Convert.ToInt32((Convert.ToString((int.Parse(MC1)), 16)) + (Convert.ToString((int.Parse(MC2)), 16)).PadLeft(4, '0'), 16).ToString();
                                 }
 
                                 Initial_Parameter();
