@@ -19,7 +19,9 @@ public class TC100ToolsTests
         try
         {
             TC100FileTests.Answering(() => Ui.Call(f, "button7_Click", null, EventArgs.Empty), null);
-            string[] row = File.ReadAllLines(csv).First(l => l.StartsWith("Form1_FormClosing_2,")).Split(',');
+            // a second export writes the file anew
+            TC100FileTests.Answering(() => Ui.Call(f, "button7_Click", null, EventArgs.Empty), null);
+            string[] row = File.ReadAllLines(csv).Single(l => l.StartsWith("Form1_FormClosing_2,")).Split(',');
             Assert.Equal(new[] { "點位檔已存檔。", "ポイントファイルを保存しました。", "Point file saved." }, row.Skip(1));
         }
         finally
