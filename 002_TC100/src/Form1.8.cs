@@ -583,10 +583,10 @@ namespace TC100
                                     else if (Release_TC100 == Ver2 || Release_TC100 == Ver3 || Release_TC100 == Ver4)
                                     {
                                         MC2 = value1;
-                                        // The hex digits of MC1 and MC2 are joined without padding
-                                        // and read as one hex number. For example, 1 and 255 give
-                                        // "1ff", which is 511.
-                                        Maintenance_cycles = Convert.ToInt32(Convert.ToString((int.Parse(MC1)), 16) + Convert.ToString((int.Parse(MC2)), 16), 16).ToString();
+                                        // The hex digits of MC1 and MC2, with MC2 padded to four,
+                                        // are joined and read as one hex number. For example, 1 and
+                                        // 255 give "100ff", which is 65791.
+                                        Maintenance_cycles = Convert.ToInt32(Convert.ToString((int.Parse(MC1)), 16) + Convert.ToString((int.Parse(MC2)), 16).PadLeft(4, '0'), 16).ToString();
                                     }
                                 }
                                 Initial_Parameter();
