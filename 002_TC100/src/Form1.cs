@@ -668,11 +668,11 @@ namespace TC100
                 }
             }
 
-            // This stop is reached only when no branch above called Environment.Exit, which ends
-            // the process at once; in practice that means a close that was cancelled or a
+            // This stop runs only when no branch above called Environment.Exit, which ends the
+            // process at once, and the close was not cancelled; in practice that means a
             // save-state value other than 0 or 1. If the timer does not report stopping within the
             // wait, it is aborted so the form never waits on it indefinitely.
-            if (!_microTimer.StopAndWait(1000))
+            if (!e.Cancel && !_microTimer.StopAndWait(1000))
             {
                 _microTimer.Abort();
             }
