@@ -1001,10 +1001,11 @@ namespace TC100
                 {
                     if (seriesComboBox.Text.ToString() == "CS")
                     {
-                        // Changing the radio buttons here does not change this run, because
-                        // OrignSensorEnable was already read from them above.
+                        // OrignSensorEnable was already read from the radio buttons above, so
+                        // the local flag is forced as well.
                         radioButton13.Checked = true;
                         radioButton10.Checked = false;
+                        OrignSensorEnable = "No";
                     }
                     // Without an origin sensor the mode is 1 (torque) or 5 (sensor), and the
                     // offset is lead * 10, for example lead 5 gives 50. With the sensor the mode
@@ -1130,7 +1131,7 @@ namespace TC100
                 {
                     if (seriesComboBox.Text.ToString() == "CS")
                     {
-                        // Unlike Ver2, the local flag itself is forced here, so CS is computed
+                        // As in Ver2, the local flag itself is forced here, so CS is computed
                         // without the origin sensor even if the sensor button is checked.
                         OrignSensorEnable = "No";
                     }
