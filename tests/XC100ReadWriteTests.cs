@@ -187,6 +187,7 @@ public class XC100ReadWriteTests
                 EditPar(f, "0101h", "9");
                 Ui.Call(f, "pic_TB10_Click", null, EventArgs.Empty);
                 Assert.True(Run(() => c.Reg("0101") == "0009" && c.Reg("9999") == "0000" && !Ui.Get<bool>(f, "sending"), 30000, Form3Ok));
+                Assert.DoesNotContain("The controller's motor type does not match.", boxes);
                 Run(() => false, 1000);
 
                 Assert.True(Connect(f, c.Port));
