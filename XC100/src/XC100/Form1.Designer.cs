@@ -2,1427 +2,3905 @@ namespace XC100
 {
     partial class Form1
     {
-        private void hex_MakeDataTable3()
+        private void InitializeComponent()
         {
-            hex_table3.Rows.Clear();
-
-            //XC100
-            if (Release_XC100 == Ver1 || Release_XC100 == Ver2)
-            {
-                string msg = "";
-                string sum = "";
-
-                //00
-                System.Data.DataRow dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 30 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //01
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 31 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //02
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 32 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //03
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 33 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //04
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 34 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //05
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 35 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //06
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 36 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //07
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 37 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //08
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 38 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //09
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 39 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //0A
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 41 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //0B
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 42 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //0C
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 43 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //0D
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 44 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //0E
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 45 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //0F
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 30 46 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //10
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 30 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //11
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 31 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //12
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 32 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //13
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 33 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //14
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 34 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //15
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 35 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //16
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 36 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //17
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 37 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //18
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 38 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //19
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 39 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //1A
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 41 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //1B
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 42 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //1C
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 43 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //1D
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 44 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //1E
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 45 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //1F
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 31 46 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //20
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 30 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //21
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 31 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //22
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 32 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //23
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 33 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //24
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 34 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //25
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 35 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //26
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 36 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //27
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 37 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //28
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 38 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //29
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 39 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //2A
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 41 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //2B
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 42 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //2C
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 43 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //2D
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 44 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //2E
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 45 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //2F
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 32 46 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //30
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 30 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //31
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 31 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //32
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 32 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //33
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 33 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //34
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 34 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //35
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 35 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //36
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 36 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //37
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 37 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //38
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 38 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //39
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 39 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //3A
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 41 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //3B
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 42 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //3C
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 43 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //3D
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 44 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //3E
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 45 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //3F
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 33 46 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-
-                //40
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 30 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //41
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 31 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //42
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 32 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //43
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 33 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //44
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 34 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //45
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 35 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //46
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 36 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //47
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 37 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //48
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 38 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //49
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 39 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //4A
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 41 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //4B
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 42 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //4C
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 43 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //4D
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 44 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //4E
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 45 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //4F
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 34 46 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //50
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 30 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //51
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 31 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //52
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 32 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //53
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 33 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //54
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 34 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //55
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 35 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //56
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 36 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //57
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 37 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //58
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 38 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //59
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 39 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //5A
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 41 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //5B
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 42 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //5C
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 43 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //5D
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 44 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //5E
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 45 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //5F
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 35 46 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //60
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 30 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //61
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 31 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //62
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 32 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //63
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 33 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //64
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 34 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //65
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 35 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //66
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 36 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //67
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 37 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //68
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 38 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //69
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 39 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //6A
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 41 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //6B
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 42 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //6C
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 43 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //6D
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 44 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //6E
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 45 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //6F
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 36 46 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //70
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 30 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //71
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 31 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //72
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 32 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //73
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 33 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //74
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 34 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //75
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 35 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //76
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 36 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //77
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 37 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //78
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 38 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //79
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 39 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //7A
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 41 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //7B
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 42 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //7C
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 43 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //7D
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 44 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //7E
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 45 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-                //7F
-                dr = hex_table3.NewRow();
-                msg = SW_NUM + " 30 33 39 37 46 30 30 30 30 45";
-                sum = LRC2(msg);
-                sum = sum.ToUpper();
-                sum = convert16(sum);
-                sum = sum.TrimEnd();
-                sum = msg + " " + sum;
-                dr["msg"] = "3A " + sum + " 0D 0A";
-                hex_table3.Rows.Add(dr);
-
-
-            }
+            this.components = new System.ComponentModel.Container();
+            this.button4 = new System.Windows.Forms.Button();
+            this.button5 = new System.Windows.Forms.Button();
+            this.button6 = new System.Windows.Forms.Button();
+            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.checkBox2 = new System.Windows.Forms.CheckBox();
+            this.checkBox3 = new System.Windows.Forms.CheckBox();
+            this.checkBox4 = new System.Windows.Forms.CheckBox();
+            this.checkBox5 = new System.Windows.Forms.CheckBox();
+            this.checkBox6 = new System.Windows.Forms.CheckBox();
+            this.checkBox7 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox1 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox2 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox3 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox4 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox5 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox6 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox7 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox13 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox14 = new System.Windows.Forms.CheckBox();
+            this.move_cb1 = new System.Windows.Forms.CheckBox();
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.comboBox2 = new System.Windows.Forms.ComboBox();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.mode = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.chart1 = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            this.chart2 = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            this.chart3 = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBox11 = new System.Windows.Forms.GroupBox();
+            this.groupBox14 = new System.Windows.Forms.GroupBox();
+            this.hScrollBar1 = new System.Windows.Forms.HScrollBar();
+            this.hScrollBar2 = new System.Windows.Forms.HScrollBar();
+            this.hScrollBar3 = new System.Windows.Forms.HScrollBar();
+            this.hScrollBar4 = new System.Windows.Forms.HScrollBar();
+            this.hScrollBar5 = new System.Windows.Forms.HScrollBar();
+            this.hScrollBar6 = new System.Windows.Forms.HScrollBar();
+            this.hScrollBar7 = new System.Windows.Forms.HScrollBar();
+            this.Out2_label1 = new System.Windows.Forms.Label();
+            this.Out2_label2 = new System.Windows.Forms.Label();
+            this.Out2_label3 = new System.Windows.Forms.Label();
+            this.Out2_label4 = new System.Windows.Forms.Label();
+            this.Out2_label5 = new System.Windows.Forms.Label();
+            this.Out2_label6 = new System.Windows.Forms.Label();
+            this.Out2_label7 = new System.Windows.Forms.Label();
+            this.Out2_label8 = new System.Windows.Forms.Label();
+            this.Out2_label9 = new System.Windows.Forms.Label();
+            this.Out2_label10 = new System.Windows.Forms.Label();
+            this.Out_label1 = new System.Windows.Forms.Label();
+            this.Out_label2 = new System.Windows.Forms.Label();
+            this.Out_label3 = new System.Windows.Forms.Label();
+            this.Out_label4 = new System.Windows.Forms.Label();
+            this.Out_label5 = new System.Windows.Forms.Label();
+            this.Out_label6 = new System.Windows.Forms.Label();
+            this.Out_label7 = new System.Windows.Forms.Label();
+            this.Out_label8 = new System.Windows.Forms.Label();
+            this.Out_label9 = new System.Windows.Forms.Label();
+            this.Out_label10 = new System.Windows.Forms.Label();
+            this.State = new System.Windows.Forms.ToolStripStatusLabel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.label36 = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.label48 = new System.Windows.Forms.Label();
+            this.label49 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.label51 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label67 = new System.Windows.Forms.Label();
+            this.label69 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.label74 = new System.Windows.Forms.Label();
+            this.label75 = new System.Windows.Forms.Label();
+            this.label77 = new System.Windows.Forms.Label();
+            this.label79 = new System.Windows.Forms.Label();
+            this.label82 = new System.Windows.Forms.Label();
+            this.label83 = new System.Windows.Forms.Label();
+            this.label84 = new System.Windows.Forms.Label();
+            this.label85 = new System.Windows.Forms.Label();
+            this.label86 = new System.Windows.Forms.Label();
+            this.label89 = new System.Windows.Forms.Label();
+            this.label92 = new System.Windows.Forms.Label();
+            this.label94 = new System.Windows.Forms.Label();
+            this.label99 = new System.Windows.Forms.Label();
+            this.label105 = new System.Windows.Forms.Label();
+            this.label108 = new System.Windows.Forms.Label();
+            this.label109 = new System.Windows.Forms.Label();
+            this.label110 = new System.Windows.Forms.Label();
+            this.label111 = new System.Windows.Forms.Label();
+            this.label112 = new System.Windows.Forms.Label();
+            this.label113 = new System.Windows.Forms.Label();
+            this.label115 = new System.Windows.Forms.Label();
+            this.label139 = new System.Windows.Forms.Label();
+            this.label140 = new System.Windows.Forms.Label();
+            this.label141 = new System.Windows.Forms.Label();
+            this.label142 = new System.Windows.Forms.Label();
+            this.label155 = new System.Windows.Forms.Label();
+            this.INCHING_value = new System.Windows.Forms.NumericUpDown();
+            this.Jog_Speed = new System.Windows.Forms.NumericUpDown();
+            this.move_Speed1 = new System.Windows.Forms.NumericUpDown();
+            this.move_Speed2 = new System.Windows.Forms.NumericUpDown();
+            this.move_value1 = new System.Windows.Forms.NumericUpDown();
+            this.move_value2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown3 = new System.Windows.Forms.NumericUpDown();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.panel11 = new System.Windows.Forms.Panel();
+            this.panel17 = new System.Windows.Forms.Panel();
+            this.panel24 = new System.Windows.Forms.Panel();
+            this.panel25 = new System.Windows.Forms.Panel();
+            this.panel26 = new System.Windows.Forms.Panel();
+            this.panel29 = new System.Windows.Forms.Panel();
+            this.panel35 = new System.Windows.Forms.Panel();
+            this.panel41 = new System.Windows.Forms.Panel();
+            this.panel44 = new System.Windows.Forms.Panel();
+            this.panel45 = new System.Windows.Forms.Panel();
+            this.Positive_JOG = new System.Windows.Forms.PictureBox();
+            this.START_B = new System.Windows.Forms.PictureBox();
+            this.STOP_B = new System.Windows.Forms.PictureBox();
+            this.pic_TB7 = new System.Windows.Forms.PictureBox();
+            this.pic_TB8 = new System.Windows.Forms.PictureBox();
+            this.pic_TB9 = new System.Windows.Forms.PictureBox();
+            this.pic_TB10 = new System.Windows.Forms.PictureBox();
+            this.pic_TB11 = new System.Windows.Forms.PictureBox();
+            this.pic_TB14 = new System.Windows.Forms.PictureBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox11 = new System.Windows.Forms.PictureBox();
+            this.pictureBox12 = new System.Windows.Forms.PictureBox();
+            this.pictureBox13 = new System.Windows.Forms.PictureBox();
+            this.pictureBox14 = new System.Windows.Forms.PictureBox();
+            this.pictureBox15 = new System.Windows.Forms.PictureBox();
+            this.pictureBox16 = new System.Windows.Forms.PictureBox();
+            this.pictureBox17 = new System.Windows.Forms.PictureBox();
+            this.pictureBox18 = new System.Windows.Forms.PictureBox();
+            this.pictureBox19 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox21 = new System.Windows.Forms.PictureBox();
+            this.pictureBox22 = new System.Windows.Forms.PictureBox();
+            this.pictureBox23 = new System.Windows.Forms.PictureBox();
+            this.pictureBox24 = new System.Windows.Forms.PictureBox();
+            this.pictureBox25 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox29 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.pictureBox42 = new System.Windows.Forms.PictureBox();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.pictureBox48 = new System.Windows.Forms.PictureBox();
+            this.pictureBox49 = new System.Windows.Forms.PictureBox();
+            this.pictureBox50 = new System.Windows.Forms.PictureBox();
+            this.pictureBox51 = new System.Windows.Forms.PictureBox();
+            this.pictureBox52 = new System.Windows.Forms.PictureBox();
+            this.pictureBox53 = new System.Windows.Forms.PictureBox();
+            this.pictureBox54 = new System.Windows.Forms.PictureBox();
+            this.pictureBox55 = new System.Windows.Forms.PictureBox();
+            this.pictureBox56 = new System.Windows.Forms.PictureBox();
+            this.pictureBox57 = new System.Windows.Forms.PictureBox();
+            this.pictureBox58 = new System.Windows.Forms.PictureBox();
+            this.pictureBox59 = new System.Windows.Forms.PictureBox();
+            this.pictureBox60 = new System.Windows.Forms.PictureBox();
+            this.pictureBox61 = new System.Windows.Forms.PictureBox();
+            this.pictureBox62 = new System.Windows.Forms.PictureBox();
+            this.pictureBox63 = new System.Windows.Forms.PictureBox();
+            this.pictureBox64 = new System.Windows.Forms.PictureBox();
+            this.pictureBox65 = new System.Windows.Forms.PictureBox();
+            this.pictureBox66 = new System.Windows.Forms.PictureBox();
+            this.pictureBox68 = new System.Windows.Forms.PictureBox();
+            this.pictureBox69 = new System.Windows.Forms.PictureBox();
+            this.pictureBox70 = new System.Windows.Forms.PictureBox();
+            this.pictureBox71 = new System.Windows.Forms.PictureBox();
+            this.pictureBox73 = new System.Windows.Forms.PictureBox();
+            this.pictureBox74 = new System.Windows.Forms.PictureBox();
+            this.pictureBox75 = new System.Windows.Forms.PictureBox();
+            this.pictureBox76 = new System.Windows.Forms.PictureBox();
+            this.pictureBox77 = new System.Windows.Forms.PictureBox();
+            this.pictureBox78 = new System.Windows.Forms.PictureBox();
+            this.pictureBox79 = new System.Windows.Forms.PictureBox();
+            this.pictureBox80 = new System.Windows.Forms.PictureBox();
+            this.pictureBox81 = new System.Windows.Forms.PictureBox();
+            this.pictureBox82 = new System.Windows.Forms.PictureBox();
+            this.pictureBox83 = new System.Windows.Forms.PictureBox();
+            this.pictureBox84 = new System.Windows.Forms.PictureBox();
+            this.pictureBox85 = new System.Windows.Forms.PictureBox();
+            this.pictureBox86 = new System.Windows.Forms.PictureBox();
+            this.pictureBox87 = new System.Windows.Forms.PictureBox();
+            this.pictureBox88 = new System.Windows.Forms.PictureBox();
+            this.pictureBox89 = new System.Windows.Forms.PictureBox();
+            this.pictureBox90 = new System.Windows.Forms.PictureBox();
+            this.pictureBox94 = new System.Windows.Forms.PictureBox();
+            this.pictureBox95 = new System.Windows.Forms.PictureBox();
+            this.pictureBox96 = new System.Windows.Forms.PictureBox();
+            this.pictureBox97 = new System.Windows.Forms.PictureBox();
+            this.pictureBox98 = new System.Windows.Forms.PictureBox();
+            this.pictureBox99 = new System.Windows.Forms.PictureBox();
+            this.pictureBox100 = new System.Windows.Forms.PictureBox();
+            this.pictureBox101 = new System.Windows.Forms.PictureBox();
+            this.pictureBox102 = new System.Windows.Forms.PictureBox();
+            this.pictureBox103 = new System.Windows.Forms.PictureBox();
+            this.pictureBox114 = new System.Windows.Forms.PictureBox();
+            this.pictureBox116 = new System.Windows.Forms.PictureBox();
+            this.pictureBox118 = new System.Windows.Forms.PictureBox();
+            this.pictureBox119 = new System.Windows.Forms.PictureBox();
+            this.pictureBox122 = new System.Windows.Forms.PictureBox();
+            this.pictureBox123 = new System.Windows.Forms.PictureBox();
+            this.pictureBox124 = new System.Windows.Forms.PictureBox();
+            this.pictureBox128 = new System.Windows.Forms.PictureBox();
+            this.pictureBox129 = new System.Windows.Forms.PictureBox();
+            this.pictureBox130 = new System.Windows.Forms.PictureBox();
+            this.pictureBox131 = new System.Windows.Forms.PictureBox();
+            this.pictureBox132 = new System.Windows.Forms.PictureBox();
+            this.pictureBox135 = new System.Windows.Forms.PictureBox();
+            this.pictureBox137 = new System.Windows.Forms.PictureBox();
+            this.pictureBox140 = new System.Windows.Forms.PictureBox();
+            this.pictureBox141 = new System.Windows.Forms.PictureBox();
+            this.pictureBox142 = new System.Windows.Forms.PictureBox();
+            this.sp1 = new System.Windows.Forms.SplitContainer();
+            this.sp2 = new System.Windows.Forms.SplitContainer();
+            this.sp3 = new System.Windows.Forms.SplitContainer();
+            this.sp4 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer8 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer9 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer10 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer13 = new System.Windows.Forms.SplitContainer();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.Modbus1_time = new System.Windows.Forms.Timer(this.components);
+            this.Modbus5_time = new System.Windows.Forms.Timer(this.components);
+            this.Modbus6_time = new System.Windows.Forms.Timer(this.components);
+            this.Modbus9_time = new System.Windows.Forms.Timer(this.components);
+            this.Modbus10_time = new System.Windows.Forms.Timer(this.components);
+            this.timer2_2 = new System.Windows.Forms.Timer(this.components);
+            this.timer4 = new System.Windows.Forms.Timer(this.components);
+            this.timer5 = new System.Windows.Forms.Timer(this.components);
+            this.timer6 = new System.Windows.Forms.Timer(this.components);
+            this.timer7 = new System.Windows.Forms.Timer(this.components);
+            this.timer9 = new System.Windows.Forms.Timer(this.components);
+            this.timer10 = new System.Windows.Forms.Timer(this.components);
+            this.timer11 = new System.Windows.Forms.Timer(this.components);
+            this.timer12 = new System.Windows.Forms.Timer(this.components);
+            this.timer13 = new System.Windows.Forms.Timer(this.components);
+            this.timer14 = new System.Windows.Forms.Timer(this.components);
+            this.timer15 = new System.Windows.Forms.Timer(this.components);
+            this.timer16 = new System.Windows.Forms.Timer(this.components);
+            this.timer18 = new System.Windows.Forms.Timer(this.components);
+            this.timer23 = new System.Windows.Forms.Timer(this.components);
+            this.timer24 = new System.Windows.Forms.Timer(this.components);
+            this.timer25 = new System.Windows.Forms.Timer(this.components);
+            this.timer26 = new System.Windows.Forms.Timer(this.components);
+            this.timer27 = new System.Windows.Forms.Timer(this.components);
+            this.timer28 = new System.Windows.Forms.Timer(this.components);
+            this.timer29 = new System.Windows.Forms.Timer(this.components);
+            this.timer30 = new System.Windows.Forms.Timer(this.components);
+            this.timer31 = new System.Windows.Forms.Timer(this.components);
+            this.timer32 = new System.Windows.Forms.Timer(this.components);
+            this.timer33 = new System.Windows.Forms.Timer(this.components);
+            this.timer34 = new System.Windows.Forms.Timer(this.components);
+            this.timer35 = new System.Windows.Forms.Timer(this.components);
+            this.timer36 = new System.Windows.Forms.Timer(this.components);
+            this.timer37 = new System.Windows.Forms.Timer(this.components);
+            this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton14 = new System.Windows.Forms.ToolStripButton();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
+            this.button8 = new System.Windows.Forms.Button();
+            this.pictureBox134 = new System.Windows.Forms.PictureBox();
+            this.Modbus8_time = new System.Windows.Forms.Timer(this.components);
+            this.剪下ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.複製ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.複製ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.貼上ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.treeView1 = new System.Windows.Forms.TreeView();
+            this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+            this.progressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.timer3 = new System.Windows.Forms.Timer(this.components);
+            this.splitContainer5 = new System.Windows.Forms.SplitContainer();
+            this.timer8 = new System.Windows.Forms.Timer(this.components);
+            this.label87 = new System.Windows.Forms.Label();
+            this.pictureBox72 = new System.Windows.Forms.PictureBox();
+            this.動作ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.point_DGV = new System.Windows.Forms.DataGridView();
+            this.part_DGV = new System.Windows.Forms.DataGridView();
+            this.label91 = new System.Windows.Forms.Label();
+            this.timer17 = new System.Windows.Forms.Timer(this.components);
+            this.timer19 = new System.Windows.Forms.Timer(this.components);
+            this.timer20 = new System.Windows.Forms.Timer(this.components);
+            this.timer21 = new System.Windows.Forms.Timer(this.components);
+            this.timer22 = new System.Windows.Forms.Timer(this.components);
+            this.label95 = new System.Windows.Forms.Label();
+            this.Modbus11_time = new System.Windows.Forms.Timer(this.components);
+            this.pictureBox93 = new System.Windows.Forms.PictureBox();
+            this.splitContainer3 = new System.Windows.Forms.SplitContainer();
+            this.pic_TB13 = new System.Windows.Forms.PictureBox();
+            this.pic_TB12 = new System.Windows.Forms.PictureBox();
+            this.pic_TB6 = new System.Windows.Forms.PictureBox();
+            this.pic_TB5 = new System.Windows.Forms.PictureBox();
+            this.pic_TB4 = new System.Windows.Forms.PictureBox();
+            this.pic_TB3 = new System.Windows.Forms.PictureBox();
+            this.pic_TB1 = new System.Windows.Forms.PictureBox();
+            this.pic_TB2 = new System.Windows.Forms.PictureBox();
+            this.label116 = new System.Windows.Forms.Label();
+            this.panel16 = new System.Windows.Forms.Panel();
+            this.panel22 = new System.Windows.Forms.Panel();
+            this.timer38 = new System.Windows.Forms.Timer(this.components);
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.checkBox8 = new System.Windows.Forms.CheckBox();
+            this.checkBox9 = new System.Windows.Forms.CheckBox();
+            this.checkBox10 = new System.Windows.Forms.CheckBox();
+            this.checkBox11 = new System.Windows.Forms.CheckBox();
+            this.checkBox12 = new System.Windows.Forms.CheckBox();
+            this.checkBox15 = new System.Windows.Forms.CheckBox();
+            this.checkBox14 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox11 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox12 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox9 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox10 = new System.Windows.Forms.CheckBox();
+            this.in_checkBox8 = new System.Windows.Forms.CheckBox();
+            this.dataGridView2 = new System.Windows.Forms.DataGridView();
+            this.toolTip1 = new System.Windows.Forms.ToolTip();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.panel12 = new System.Windows.Forms.Panel();
+            this.panel13 = new System.Windows.Forms.Panel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.INCHING_value)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Jog_Speed)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.move_Speed1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.move_Speed2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.move_value1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.move_value2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Positive_JOG)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.START_B)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.STOP_B)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox42)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox45)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox46)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox48)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox49)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox50)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox51)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox52)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox53)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox54)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox55)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox56)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox57)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox58)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox59)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox60)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox61)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox62)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox63)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox64)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox65)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox66)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox68)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox69)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox70)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox71)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox73)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox74)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox75)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox76)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox77)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox78)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox79)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox80)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox81)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox82)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox83)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox84)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox85)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox86)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox87)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox88)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox89)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox90)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox94)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox95)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox96)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox97)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox98)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox99)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox100)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox101)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox102)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox103)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox114)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox116)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox118)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox119)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox122)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox123)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox124)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox128)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox129)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox130)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox131)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox132)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox135)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox137)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox140)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox141)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox142)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sp1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sp2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sp3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sp4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox134)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox72)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.point_DGV)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.part_DGV)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox93)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).BeginInit();
+            this.panel11.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer13.Panel1.SuspendLayout();
+            this.splitContainer13.Panel2.SuspendLayout();
+            this.sp1.Panel1.SuspendLayout();
+            this.sp1.Panel2.SuspendLayout();
+            this.sp2.Panel1.SuspendLayout();
+            this.sp2.Panel2.SuspendLayout();
+            this.sp3.Panel1.SuspendLayout();
+            this.sp3.Panel2.SuspendLayout();
+            this.sp4.Panel1.SuspendLayout();
+            this.sp4.Panel2.SuspendLayout();
+            this.panel24.SuspendLayout();
+            this.panel16.SuspendLayout();
+            this.panel8.SuspendLayout();
+            this.panel25.SuspendLayout();
+            this.panel10.SuspendLayout();
+            this.panel44.SuspendLayout();
+            this.panel45.SuspendLayout();
+            this.panel29.SuspendLayout();
+            this.panel26.SuspendLayout();
+            this.groupBox14.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            this.panel41.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.panel12.SuspendLayout();
+            this.panel13.SuspendLayout();
+            this.panel35.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.splitContainer3.Panel1.SuspendLayout();
+            this.panel22.SuspendLayout();
+            this.splitContainer8.Panel1.SuspendLayout();
+            this.splitContainer8.Panel2.SuspendLayout();
+            this.panel17.SuspendLayout();
+            this.splitContainer9.Panel1.SuspendLayout();
+            this.splitContainer9.Panel2.SuspendLayout();
+            this.splitContainer10.Panel1.SuspendLayout();
+            this.splitContainer10.Panel2.SuspendLayout();
+            this.splitContainer3.Panel2.SuspendLayout();
+            this.splitContainer5.Panel1.SuspendLayout();
+            this.splitContainer5.Panel2.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.SuspendLayout();
+            // splitContainer1
+            this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer1.Size = new System.Drawing.Size(1280, 680);
+            this.splitContainer1.SplitterDistance = 200;
+            // panel1
+            this.panel1.Name = "panel1";
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Height = 56;
+            // toolStrip1
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Top;
+            // panel11
+            this.panel11.Name = "panel11";
+            this.panel11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel11.Height = 34;
+            this.panel11.Width = 1280;
+            this.panel11.BackColor = System.Drawing.Color.FromArgb(40, 40, 48);
+            this.panel11.ForeColor = System.Drawing.Color.White;
+            // statusStrip1
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.toolStrip1);
+            this.Controls.Add(this.panel11);
+            this.Controls.Add(this.statusStrip1);
+            // label116
+            this.label116.AutoSize = true;
+            this.label116.Location = new System.Drawing.Point(6, 6);
+            this.label116.Name = "label116";
+            this.label116.Text = "Evvivo-Single";
+            this.label116.Font = new System.Drawing.Font("Microsoft JhengHei", 11F);
+            // label95
+            this.label95.AutoSize = true;
+            this.label95.Location = new System.Drawing.Point(760, 9);
+            this.label95.Name = "label95";
+            this.label95.Text = "";
+            // label94
+            this.label94.AutoSize = true;
+            this.label94.Location = new System.Drawing.Point(860, 9);
+            this.label94.Name = "label94";
+            this.label94.Text = "";
+            // label91
+            this.label91.AutoSize = true;
+            this.label91.Location = new System.Drawing.Point(960, 9);
+            this.label91.Name = "label91";
+            this.label91.Text = "";
+            // label89
+            this.label89.AutoSize = true;
+            this.label89.Location = new System.Drawing.Point(1060, 9);
+            this.label89.Name = "label89";
+            this.label89.Text = "";
+            // pictureBox96
+            this.pictureBox96.Location = new System.Drawing.Point(1100, 2);
+            this.pictureBox96.Size = new System.Drawing.Size(30, 30);
+            this.pictureBox96.Name = "pictureBox96";
+            this.pictureBox96.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox96.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox137
+            this.pictureBox137.Location = new System.Drawing.Point(1136, 2);
+            this.pictureBox137.Size = new System.Drawing.Size(30, 30);
+            this.pictureBox137.Name = "pictureBox137";
+            this.pictureBox137.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox137.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox98
+            this.pictureBox98.Location = new System.Drawing.Point(1172, 2);
+            this.pictureBox98.Size = new System.Drawing.Size(30, 30);
+            this.pictureBox98.Name = "pictureBox98";
+            this.pictureBox98.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox98.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox98.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            // pictureBox99
+            this.pictureBox99.Location = new System.Drawing.Point(1206, 2);
+            this.pictureBox99.Size = new System.Drawing.Size(30, 30);
+            this.pictureBox99.Name = "pictureBox99";
+            this.pictureBox99.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox99.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox99.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            // pictureBox97
+            this.pictureBox97.Location = new System.Drawing.Point(1240, 2);
+            this.pictureBox97.Size = new System.Drawing.Size(30, 30);
+            this.pictureBox97.Name = "pictureBox97";
+            this.pictureBox97.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox97.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox97.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.panel11.Controls.Add(this.label116);
+            this.panel11.Controls.Add(this.label95);
+            this.panel11.Controls.Add(this.label94);
+            this.panel11.Controls.Add(this.label91);
+            this.panel11.Controls.Add(this.label89);
+            this.panel11.Controls.Add(this.pictureBox96);
+            this.panel11.Controls.Add(this.pictureBox137);
+            this.panel11.Controls.Add(this.pictureBox98);
+            this.panel11.Controls.Add(this.pictureBox99);
+            this.panel11.Controls.Add(this.pictureBox97);
+            // pic_TB1
+            this.pic_TB1.Location = new System.Drawing.Point(6, 6);
+            this.pic_TB1.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB1.Name = "pic_TB1";
+            this.pic_TB1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB2
+            this.pic_TB2.Location = new System.Drawing.Point(52, 6);
+            this.pic_TB2.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB2.Name = "pic_TB2";
+            this.pic_TB2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB3
+            this.pic_TB3.Location = new System.Drawing.Point(98, 6);
+            this.pic_TB3.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB3.Name = "pic_TB3";
+            this.pic_TB3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB4
+            this.pic_TB4.Location = new System.Drawing.Point(144, 6);
+            this.pic_TB4.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB4.Name = "pic_TB4";
+            this.pic_TB4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB5
+            this.pic_TB5.Location = new System.Drawing.Point(190, 6);
+            this.pic_TB5.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB5.Name = "pic_TB5";
+            this.pic_TB5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB6
+            this.pic_TB6.Location = new System.Drawing.Point(236, 6);
+            this.pic_TB6.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB6.Name = "pic_TB6";
+            this.pic_TB6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB7
+            this.pic_TB7.Location = new System.Drawing.Point(282, 6);
+            this.pic_TB7.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB7.Name = "pic_TB7";
+            this.pic_TB7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB8
+            this.pic_TB8.Location = new System.Drawing.Point(328, 6);
+            this.pic_TB8.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB8.Name = "pic_TB8";
+            this.pic_TB8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB9
+            this.pic_TB9.Location = new System.Drawing.Point(374, 6);
+            this.pic_TB9.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB9.Name = "pic_TB9";
+            this.pic_TB9.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB10
+            this.pic_TB10.Location = new System.Drawing.Point(420, 6);
+            this.pic_TB10.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB10.Name = "pic_TB10";
+            this.pic_TB10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB10.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB11
+            this.pic_TB11.Location = new System.Drawing.Point(466, 6);
+            this.pic_TB11.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB11.Name = "pic_TB11";
+            this.pic_TB11.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB11.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB12
+            this.pic_TB12.Location = new System.Drawing.Point(512, 6);
+            this.pic_TB12.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB12.Name = "pic_TB12";
+            this.pic_TB12.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB12.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB13
+            this.pic_TB13.Location = new System.Drawing.Point(558, 6);
+            this.pic_TB13.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB13.Name = "pic_TB13";
+            this.pic_TB13.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB13.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pic_TB14
+            this.pic_TB14.Location = new System.Drawing.Point(604, 6);
+            this.pic_TB14.Size = new System.Drawing.Size(40, 40);
+            this.pic_TB14.Name = "pic_TB14";
+            this.pic_TB14.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic_TB14.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox134
+            this.pictureBox134.Location = new System.Drawing.Point(650, 6);
+            this.pictureBox134.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox134.Name = "pictureBox134";
+            this.pictureBox134.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox134.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox134.Visible = false;
+            // pictureBox70
+            this.pictureBox70.Location = new System.Drawing.Point(696, 6);
+            this.pictureBox70.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox70.Name = "pictureBox70";
+            this.pictureBox70.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox70.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox71
+            this.pictureBox71.Location = new System.Drawing.Point(742, 6);
+            this.pictureBox71.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox71.Name = "pictureBox71";
+            this.pictureBox71.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox71.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox72
+            this.pictureBox72.Location = new System.Drawing.Point(788, 6);
+            this.pictureBox72.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox72.Name = "pictureBox72";
+            this.pictureBox72.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox72.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox73
+            this.pictureBox73.Location = new System.Drawing.Point(834, 6);
+            this.pictureBox73.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox73.Name = "pictureBox73";
+            this.pictureBox73.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox73.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox74
+            this.pictureBox74.Location = new System.Drawing.Point(880, 6);
+            this.pictureBox74.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox74.Name = "pictureBox74";
+            this.pictureBox74.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox74.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox75
+            this.pictureBox75.Location = new System.Drawing.Point(926, 6);
+            this.pictureBox75.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox75.Name = "pictureBox75";
+            this.pictureBox75.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox75.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox76
+            this.pictureBox76.Location = new System.Drawing.Point(972, 6);
+            this.pictureBox76.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox76.Name = "pictureBox76";
+            this.pictureBox76.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox76.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox77
+            this.pictureBox77.Location = new System.Drawing.Point(1018, 6);
+            this.pictureBox77.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox77.Name = "pictureBox77";
+            this.pictureBox77.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox77.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox78
+            this.pictureBox78.Location = new System.Drawing.Point(1064, 6);
+            this.pictureBox78.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox78.Name = "pictureBox78";
+            this.pictureBox78.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox78.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox79
+            this.pictureBox79.Location = new System.Drawing.Point(1110, 6);
+            this.pictureBox79.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox79.Name = "pictureBox79";
+            this.pictureBox79.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox79.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox80
+            this.pictureBox80.Location = new System.Drawing.Point(1156, 6);
+            this.pictureBox80.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox80.Name = "pictureBox80";
+            this.pictureBox80.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox80.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox81
+            this.pictureBox81.Location = new System.Drawing.Point(1202, 6);
+            this.pictureBox81.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox81.Name = "pictureBox81";
+            this.pictureBox81.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox81.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.pic_TB1);
+            this.panel1.Controls.Add(this.pic_TB2);
+            this.panel1.Controls.Add(this.pic_TB3);
+            this.panel1.Controls.Add(this.pic_TB4);
+            this.panel1.Controls.Add(this.pic_TB5);
+            this.panel1.Controls.Add(this.pic_TB6);
+            this.panel1.Controls.Add(this.pic_TB7);
+            this.panel1.Controls.Add(this.pic_TB8);
+            this.panel1.Controls.Add(this.pic_TB9);
+            this.panel1.Controls.Add(this.pic_TB10);
+            this.panel1.Controls.Add(this.pic_TB11);
+            this.panel1.Controls.Add(this.pic_TB12);
+            this.panel1.Controls.Add(this.pic_TB13);
+            this.panel1.Controls.Add(this.pic_TB14);
+            this.panel1.Controls.Add(this.pictureBox134);
+            this.panel1.Controls.Add(this.pictureBox70);
+            this.panel1.Controls.Add(this.pictureBox71);
+            this.panel1.Controls.Add(this.pictureBox72);
+            this.panel1.Controls.Add(this.pictureBox73);
+            this.panel1.Controls.Add(this.pictureBox74);
+            this.panel1.Controls.Add(this.pictureBox75);
+            this.panel1.Controls.Add(this.pictureBox76);
+            this.panel1.Controls.Add(this.pictureBox77);
+            this.panel1.Controls.Add(this.pictureBox78);
+            this.panel1.Controls.Add(this.pictureBox79);
+            this.panel1.Controls.Add(this.pictureBox80);
+            this.panel1.Controls.Add(this.pictureBox81);
+            // splitContainer5
+            this.splitContainer5.Name = "splitContainer5";
+            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer5.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer5.Size = new System.Drawing.Size(200, 680);
+            this.splitContainer5.SplitterDistance = 420;
+            this.splitContainer5.Visible = false;
+            this.splitContainer1.Panel1.Controls.Add(this.splitContainer5);
+            // splitContainer13
+            this.splitContainer13.Name = "splitContainer13";
+            this.splitContainer13.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer13.Size = new System.Drawing.Size(1076, 680);
+            this.splitContainer13.SplitterDistance = 736;
+            this.splitContainer1.Panel2.Controls.Add(this.splitContainer13);
+            // sp1
+            this.sp1.Name = "sp1";
+            this.sp1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp1.Panel1Collapsed = true;
+            this.splitContainer13.Panel1.Controls.Add(this.sp1);
+            // splitContainer3
+            this.splitContainer3.Name = "splitContainer3";
+            this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer3.Size = new System.Drawing.Size(336, 680);
+            this.splitContainer3.SplitterDistance = 400;
+            this.splitContainer13.Panel2.Controls.Add(this.splitContainer3);
+            // panel24
+            this.panel24.Name = "panel24";
+            this.panel24.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp1.Panel1.Controls.Add(this.panel24);
+            // sp2
+            this.sp2.Name = "sp2";
+            this.sp2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp2.Panel1Collapsed = true;
+            this.sp1.Panel2.Controls.Add(this.sp2);
+            // panel35
+            this.panel35.Name = "panel35";
+            this.panel35.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp2.Panel1.Controls.Add(this.panel35);
+            // sp3
+            this.sp3.Name = "sp3";
+            this.sp3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp3.Panel1Collapsed = true;
+            this.sp2.Panel2.Controls.Add(this.sp3);
+            // panel41
+            this.panel41.Name = "panel41";
+            this.panel41.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel41.AutoScroll = true;
+            this.sp3.Panel1.Controls.Add(this.panel41);
+            // sp4
+            this.sp4.Name = "sp4";
+            this.sp4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp4.Panel1Collapsed = true;
+            this.sp3.Panel2.Controls.Add(this.sp4);
+            // panel25
+            this.panel25.Name = "panel25";
+            this.panel25.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel25.AutoScroll = true;
+            this.sp4.Panel1.Controls.Add(this.panel25);
+            // panel3
+            this.panel3.Name = "panel3";
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sp4.Panel2.Controls.Add(this.panel3);
+            // point_DGV
+            this.point_DGV.Name = "point_DGV";
+            this.point_DGV.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.point_DGV.AllowUserToAddRows = false;
+            this.point_DGV.AllowUserToDeleteRows = false;
+            this.point_DGV.AllowUserToResizeRows = false;
+            this.point_DGV.RowHeadersWidth = 60;
+            // panel16
+            this.panel16.Name = "panel16";
+            this.panel16.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel16.Height = 36;
+            this.panel16.Visible = false;
+            this.panel24.Controls.Add(this.point_DGV);
+            this.panel24.Controls.Add(this.panel16);
+            // comboBox1
+            this.comboBox1.Location = new System.Drawing.Point(6, 6);
+            this.comboBox1.Size = new System.Drawing.Size(100, 23);
+            this.comboBox1.Name = "comboBox1";
+            // numericUpDown3
+            this.numericUpDown3.Location = new System.Drawing.Point(112, 6);
+            this.numericUpDown3.Size = new System.Drawing.Size(90, 23);
+            this.numericUpDown3.Name = "numericUpDown3";
+            // button5
+            this.button5.Location = new System.Drawing.Point(208, 6);
+            this.button5.Size = new System.Drawing.Size(90, 28);
+            this.button5.Name = "button5";
+            this.button5.Visible = false;
+            this.button5.Text = "button5";
+            // button6
+            this.button6.Location = new System.Drawing.Point(304, 6);
+            this.button6.Size = new System.Drawing.Size(90, 28);
+            this.button6.Name = "button6";
+            this.button6.Visible = false;
+            this.button6.Text = "button6";
+            // textBox1
+            this.textBox1.Location = new System.Drawing.Point(400, 6);
+            this.textBox1.Size = new System.Drawing.Size(120, 23);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Visible = false;
+            // button8
+            this.button8.Location = new System.Drawing.Point(526, 6);
+            this.button8.Size = new System.Drawing.Size(90, 28);
+            this.button8.Name = "button8";
+            this.button8.Text = "button8";
+            this.button8.Visible = false;
+            // panel8
+            this.panel8.Location = new System.Drawing.Point(6, 40);
+            this.panel8.Size = new System.Drawing.Size(300, 28);
+            this.panel8.Name = "panel8";
+            this.panel8.Visible = false;
+            this.panel16.Controls.Add(this.comboBox1);
+            this.panel16.Controls.Add(this.numericUpDown3);
+            this.panel16.Controls.Add(this.button5);
+            this.panel16.Controls.Add(this.button6);
+            this.panel16.Controls.Add(this.textBox1);
+            this.panel16.Controls.Add(this.button8);
+            this.panel16.Controls.Add(this.panel8);
+            // label110
+            this.label110.AutoSize = true;
+            this.label110.Location = new System.Drawing.Point(6, 6);
+            this.label110.Name = "label110";
+            this.label110.Text = "";
+            // label111
+            this.label111.AutoSize = true;
+            this.label111.Location = new System.Drawing.Point(76, 6);
+            this.label111.Name = "label111";
+            this.label111.Text = "";
+            // label112
+            this.label112.AutoSize = true;
+            this.label112.Location = new System.Drawing.Point(146, 6);
+            this.label112.Name = "label112";
+            this.label112.Text = "";
+            // label113
+            this.label113.AutoSize = true;
+            this.label113.Location = new System.Drawing.Point(216, 6);
+            this.label113.Name = "label113";
+            this.label113.Text = "";
+            this.panel8.Controls.Add(this.label110);
+            this.panel8.Controls.Add(this.label111);
+            this.panel8.Controls.Add(this.label112);
+            this.panel8.Controls.Add(this.label113);
+            // panel10
+            this.panel10.Name = "panel10";
+            this.panel10.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel10.Height = 200;
+            // groupBox14
+            this.groupBox14.Name = "groupBox14";
+            this.groupBox14.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupBox14.Height = 130;
+            this.groupBox14.Text = "JOG / INCHING";
+            // groupBox11
+            this.groupBox11.Name = "groupBox11";
+            this.groupBox11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupBox11.Height = 170;
+            this.groupBox11.Text = "MOVE";
+            this.panel25.Controls.Add(this.panel10);
+            this.panel25.Controls.Add(this.groupBox14);
+            this.panel25.Controls.Add(this.groupBox11);
+            // panel44
+            this.panel44.Location = new System.Drawing.Point(6, 6);
+            this.panel44.Size = new System.Drawing.Size(92, 50);
+            this.panel44.Name = "panel44";
+            // panel45
+            this.panel45.Location = new System.Drawing.Point(104, 6);
+            this.panel45.Size = new System.Drawing.Size(138, 50);
+            this.panel45.Name = "panel45";
+            // panel29
+            this.panel29.Location = new System.Drawing.Point(248, 6);
+            this.panel29.Size = new System.Drawing.Size(184, 50);
+            this.panel29.Name = "panel29";
+            // panel26
+            this.panel26.Location = new System.Drawing.Point(438, 6);
+            this.panel26.Size = new System.Drawing.Size(138, 50);
+            this.panel26.Name = "panel26";
+            // START_B
+            this.START_B.Location = new System.Drawing.Point(582, 6);
+            this.START_B.Size = new System.Drawing.Size(40, 40);
+            this.START_B.Name = "START_B";
+            this.START_B.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.START_B.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // STOP_B
+            this.STOP_B.Location = new System.Drawing.Point(628, 6);
+            this.STOP_B.Size = new System.Drawing.Size(40, 40);
+            this.STOP_B.Name = "STOP_B";
+            this.STOP_B.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.STOP_B.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox23
+            this.pictureBox23.Location = new System.Drawing.Point(6, 62);
+            this.pictureBox23.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox23.Name = "pictureBox23";
+            this.pictureBox23.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox23.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox24
+            this.pictureBox24.Location = new System.Drawing.Point(52, 62);
+            this.pictureBox24.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox24.Name = "pictureBox24";
+            this.pictureBox24.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox24.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // label4
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(98, 62);
+            this.label4.Name = "label4";
+            this.label4.Text = "label4";
+            // label9
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(152, 62);
+            this.label9.Name = "label9";
+            this.label9.Text = "label9";
+            // label18
+            this.label18.AutoSize = true;
+            this.label18.Location = new System.Drawing.Point(206, 62);
+            this.label18.Name = "label18";
+            this.label18.Text = "label18";
+            // label19
+            this.label19.AutoSize = true;
+            this.label19.Location = new System.Drawing.Point(268, 62);
+            this.label19.Name = "label19";
+            this.label19.Text = "label19";
+            // label22
+            this.label22.AutoSize = true;
+            this.label22.Location = new System.Drawing.Point(330, 62);
+            this.label22.Name = "label22";
+            this.label22.Text = "label22";
+            // label23
+            this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(392, 62);
+            this.label23.Name = "label23";
+            this.label23.Text = "label23";
+            // label26
+            this.label26.AutoSize = true;
+            this.label26.Location = new System.Drawing.Point(454, 62);
+            this.label26.Name = "label26";
+            this.label26.Text = "label26";
+            // label141
+            this.label141.AutoSize = true;
+            this.label141.Location = new System.Drawing.Point(516, 62);
+            this.label141.Name = "label141";
+            this.label141.Text = "label141";
+            this.panel10.Controls.Add(this.panel44);
+            this.panel10.Controls.Add(this.panel45);
+            this.panel10.Controls.Add(this.panel29);
+            this.panel10.Controls.Add(this.panel26);
+            this.panel10.Controls.Add(this.START_B);
+            this.panel10.Controls.Add(this.STOP_B);
+            this.panel10.Controls.Add(this.pictureBox23);
+            this.panel10.Controls.Add(this.pictureBox24);
+            this.panel10.Controls.Add(this.label4);
+            this.panel10.Controls.Add(this.label9);
+            this.panel10.Controls.Add(this.label18);
+            this.panel10.Controls.Add(this.label19);
+            this.panel10.Controls.Add(this.label22);
+            this.panel10.Controls.Add(this.label23);
+            this.panel10.Controls.Add(this.label26);
+            this.panel10.Controls.Add(this.label141);
+            // pictureBox43
+            this.pictureBox43.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox43.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox43.Name = "pictureBox43";
+            this.pictureBox43.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox43.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox44
+            this.pictureBox44.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox44.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox44.Name = "pictureBox44";
+            this.pictureBox44.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox44.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel44.Controls.Add(this.pictureBox43);
+            this.panel44.Controls.Add(this.pictureBox44);
+            // pictureBox31
+            this.pictureBox31.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox31.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox31.Name = "pictureBox31";
+            this.pictureBox31.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox31.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox32
+            this.pictureBox32.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox32.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox32.Name = "pictureBox32";
+            this.pictureBox32.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox32.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox47
+            this.pictureBox47.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox47.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox47.Name = "pictureBox47";
+            this.pictureBox47.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox47.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel45.Controls.Add(this.pictureBox31);
+            this.panel45.Controls.Add(this.pictureBox32);
+            this.panel45.Controls.Add(this.pictureBox47);
+            // pictureBox21
+            this.pictureBox21.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox21.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox21.Name = "pictureBox21";
+            this.pictureBox21.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox21.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox22
+            this.pictureBox22.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox22.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox22.Name = "pictureBox22";
+            this.pictureBox22.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox22.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox29
+            this.pictureBox29.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox29.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox29.Name = "pictureBox29";
+            this.pictureBox29.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox29.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox30
+            this.pictureBox30.Location = new System.Drawing.Point(144, 6);
+            this.pictureBox30.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox30.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel29.Controls.Add(this.pictureBox21);
+            this.panel29.Controls.Add(this.pictureBox22);
+            this.panel29.Controls.Add(this.pictureBox29);
+            this.panel29.Controls.Add(this.pictureBox30);
+            // pictureBox28
+            this.pictureBox28.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox28.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox28.Name = "pictureBox28";
+            this.pictureBox28.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox28.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox35
+            this.pictureBox35.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox35.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox35.Name = "pictureBox35";
+            this.pictureBox35.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox35.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox84
+            this.pictureBox84.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox84.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox84.Name = "pictureBox84";
+            this.pictureBox84.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox84.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel26.Controls.Add(this.pictureBox28);
+            this.panel26.Controls.Add(this.pictureBox35);
+            this.panel26.Controls.Add(this.pictureBox84);
+            // pictureBox27
+            this.pictureBox27.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox27.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox27.Name = "pictureBox27";
+            this.pictureBox27.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox27.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // Positive_JOG
+            this.Positive_JOG.Location = new System.Drawing.Point(52, 6);
+            this.Positive_JOG.Size = new System.Drawing.Size(40, 40);
+            this.Positive_JOG.Name = "Positive_JOG";
+            this.Positive_JOG.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.Positive_JOG.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox25
+            this.pictureBox25.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox25.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox25.Name = "pictureBox25";
+            this.pictureBox25.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox25.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox26
+            this.pictureBox26.Location = new System.Drawing.Point(144, 6);
+            this.pictureBox26.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox26.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // Jog_Speed
+            this.Jog_Speed.Location = new System.Drawing.Point(190, 6);
+            this.Jog_Speed.Size = new System.Drawing.Size(90, 23);
+            this.Jog_Speed.Name = "Jog_Speed";
+            // INCHING_value
+            this.INCHING_value.Location = new System.Drawing.Point(286, 6);
+            this.INCHING_value.Size = new System.Drawing.Size(90, 23);
+            this.INCHING_value.Name = "INCHING_value";
+            // hScrollBar1
+            this.hScrollBar1.Location = new System.Drawing.Point(382, 6);
+            this.hScrollBar1.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBar1.Name = "hScrollBar1";
+            // hScrollBar2
+            this.hScrollBar2.Location = new System.Drawing.Point(6, 52);
+            this.hScrollBar2.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBar2.Name = "hScrollBar2";
+            // pictureBox101
+            this.pictureBox101.Location = new System.Drawing.Point(162, 52);
+            this.pictureBox101.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox101.Name = "pictureBox101";
+            this.pictureBox101.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox101.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox103
+            this.pictureBox103.Location = new System.Drawing.Point(208, 52);
+            this.pictureBox103.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox103.Name = "pictureBox103";
+            this.pictureBox103.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox103.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox102
+            this.pictureBox102.Location = new System.Drawing.Point(254, 52);
+            this.pictureBox102.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox102.Name = "pictureBox102";
+            this.pictureBox102.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox102.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox130
+            this.pictureBox130.Location = new System.Drawing.Point(300, 52);
+            this.pictureBox130.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox130.Name = "pictureBox130";
+            this.pictureBox130.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox130.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox132
+            this.pictureBox132.Location = new System.Drawing.Point(346, 52);
+            this.pictureBox132.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox132.Name = "pictureBox132";
+            this.pictureBox132.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox132.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox131
+            this.pictureBox131.Location = new System.Drawing.Point(392, 52);
+            this.pictureBox131.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox131.Name = "pictureBox131";
+            this.pictureBox131.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox131.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.groupBox14.Controls.Add(this.pictureBox27);
+            this.groupBox14.Controls.Add(this.Positive_JOG);
+            this.groupBox14.Controls.Add(this.pictureBox25);
+            this.groupBox14.Controls.Add(this.pictureBox26);
+            this.groupBox14.Controls.Add(this.Jog_Speed);
+            this.groupBox14.Controls.Add(this.INCHING_value);
+            this.groupBox14.Controls.Add(this.hScrollBar1);
+            this.groupBox14.Controls.Add(this.hScrollBar2);
+            this.groupBox14.Controls.Add(this.pictureBox101);
+            this.groupBox14.Controls.Add(this.pictureBox103);
+            this.groupBox14.Controls.Add(this.pictureBox102);
+            this.groupBox14.Controls.Add(this.pictureBox130);
+            this.groupBox14.Controls.Add(this.pictureBox132);
+            this.groupBox14.Controls.Add(this.pictureBox131);
+            // pictureBox33
+            this.pictureBox33.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox33.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox33.Name = "pictureBox33";
+            this.pictureBox33.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox33.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox34
+            this.pictureBox34.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox34.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox34.Name = "pictureBox34";
+            this.pictureBox34.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox34.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox37
+            this.pictureBox37.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox37.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox37.Name = "pictureBox37";
+            this.pictureBox37.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox37.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox38
+            this.pictureBox38.Location = new System.Drawing.Point(144, 6);
+            this.pictureBox38.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox38.Name = "pictureBox38";
+            this.pictureBox38.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox38.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox39
+            this.pictureBox39.Location = new System.Drawing.Point(190, 6);
+            this.pictureBox39.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox39.Name = "pictureBox39";
+            this.pictureBox39.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox39.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox41
+            this.pictureBox41.Location = new System.Drawing.Point(236, 6);
+            this.pictureBox41.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox41.Name = "pictureBox41";
+            this.pictureBox41.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox41.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox42
+            this.pictureBox42.Location = new System.Drawing.Point(282, 6);
+            this.pictureBox42.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox42.Name = "pictureBox42";
+            this.pictureBox42.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox42.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox45
+            this.pictureBox45.Location = new System.Drawing.Point(328, 6);
+            this.pictureBox45.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox45.Name = "pictureBox45";
+            this.pictureBox45.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox45.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox46
+            this.pictureBox46.Location = new System.Drawing.Point(374, 6);
+            this.pictureBox46.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox46.Name = "pictureBox46";
+            this.pictureBox46.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox46.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // move_value1
+            this.move_value1.Location = new System.Drawing.Point(420, 6);
+            this.move_value1.Size = new System.Drawing.Size(90, 23);
+            this.move_value1.Name = "move_value1";
+            // move_value2
+            this.move_value2.Location = new System.Drawing.Point(516, 6);
+            this.move_value2.Size = new System.Drawing.Size(90, 23);
+            this.move_value2.Name = "move_value2";
+            // move_Speed1
+            this.move_Speed1.Location = new System.Drawing.Point(6, 52);
+            this.move_Speed1.Size = new System.Drawing.Size(90, 23);
+            this.move_Speed1.Name = "move_Speed1";
+            // move_Speed2
+            this.move_Speed2.Location = new System.Drawing.Point(102, 52);
+            this.move_Speed2.Size = new System.Drawing.Size(90, 23);
+            this.move_Speed2.Name = "move_Speed2";
+            // move_cb1
+            this.move_cb1.Location = new System.Drawing.Point(198, 52);
+            this.move_cb1.Size = new System.Drawing.Size(120, 22);
+            this.move_cb1.Name = "move_cb1";
+            this.move_cb1.Text = "move_cb1";
+            // hScrollBar4
+            this.hScrollBar4.Location = new System.Drawing.Point(324, 52);
+            this.hScrollBar4.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBar4.Name = "hScrollBar4";
+            // hScrollBar5
+            this.hScrollBar5.Location = new System.Drawing.Point(480, 52);
+            this.hScrollBar5.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBar5.Name = "hScrollBar5";
+            // pictureBox122
+            this.pictureBox122.Location = new System.Drawing.Point(636, 52);
+            this.pictureBox122.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox122.Name = "pictureBox122";
+            this.pictureBox122.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox122.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox124
+            this.pictureBox124.Location = new System.Drawing.Point(6, 98);
+            this.pictureBox124.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox124.Name = "pictureBox124";
+            this.pictureBox124.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox124.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox123
+            this.pictureBox123.Location = new System.Drawing.Point(52, 98);
+            this.pictureBox123.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox123.Name = "pictureBox123";
+            this.pictureBox123.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox123.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox128
+            this.pictureBox128.Location = new System.Drawing.Point(98, 98);
+            this.pictureBox128.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox128.Name = "pictureBox128";
+            this.pictureBox128.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox128.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox135
+            this.pictureBox135.Location = new System.Drawing.Point(144, 98);
+            this.pictureBox135.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox135.Name = "pictureBox135";
+            this.pictureBox135.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox135.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox129
+            this.pictureBox129.Location = new System.Drawing.Point(190, 98);
+            this.pictureBox129.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox129.Name = "pictureBox129";
+            this.pictureBox129.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox129.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox140
+            this.pictureBox140.Location = new System.Drawing.Point(236, 98);
+            this.pictureBox140.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox140.Name = "pictureBox140";
+            this.pictureBox140.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox140.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox142
+            this.pictureBox142.Location = new System.Drawing.Point(282, 98);
+            this.pictureBox142.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox142.Name = "pictureBox142";
+            this.pictureBox142.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox142.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox141
+            this.pictureBox141.Location = new System.Drawing.Point(328, 98);
+            this.pictureBox141.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox141.Name = "pictureBox141";
+            this.pictureBox141.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox141.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox100
+            this.pictureBox100.Location = new System.Drawing.Point(374, 98);
+            this.pictureBox100.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox100.Name = "pictureBox100";
+            this.pictureBox100.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox100.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.groupBox11.Controls.Add(this.pictureBox33);
+            this.groupBox11.Controls.Add(this.pictureBox34);
+            this.groupBox11.Controls.Add(this.pictureBox37);
+            this.groupBox11.Controls.Add(this.pictureBox38);
+            this.groupBox11.Controls.Add(this.pictureBox39);
+            this.groupBox11.Controls.Add(this.pictureBox41);
+            this.groupBox11.Controls.Add(this.pictureBox42);
+            this.groupBox11.Controls.Add(this.pictureBox45);
+            this.groupBox11.Controls.Add(this.pictureBox46);
+            this.groupBox11.Controls.Add(this.move_value1);
+            this.groupBox11.Controls.Add(this.move_value2);
+            this.groupBox11.Controls.Add(this.move_Speed1);
+            this.groupBox11.Controls.Add(this.move_Speed2);
+            this.groupBox11.Controls.Add(this.move_cb1);
+            this.groupBox11.Controls.Add(this.hScrollBar4);
+            this.groupBox11.Controls.Add(this.hScrollBar5);
+            this.groupBox11.Controls.Add(this.pictureBox122);
+            this.groupBox11.Controls.Add(this.pictureBox124);
+            this.groupBox11.Controls.Add(this.pictureBox123);
+            this.groupBox11.Controls.Add(this.pictureBox128);
+            this.groupBox11.Controls.Add(this.pictureBox135);
+            this.groupBox11.Controls.Add(this.pictureBox129);
+            this.groupBox11.Controls.Add(this.pictureBox140);
+            this.groupBox11.Controls.Add(this.pictureBox142);
+            this.groupBox11.Controls.Add(this.pictureBox141);
+            this.groupBox11.Controls.Add(this.pictureBox100);
+            // groupBox1
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupBox1.Height = 200;
+            this.groupBox1.Text = "";
+            // panel12
+            this.panel12.Name = "panel12";
+            this.panel12.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel12.Height = 190;
+            // panel13
+            this.panel13.Name = "panel13";
+            this.panel13.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel13.Height = 200;
+            // dataGridView1
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.ReadOnly = true;
+            this.panel41.Controls.Add(this.dataGridView1);
+            this.panel41.Controls.Add(this.groupBox1);
+            this.panel41.Controls.Add(this.panel12);
+            this.panel41.Controls.Add(this.panel13);
+            // label35
+            this.label35.AutoSize = true;
+            this.label35.Location = new System.Drawing.Point(6, 6);
+            this.label35.Name = "label35";
+            this.label35.Text = "label35";
+            // label36
+            this.label36.AutoSize = true;
+            this.label36.Location = new System.Drawing.Point(68, 6);
+            this.label36.Name = "label36";
+            this.label36.Text = "label36";
+            // label37
+            this.label37.AutoSize = true;
+            this.label37.Location = new System.Drawing.Point(130, 6);
+            this.label37.Name = "label37";
+            this.label37.Text = "label37";
+            // label38
+            this.label38.AutoSize = true;
+            this.label38.Location = new System.Drawing.Point(192, 6);
+            this.label38.Name = "label38";
+            this.label38.Text = "label38";
+            // label39
+            this.label39.AutoSize = true;
+            this.label39.Location = new System.Drawing.Point(254, 6);
+            this.label39.Name = "label39";
+            this.label39.Text = "label39";
+            // label40
+            this.label40.AutoSize = true;
+            this.label40.Location = new System.Drawing.Point(316, 6);
+            this.label40.Name = "label40";
+            this.label40.Text = "label40";
+            // label41
+            this.label41.AutoSize = true;
+            this.label41.Location = new System.Drawing.Point(378, 6);
+            this.label41.Name = "label41";
+            this.label41.Text = "label41";
+            // label42
+            this.label42.AutoSize = true;
+            this.label42.Location = new System.Drawing.Point(440, 6);
+            this.label42.Name = "label42";
+            this.label42.Text = "label42";
+            // label43
+            this.label43.AutoSize = true;
+            this.label43.Location = new System.Drawing.Point(502, 6);
+            this.label43.Name = "label43";
+            this.label43.Text = "label43";
+            // label46
+            this.label46.AutoSize = true;
+            this.label46.Location = new System.Drawing.Point(564, 6);
+            this.label46.Name = "label46";
+            this.label46.Text = "label46";
+            // label47
+            this.label47.AutoSize = true;
+            this.label47.Location = new System.Drawing.Point(6, 30);
+            this.label47.Name = "label47";
+            this.label47.Text = "label47";
+            // label48
+            this.label48.AutoSize = true;
+            this.label48.Location = new System.Drawing.Point(68, 30);
+            this.label48.Name = "label48";
+            this.label48.Text = "label48";
+            // label49
+            this.label49.AutoSize = true;
+            this.label49.Location = new System.Drawing.Point(130, 30);
+            this.label49.Name = "label49";
+            this.label49.Text = "label49";
+            // label50
+            this.label50.AutoSize = true;
+            this.label50.Location = new System.Drawing.Point(192, 30);
+            this.label50.Name = "label50";
+            this.label50.Text = "label50";
+            // label51
+            this.label51.AutoSize = true;
+            this.label51.Location = new System.Drawing.Point(254, 30);
+            this.label51.Name = "label51";
+            this.label51.Text = "label51";
+            // label64
+            this.label64.AutoSize = true;
+            this.label64.Location = new System.Drawing.Point(316, 30);
+            this.label64.Name = "label64";
+            this.label64.Text = "label64";
+            // label65
+            this.label65.AutoSize = true;
+            this.label65.Location = new System.Drawing.Point(378, 30);
+            this.label65.Name = "label65";
+            this.label65.Text = "label65";
+            // label66
+            this.label66.AutoSize = true;
+            this.label66.Location = new System.Drawing.Point(440, 30);
+            this.label66.Name = "label66";
+            this.label66.Text = "";
+            // label67
+            this.label67.AutoSize = true;
+            this.label67.Location = new System.Drawing.Point(502, 30);
+            this.label67.Name = "label67";
+            this.label67.Text = "";
+            // label69
+            this.label69.AutoSize = true;
+            this.label69.Location = new System.Drawing.Point(564, 30);
+            this.label69.Name = "label69";
+            this.label69.Text = "label69";
+            // label70
+            this.label70.AutoSize = true;
+            this.label70.Location = new System.Drawing.Point(6, 54);
+            this.label70.Name = "label70";
+            this.label70.Text = "";
+            // label72
+            this.label72.AutoSize = true;
+            this.label72.Location = new System.Drawing.Point(68, 54);
+            this.label72.Name = "label72";
+            this.label72.Text = "label72";
+            // label73
+            this.label73.AutoSize = true;
+            this.label73.Location = new System.Drawing.Point(130, 54);
+            this.label73.Name = "label73";
+            this.label73.Text = "label73";
+            // label74
+            this.label74.AutoSize = true;
+            this.label74.Location = new System.Drawing.Point(192, 54);
+            this.label74.Name = "label74";
+            this.label74.Text = "";
+            // label75
+            this.label75.AutoSize = true;
+            this.label75.Location = new System.Drawing.Point(254, 54);
+            this.label75.Name = "label75";
+            this.label75.Text = "label75";
+            // label77
+            this.label77.AutoSize = true;
+            this.label77.Location = new System.Drawing.Point(316, 54);
+            this.label77.Name = "label77";
+            this.label77.Text = "label77";
+            // label79
+            this.label79.AutoSize = true;
+            this.label79.Location = new System.Drawing.Point(378, 54);
+            this.label79.Name = "label79";
+            this.label79.Text = "";
+            // label82
+            this.label82.AutoSize = true;
+            this.label82.Location = new System.Drawing.Point(440, 54);
+            this.label82.Name = "label82";
+            this.label82.Text = "label82";
+            // label83
+            this.label83.AutoSize = true;
+            this.label83.Location = new System.Drawing.Point(502, 54);
+            this.label83.Name = "label83";
+            this.label83.Text = "label83";
+            // label84
+            this.label84.AutoSize = true;
+            this.label84.Location = new System.Drawing.Point(564, 54);
+            this.label84.Name = "label84";
+            this.label84.Text = "label84";
+            // label85
+            this.label85.AutoSize = true;
+            this.label85.Location = new System.Drawing.Point(6, 78);
+            this.label85.Name = "label85";
+            this.label85.Text = "label85";
+            // label86
+            this.label86.AutoSize = true;
+            this.label86.Location = new System.Drawing.Point(68, 78);
+            this.label86.Name = "label86";
+            this.label86.Text = "label86";
+            // label87
+            this.label87.AutoSize = true;
+            this.label87.Location = new System.Drawing.Point(130, 78);
+            this.label87.Name = "label87";
+            this.label87.Text = "label87";
+            // label92
+            this.label92.AutoSize = true;
+            this.label92.Location = new System.Drawing.Point(192, 78);
+            this.label92.Name = "label92";
+            this.label92.Text = "label92";
+            // label99
+            this.label99.AutoSize = true;
+            this.label99.Location = new System.Drawing.Point(254, 78);
+            this.label99.Name = "label99";
+            this.label99.Text = "label99";
+            // label105
+            this.label105.AutoSize = true;
+            this.label105.Location = new System.Drawing.Point(316, 78);
+            this.label105.Name = "label105";
+            this.label105.Text = "label105";
+            // label108
+            this.label108.AutoSize = true;
+            this.label108.Location = new System.Drawing.Point(386, 78);
+            this.label108.Name = "label108";
+            this.label108.Text = "label108";
+            // label109
+            this.label109.AutoSize = true;
+            this.label109.Location = new System.Drawing.Point(456, 78);
+            this.label109.Name = "label109";
+            this.label109.Text = "label109";
+            // label115
+            this.label115.AutoSize = true;
+            this.label115.Location = new System.Drawing.Point(526, 78);
+            this.label115.Name = "label115";
+            this.label115.Text = "label115";
+            // label5
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(596, 78);
+            this.label5.Name = "label5";
+            this.label5.Text = "label5";
+            // label6
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(6, 102);
+            this.label6.Name = "label6";
+            this.label6.Text = "label6";
+            this.groupBox1.Controls.Add(this.label35);
+            this.groupBox1.Controls.Add(this.label36);
+            this.groupBox1.Controls.Add(this.label37);
+            this.groupBox1.Controls.Add(this.label38);
+            this.groupBox1.Controls.Add(this.label39);
+            this.groupBox1.Controls.Add(this.label40);
+            this.groupBox1.Controls.Add(this.label41);
+            this.groupBox1.Controls.Add(this.label42);
+            this.groupBox1.Controls.Add(this.label43);
+            this.groupBox1.Controls.Add(this.label46);
+            this.groupBox1.Controls.Add(this.label47);
+            this.groupBox1.Controls.Add(this.label48);
+            this.groupBox1.Controls.Add(this.label49);
+            this.groupBox1.Controls.Add(this.label50);
+            this.groupBox1.Controls.Add(this.label51);
+            this.groupBox1.Controls.Add(this.label64);
+            this.groupBox1.Controls.Add(this.label65);
+            this.groupBox1.Controls.Add(this.label66);
+            this.groupBox1.Controls.Add(this.label67);
+            this.groupBox1.Controls.Add(this.label69);
+            this.groupBox1.Controls.Add(this.label70);
+            this.groupBox1.Controls.Add(this.label72);
+            this.groupBox1.Controls.Add(this.label73);
+            this.groupBox1.Controls.Add(this.label74);
+            this.groupBox1.Controls.Add(this.label75);
+            this.groupBox1.Controls.Add(this.label77);
+            this.groupBox1.Controls.Add(this.label79);
+            this.groupBox1.Controls.Add(this.label82);
+            this.groupBox1.Controls.Add(this.label83);
+            this.groupBox1.Controls.Add(this.label84);
+            this.groupBox1.Controls.Add(this.label85);
+            this.groupBox1.Controls.Add(this.label86);
+            this.groupBox1.Controls.Add(this.label87);
+            this.groupBox1.Controls.Add(this.label92);
+            this.groupBox1.Controls.Add(this.label99);
+            this.groupBox1.Controls.Add(this.label105);
+            this.groupBox1.Controls.Add(this.label108);
+            this.groupBox1.Controls.Add(this.label109);
+            this.groupBox1.Controls.Add(this.label115);
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.label6);
+            // in_checkBox1
+            this.in_checkBox1.Location = new System.Drawing.Point(6, 6);
+            this.in_checkBox1.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox1.Name = "in_checkBox1";
+            this.in_checkBox1.Text = "in_checkBox1";
+            // in_checkBox2
+            this.in_checkBox2.Location = new System.Drawing.Point(132, 6);
+            this.in_checkBox2.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox2.Name = "in_checkBox2";
+            this.in_checkBox2.Text = "in_checkBox2";
+            // in_checkBox3
+            this.in_checkBox3.Location = new System.Drawing.Point(258, 6);
+            this.in_checkBox3.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox3.Name = "in_checkBox3";
+            this.in_checkBox3.Text = "in_checkBox3";
+            // in_checkBox4
+            this.in_checkBox4.Location = new System.Drawing.Point(384, 6);
+            this.in_checkBox4.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox4.Name = "in_checkBox4";
+            this.in_checkBox4.Text = "in_checkBox4";
+            // in_checkBox5
+            this.in_checkBox5.Location = new System.Drawing.Point(510, 6);
+            this.in_checkBox5.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox5.Name = "in_checkBox5";
+            this.in_checkBox5.Text = "in_checkBox5";
+            // in_checkBox6
+            this.in_checkBox6.Location = new System.Drawing.Point(6, 34);
+            this.in_checkBox6.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox6.Name = "in_checkBox6";
+            this.in_checkBox6.Text = "in_checkBox6";
+            // in_checkBox7
+            this.in_checkBox7.Location = new System.Drawing.Point(132, 34);
+            this.in_checkBox7.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox7.Name = "in_checkBox7";
+            this.in_checkBox7.Text = "in_checkBox7";
+            // in_checkBox8
+            this.in_checkBox8.Location = new System.Drawing.Point(258, 34);
+            this.in_checkBox8.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox8.Name = "in_checkBox8";
+            this.in_checkBox8.Text = "in_checkBox8";
+            // in_checkBox9
+            this.in_checkBox9.Location = new System.Drawing.Point(384, 34);
+            this.in_checkBox9.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox9.Name = "in_checkBox9";
+            this.in_checkBox9.Text = "in_checkBox9";
+            // in_checkBox10
+            this.in_checkBox10.Location = new System.Drawing.Point(510, 34);
+            this.in_checkBox10.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox10.Name = "in_checkBox10";
+            this.in_checkBox10.Text = "in_checkBox10";
+            // in_checkBox11
+            this.in_checkBox11.Location = new System.Drawing.Point(6, 62);
+            this.in_checkBox11.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox11.Name = "in_checkBox11";
+            this.in_checkBox11.Text = "in_checkBox11";
+            // in_checkBox12
+            this.in_checkBox12.Location = new System.Drawing.Point(132, 62);
+            this.in_checkBox12.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox12.Name = "in_checkBox12";
+            this.in_checkBox12.Text = "in_checkBox12";
+            // in_checkBox13
+            this.in_checkBox13.Location = new System.Drawing.Point(258, 62);
+            this.in_checkBox13.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox13.Name = "in_checkBox13";
+            this.in_checkBox13.Text = "in_checkBox13";
+            // in_checkBox14
+            this.in_checkBox14.Location = new System.Drawing.Point(384, 62);
+            this.in_checkBox14.Size = new System.Drawing.Size(120, 22);
+            this.in_checkBox14.Name = "in_checkBox14";
+            this.in_checkBox14.Text = "in_checkBox14";
+            // checkBox1
+            this.checkBox1.Location = new System.Drawing.Point(510, 62);
+            this.checkBox1.Size = new System.Drawing.Size(120, 22);
+            this.checkBox1.Name = "checkBox1";
+            this.checkBox1.Text = "checkBox1";
+            // checkBox2
+            this.checkBox2.Location = new System.Drawing.Point(6, 90);
+            this.checkBox2.Size = new System.Drawing.Size(120, 22);
+            this.checkBox2.Name = "checkBox2";
+            this.checkBox2.Text = "checkBox2";
+            // checkBox3
+            this.checkBox3.Location = new System.Drawing.Point(132, 90);
+            this.checkBox3.Size = new System.Drawing.Size(120, 22);
+            this.checkBox3.Name = "checkBox3";
+            this.checkBox3.Text = "checkBox3";
+            // checkBox4
+            this.checkBox4.Location = new System.Drawing.Point(258, 90);
+            this.checkBox4.Size = new System.Drawing.Size(120, 22);
+            this.checkBox4.Name = "checkBox4";
+            this.checkBox4.Text = "checkBox4";
+            // checkBox5
+            this.checkBox5.Location = new System.Drawing.Point(384, 90);
+            this.checkBox5.Size = new System.Drawing.Size(120, 22);
+            this.checkBox5.Name = "checkBox5";
+            this.checkBox5.Text = "checkBox5";
+            // checkBox6
+            this.checkBox6.Location = new System.Drawing.Point(510, 90);
+            this.checkBox6.Size = new System.Drawing.Size(120, 22);
+            this.checkBox6.Name = "checkBox6";
+            this.checkBox6.Text = "checkBox6";
+            // checkBox7
+            this.checkBox7.Location = new System.Drawing.Point(6, 118);
+            this.checkBox7.Size = new System.Drawing.Size(120, 22);
+            this.checkBox7.Name = "checkBox7";
+            this.checkBox7.Text = "checkBox7";
+            // checkBox8
+            this.checkBox8.Location = new System.Drawing.Point(132, 118);
+            this.checkBox8.Size = new System.Drawing.Size(120, 22);
+            this.checkBox8.Name = "checkBox8";
+            this.checkBox8.Text = "checkBox8";
+            // checkBox9
+            this.checkBox9.Location = new System.Drawing.Point(258, 118);
+            this.checkBox9.Size = new System.Drawing.Size(120, 22);
+            this.checkBox9.Name = "checkBox9";
+            this.checkBox9.Text = "checkBox9";
+            // checkBox10
+            this.checkBox10.Location = new System.Drawing.Point(384, 118);
+            this.checkBox10.Size = new System.Drawing.Size(120, 22);
+            this.checkBox10.Name = "checkBox10";
+            this.checkBox10.Text = "checkBox10";
+            // checkBox11
+            this.checkBox11.Location = new System.Drawing.Point(510, 118);
+            this.checkBox11.Size = new System.Drawing.Size(120, 22);
+            this.checkBox11.Name = "checkBox11";
+            this.checkBox11.Text = "checkBox11";
+            // checkBox12
+            this.checkBox12.Location = new System.Drawing.Point(6, 146);
+            this.checkBox12.Size = new System.Drawing.Size(120, 22);
+            this.checkBox12.Name = "checkBox12";
+            this.checkBox12.Text = "checkBox12";
+            // checkBox14
+            this.checkBox14.Location = new System.Drawing.Point(132, 146);
+            this.checkBox14.Size = new System.Drawing.Size(120, 22);
+            this.checkBox14.Name = "checkBox14";
+            this.checkBox14.Text = "checkBox14";
+            // checkBox15
+            this.checkBox15.Location = new System.Drawing.Point(258, 146);
+            this.checkBox15.Size = new System.Drawing.Size(120, 22);
+            this.checkBox15.Name = "checkBox15";
+            this.checkBox15.Text = "checkBox15";
+            // Out_label1
+            this.Out_label1.AutoSize = true;
+            this.Out_label1.Location = new System.Drawing.Point(384, 146);
+            this.Out_label1.Name = "Out_label1";
+            this.Out_label1.Text = "Out_label1";
+            // Out_label2
+            this.Out_label2.AutoSize = true;
+            this.Out_label2.Location = new System.Drawing.Point(470, 146);
+            this.Out_label2.Name = "Out_label2";
+            this.Out_label2.Text = "Out_label2";
+            // Out_label3
+            this.Out_label3.AutoSize = true;
+            this.Out_label3.Location = new System.Drawing.Point(556, 146);
+            this.Out_label3.Name = "Out_label3";
+            this.Out_label3.Text = "Out_label3";
+            // Out_label4
+            this.Out_label4.AutoSize = true;
+            this.Out_label4.Location = new System.Drawing.Point(6, 174);
+            this.Out_label4.Name = "Out_label4";
+            this.Out_label4.Text = "Out_label4";
+            // Out_label5
+            this.Out_label5.AutoSize = true;
+            this.Out_label5.Location = new System.Drawing.Point(92, 174);
+            this.Out_label5.Name = "Out_label5";
+            this.Out_label5.Text = "Out_label5";
+            // Out_label6
+            this.Out_label6.AutoSize = true;
+            this.Out_label6.Location = new System.Drawing.Point(178, 174);
+            this.Out_label6.Name = "Out_label6";
+            this.Out_label6.Text = "Out_label6";
+            // Out_label7
+            this.Out_label7.AutoSize = true;
+            this.Out_label7.Location = new System.Drawing.Point(264, 174);
+            this.Out_label7.Name = "Out_label7";
+            this.Out_label7.Text = "Out_label7";
+            // Out_label8
+            this.Out_label8.AutoSize = true;
+            this.Out_label8.Location = new System.Drawing.Point(350, 174);
+            this.Out_label8.Name = "Out_label8";
+            this.Out_label8.Text = "Out_label8";
+            // Out_label9
+            this.Out_label9.AutoSize = true;
+            this.Out_label9.Location = new System.Drawing.Point(436, 174);
+            this.Out_label9.Name = "Out_label9";
+            this.Out_label9.Text = "Out_label9";
+            // Out_label10
+            this.Out_label10.AutoSize = true;
+            this.Out_label10.Location = new System.Drawing.Point(522, 174);
+            this.Out_label10.Name = "Out_label10";
+            this.Out_label10.Text = "Out_label10";
+            // Out2_label1
+            this.Out2_label1.AutoSize = true;
+            this.Out2_label1.Location = new System.Drawing.Point(6, 198);
+            this.Out2_label1.Name = "Out2_label1";
+            this.Out2_label1.Text = "Out2_label1";
+            // Out2_label2
+            this.Out2_label2.AutoSize = true;
+            this.Out2_label2.Location = new System.Drawing.Point(100, 198);
+            this.Out2_label2.Name = "Out2_label2";
+            this.Out2_label2.Text = "Out2_label2";
+            // Out2_label3
+            this.Out2_label3.AutoSize = true;
+            this.Out2_label3.Location = new System.Drawing.Point(194, 198);
+            this.Out2_label3.Name = "Out2_label3";
+            this.Out2_label3.Text = "Out2_label3";
+            // Out2_label4
+            this.Out2_label4.AutoSize = true;
+            this.Out2_label4.Location = new System.Drawing.Point(288, 198);
+            this.Out2_label4.Name = "Out2_label4";
+            this.Out2_label4.Text = "Out2_label4";
+            // Out2_label5
+            this.Out2_label5.AutoSize = true;
+            this.Out2_label5.Location = new System.Drawing.Point(382, 198);
+            this.Out2_label5.Name = "Out2_label5";
+            this.Out2_label5.Text = "Out2_label5";
+            // Out2_label6
+            this.Out2_label6.AutoSize = true;
+            this.Out2_label6.Location = new System.Drawing.Point(476, 198);
+            this.Out2_label6.Name = "Out2_label6";
+            this.Out2_label6.Text = "Out2_label6";
+            // Out2_label7
+            this.Out2_label7.AutoSize = true;
+            this.Out2_label7.Location = new System.Drawing.Point(570, 198);
+            this.Out2_label7.Name = "Out2_label7";
+            this.Out2_label7.Text = "Out2_label7";
+            // Out2_label8
+            this.Out2_label8.AutoSize = true;
+            this.Out2_label8.Location = new System.Drawing.Point(6, 222);
+            this.Out2_label8.Name = "Out2_label8";
+            this.Out2_label8.Text = "Out2_label8";
+            // Out2_label9
+            this.Out2_label9.AutoSize = true;
+            this.Out2_label9.Location = new System.Drawing.Point(100, 222);
+            this.Out2_label9.Name = "Out2_label9";
+            this.Out2_label9.Text = "Out2_label9";
+            // Out2_label10
+            this.Out2_label10.AutoSize = true;
+            this.Out2_label10.Location = new System.Drawing.Point(194, 222);
+            this.Out2_label10.Name = "Out2_label10";
+            this.Out2_label10.Text = "Out2_label10";
+            this.panel12.Controls.Add(this.in_checkBox1);
+            this.panel12.Controls.Add(this.in_checkBox2);
+            this.panel12.Controls.Add(this.in_checkBox3);
+            this.panel12.Controls.Add(this.in_checkBox4);
+            this.panel12.Controls.Add(this.in_checkBox5);
+            this.panel12.Controls.Add(this.in_checkBox6);
+            this.panel12.Controls.Add(this.in_checkBox7);
+            this.panel12.Controls.Add(this.in_checkBox8);
+            this.panel12.Controls.Add(this.in_checkBox9);
+            this.panel12.Controls.Add(this.in_checkBox10);
+            this.panel12.Controls.Add(this.in_checkBox11);
+            this.panel12.Controls.Add(this.in_checkBox12);
+            this.panel12.Controls.Add(this.in_checkBox13);
+            this.panel12.Controls.Add(this.in_checkBox14);
+            this.panel12.Controls.Add(this.checkBox1);
+            this.panel12.Controls.Add(this.checkBox2);
+            this.panel12.Controls.Add(this.checkBox3);
+            this.panel12.Controls.Add(this.checkBox4);
+            this.panel12.Controls.Add(this.checkBox5);
+            this.panel12.Controls.Add(this.checkBox6);
+            this.panel12.Controls.Add(this.checkBox7);
+            this.panel12.Controls.Add(this.checkBox8);
+            this.panel12.Controls.Add(this.checkBox9);
+            this.panel12.Controls.Add(this.checkBox10);
+            this.panel12.Controls.Add(this.checkBox11);
+            this.panel12.Controls.Add(this.checkBox12);
+            this.panel12.Controls.Add(this.checkBox14);
+            this.panel12.Controls.Add(this.checkBox15);
+            this.panel12.Controls.Add(this.Out_label1);
+            this.panel12.Controls.Add(this.Out_label2);
+            this.panel12.Controls.Add(this.Out_label3);
+            this.panel12.Controls.Add(this.Out_label4);
+            this.panel12.Controls.Add(this.Out_label5);
+            this.panel12.Controls.Add(this.Out_label6);
+            this.panel12.Controls.Add(this.Out_label7);
+            this.panel12.Controls.Add(this.Out_label8);
+            this.panel12.Controls.Add(this.Out_label9);
+            this.panel12.Controls.Add(this.Out_label10);
+            this.panel12.Controls.Add(this.Out2_label1);
+            this.panel12.Controls.Add(this.Out2_label2);
+            this.panel12.Controls.Add(this.Out2_label3);
+            this.panel12.Controls.Add(this.Out2_label4);
+            this.panel12.Controls.Add(this.Out2_label5);
+            this.panel12.Controls.Add(this.Out2_label6);
+            this.panel12.Controls.Add(this.Out2_label7);
+            this.panel12.Controls.Add(this.Out2_label8);
+            this.panel12.Controls.Add(this.Out2_label9);
+            this.panel12.Controls.Add(this.Out2_label10);
+            // pictureBox1
+            this.pictureBox1.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox1.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox2
+            this.pictureBox2.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox2.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox3
+            this.pictureBox3.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox3.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox4
+            this.pictureBox4.Location = new System.Drawing.Point(144, 6);
+            this.pictureBox4.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox5
+            this.pictureBox5.Location = new System.Drawing.Point(190, 6);
+            this.pictureBox5.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox6
+            this.pictureBox6.Location = new System.Drawing.Point(236, 6);
+            this.pictureBox6.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox7
+            this.pictureBox7.Location = new System.Drawing.Point(282, 6);
+            this.pictureBox7.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox8
+            this.pictureBox8.Location = new System.Drawing.Point(328, 6);
+            this.pictureBox8.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox9
+            this.pictureBox9.Location = new System.Drawing.Point(374, 6);
+            this.pictureBox9.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox10
+            this.pictureBox10.Location = new System.Drawing.Point(420, 6);
+            this.pictureBox10.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox10.Name = "pictureBox10";
+            this.pictureBox10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox10.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox11
+            this.pictureBox11.Location = new System.Drawing.Point(466, 6);
+            this.pictureBox11.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox11.Name = "pictureBox11";
+            this.pictureBox11.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox11.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox12
+            this.pictureBox12.Location = new System.Drawing.Point(512, 6);
+            this.pictureBox12.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox12.Name = "pictureBox12";
+            this.pictureBox12.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox12.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox13
+            this.pictureBox13.Location = new System.Drawing.Point(558, 6);
+            this.pictureBox13.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox13.Name = "pictureBox13";
+            this.pictureBox13.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox13.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox14
+            this.pictureBox14.Location = new System.Drawing.Point(604, 6);
+            this.pictureBox14.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox14.Name = "pictureBox14";
+            this.pictureBox14.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox14.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox15
+            this.pictureBox15.Location = new System.Drawing.Point(6, 52);
+            this.pictureBox15.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox15.Name = "pictureBox15";
+            this.pictureBox15.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox15.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox16
+            this.pictureBox16.Location = new System.Drawing.Point(52, 52);
+            this.pictureBox16.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox16.Name = "pictureBox16";
+            this.pictureBox16.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox16.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox17
+            this.pictureBox17.Location = new System.Drawing.Point(98, 52);
+            this.pictureBox17.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox17.Name = "pictureBox17";
+            this.pictureBox17.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox17.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox18
+            this.pictureBox18.Location = new System.Drawing.Point(144, 52);
+            this.pictureBox18.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox18.Name = "pictureBox18";
+            this.pictureBox18.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox18.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox19
+            this.pictureBox19.Location = new System.Drawing.Point(190, 52);
+            this.pictureBox19.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox19.Name = "pictureBox19";
+            this.pictureBox19.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox19.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox20
+            this.pictureBox20.Location = new System.Drawing.Point(236, 52);
+            this.pictureBox20.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox20.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox48
+            this.pictureBox48.Location = new System.Drawing.Point(282, 52);
+            this.pictureBox48.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox48.Name = "pictureBox48";
+            this.pictureBox48.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox48.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox49
+            this.pictureBox49.Location = new System.Drawing.Point(328, 52);
+            this.pictureBox49.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox49.Name = "pictureBox49";
+            this.pictureBox49.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox49.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox50
+            this.pictureBox50.Location = new System.Drawing.Point(374, 52);
+            this.pictureBox50.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox50.Name = "pictureBox50";
+            this.pictureBox50.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox50.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox51
+            this.pictureBox51.Location = new System.Drawing.Point(420, 52);
+            this.pictureBox51.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox51.Name = "pictureBox51";
+            this.pictureBox51.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox51.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox52
+            this.pictureBox52.Location = new System.Drawing.Point(466, 52);
+            this.pictureBox52.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox52.Name = "pictureBox52";
+            this.pictureBox52.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox52.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox53
+            this.pictureBox53.Location = new System.Drawing.Point(512, 52);
+            this.pictureBox53.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox53.Name = "pictureBox53";
+            this.pictureBox53.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox53.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox54
+            this.pictureBox54.Location = new System.Drawing.Point(558, 52);
+            this.pictureBox54.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox54.Name = "pictureBox54";
+            this.pictureBox54.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox54.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox55
+            this.pictureBox55.Location = new System.Drawing.Point(604, 52);
+            this.pictureBox55.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox55.Name = "pictureBox55";
+            this.pictureBox55.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox55.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox56
+            this.pictureBox56.Location = new System.Drawing.Point(6, 98);
+            this.pictureBox56.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox56.Name = "pictureBox56";
+            this.pictureBox56.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox56.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox57
+            this.pictureBox57.Location = new System.Drawing.Point(52, 98);
+            this.pictureBox57.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox57.Name = "pictureBox57";
+            this.pictureBox57.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox57.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox58
+            this.pictureBox58.Location = new System.Drawing.Point(98, 98);
+            this.pictureBox58.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox58.Name = "pictureBox58";
+            this.pictureBox58.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox58.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox59
+            this.pictureBox59.Location = new System.Drawing.Point(144, 98);
+            this.pictureBox59.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox59.Name = "pictureBox59";
+            this.pictureBox59.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox59.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox60
+            this.pictureBox60.Location = new System.Drawing.Point(190, 98);
+            this.pictureBox60.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox60.Name = "pictureBox60";
+            this.pictureBox60.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox60.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox61
+            this.pictureBox61.Location = new System.Drawing.Point(236, 98);
+            this.pictureBox61.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox61.Name = "pictureBox61";
+            this.pictureBox61.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox61.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox62
+            this.pictureBox62.Location = new System.Drawing.Point(282, 98);
+            this.pictureBox62.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox62.Name = "pictureBox62";
+            this.pictureBox62.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox62.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox63
+            this.pictureBox63.Location = new System.Drawing.Point(328, 98);
+            this.pictureBox63.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox63.Name = "pictureBox63";
+            this.pictureBox63.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox63.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox64
+            this.pictureBox64.Location = new System.Drawing.Point(374, 98);
+            this.pictureBox64.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox64.Name = "pictureBox64";
+            this.pictureBox64.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox64.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox65
+            this.pictureBox65.Location = new System.Drawing.Point(420, 98);
+            this.pictureBox65.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox65.Name = "pictureBox65";
+            this.pictureBox65.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox65.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox66
+            this.pictureBox66.Location = new System.Drawing.Point(466, 98);
+            this.pictureBox66.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox66.Name = "pictureBox66";
+            this.pictureBox66.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox66.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // numericUpDown1
+            this.numericUpDown1.Location = new System.Drawing.Point(512, 98);
+            this.numericUpDown1.Size = new System.Drawing.Size(90, 23);
+            this.numericUpDown1.Name = "numericUpDown1";
+            // numericUpDown2
+            this.numericUpDown2.Location = new System.Drawing.Point(6, 144);
+            this.numericUpDown2.Size = new System.Drawing.Size(90, 23);
+            this.numericUpDown2.Name = "numericUpDown2";
+            // hScrollBar6
+            this.hScrollBar6.Location = new System.Drawing.Point(102, 144);
+            this.hScrollBar6.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBar6.Name = "hScrollBar6";
+            // hScrollBar7
+            this.hScrollBar7.Location = new System.Drawing.Point(258, 144);
+            this.hScrollBar7.Size = new System.Drawing.Size(150, 17);
+            this.hScrollBar7.Name = "hScrollBar7";
+            // pictureBox82
+            this.pictureBox82.Location = new System.Drawing.Point(414, 144);
+            this.pictureBox82.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox82.Name = "pictureBox82";
+            this.pictureBox82.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox82.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox83
+            this.pictureBox83.Location = new System.Drawing.Point(460, 144);
+            this.pictureBox83.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox83.Name = "pictureBox83";
+            this.pictureBox83.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox83.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox90
+            this.pictureBox90.Location = new System.Drawing.Point(506, 144);
+            this.pictureBox90.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox90.Name = "pictureBox90";
+            this.pictureBox90.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox90.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox93
+            this.pictureBox93.Location = new System.Drawing.Point(552, 144);
+            this.pictureBox93.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox93.Name = "pictureBox93";
+            this.pictureBox93.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox93.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox94
+            this.pictureBox94.Location = new System.Drawing.Point(598, 144);
+            this.pictureBox94.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox94.Name = "pictureBox94";
+            this.pictureBox94.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox94.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox40
+            this.pictureBox40.Location = new System.Drawing.Point(6, 190);
+            this.pictureBox40.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox40.Name = "pictureBox40";
+            this.pictureBox40.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox40.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // button1
+            this.button1.Location = new System.Drawing.Point(52, 190);
+            this.button1.Size = new System.Drawing.Size(90, 28);
+            this.button1.Name = "button1";
+            this.button1.Visible = false;
+            this.button1.Text = "button1";
+            // button2
+            this.button2.Location = new System.Drawing.Point(148, 190);
+            this.button2.Size = new System.Drawing.Size(90, 28);
+            this.button2.Name = "button2";
+            this.button2.Text = "button2";
+            // button3
+            this.button3.Location = new System.Drawing.Point(244, 190);
+            this.button3.Size = new System.Drawing.Size(90, 28);
+            this.button3.Name = "button3";
+            this.button3.Text = "button3";
+            // button4
+            this.button4.Location = new System.Drawing.Point(340, 190);
+            this.button4.Size = new System.Drawing.Size(90, 28);
+            this.button4.Name = "button4";
+            this.button4.Text = "button4";
+            // label139
+            this.label139.AutoSize = true;
+            this.label139.Location = new System.Drawing.Point(436, 190);
+            this.label139.Name = "label139";
+            this.label139.Text = "";
+            // label140
+            this.label140.AutoSize = true;
+            this.label140.Location = new System.Drawing.Point(506, 190);
+            this.label140.Name = "label140";
+            this.label140.Text = "";
+            // label142
+            this.label142.AutoSize = true;
+            this.label142.Location = new System.Drawing.Point(576, 190);
+            this.label142.Name = "label142";
+            this.label142.Text = "";
+            // label155
+            this.label155.AutoSize = true;
+            this.label155.Location = new System.Drawing.Point(6, 236);
+            this.label155.Name = "label155";
+            this.label155.Text = "";
+            this.panel13.Controls.Add(this.pictureBox1);
+            this.panel13.Controls.Add(this.pictureBox2);
+            this.panel13.Controls.Add(this.pictureBox3);
+            this.panel13.Controls.Add(this.pictureBox4);
+            this.panel13.Controls.Add(this.pictureBox5);
+            this.panel13.Controls.Add(this.pictureBox6);
+            this.panel13.Controls.Add(this.pictureBox7);
+            this.panel13.Controls.Add(this.pictureBox8);
+            this.panel13.Controls.Add(this.pictureBox9);
+            this.panel13.Controls.Add(this.pictureBox10);
+            this.panel13.Controls.Add(this.pictureBox11);
+            this.panel13.Controls.Add(this.pictureBox12);
+            this.panel13.Controls.Add(this.pictureBox13);
+            this.panel13.Controls.Add(this.pictureBox14);
+            this.panel13.Controls.Add(this.pictureBox15);
+            this.panel13.Controls.Add(this.pictureBox16);
+            this.panel13.Controls.Add(this.pictureBox17);
+            this.panel13.Controls.Add(this.pictureBox18);
+            this.panel13.Controls.Add(this.pictureBox19);
+            this.panel13.Controls.Add(this.pictureBox20);
+            this.panel13.Controls.Add(this.pictureBox48);
+            this.panel13.Controls.Add(this.pictureBox49);
+            this.panel13.Controls.Add(this.pictureBox50);
+            this.panel13.Controls.Add(this.pictureBox51);
+            this.panel13.Controls.Add(this.pictureBox52);
+            this.panel13.Controls.Add(this.pictureBox53);
+            this.panel13.Controls.Add(this.pictureBox54);
+            this.panel13.Controls.Add(this.pictureBox55);
+            this.panel13.Controls.Add(this.pictureBox56);
+            this.panel13.Controls.Add(this.pictureBox57);
+            this.panel13.Controls.Add(this.pictureBox58);
+            this.panel13.Controls.Add(this.pictureBox59);
+            this.panel13.Controls.Add(this.pictureBox60);
+            this.panel13.Controls.Add(this.pictureBox61);
+            this.panel13.Controls.Add(this.pictureBox62);
+            this.panel13.Controls.Add(this.pictureBox63);
+            this.panel13.Controls.Add(this.pictureBox64);
+            this.panel13.Controls.Add(this.pictureBox65);
+            this.panel13.Controls.Add(this.pictureBox66);
+            this.panel13.Controls.Add(this.numericUpDown1);
+            this.panel13.Controls.Add(this.numericUpDown2);
+            this.panel13.Controls.Add(this.hScrollBar6);
+            this.panel13.Controls.Add(this.hScrollBar7);
+            this.panel13.Controls.Add(this.pictureBox82);
+            this.panel13.Controls.Add(this.pictureBox83);
+            this.panel13.Controls.Add(this.pictureBox90);
+            this.panel13.Controls.Add(this.pictureBox93);
+            this.panel13.Controls.Add(this.pictureBox94);
+            this.panel13.Controls.Add(this.pictureBox40);
+            this.panel13.Controls.Add(this.button1);
+            this.panel13.Controls.Add(this.button2);
+            this.panel13.Controls.Add(this.button3);
+            this.panel13.Controls.Add(this.button4);
+            this.panel13.Controls.Add(this.label139);
+            this.panel13.Controls.Add(this.label140);
+            this.panel13.Controls.Add(this.label142);
+            this.panel13.Controls.Add(this.label155);
+            // part_DGV
+            this.part_DGV.Name = "part_DGV";
+            this.part_DGV.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.part_DGV.AllowUserToAddRows = false;
+            this.part_DGV.AllowUserToDeleteRows = false;
+            this.part_DGV.AllowUserToResizeRows = false;
+            this.panel35.Controls.Add(this.part_DGV);
+            // label1
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(6, 6);
+            this.label1.Name = "label1";
+            this.label1.Text = "";
+            this.panel3.Controls.Add(this.label1);
+            // splitContainer8
+            this.splitContainer8.Name = "splitContainer8";
+            this.splitContainer8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer8.Panel2Collapsed = true;
+            // panel22
+            this.panel22.Name = "panel22";
+            this.panel22.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel22.Height = 40;
+            this.panel22.Visible = false;
+            this.splitContainer3.Panel1.Controls.Add(this.splitContainer8);
+            this.splitContainer3.Panel1.Controls.Add(this.panel22);
+            // pictureBox114
+            this.pictureBox114.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox114.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox114.Name = "pictureBox114";
+            this.pictureBox114.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox114.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox116
+            this.pictureBox116.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox116.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox116.Name = "pictureBox116";
+            this.pictureBox116.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox116.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox118
+            this.pictureBox118.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox118.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox118.Name = "pictureBox118";
+            this.pictureBox118.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox118.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox119
+            this.pictureBox119.Location = new System.Drawing.Point(144, 6);
+            this.pictureBox119.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox119.Name = "pictureBox119";
+            this.pictureBox119.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox119.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // comboBox2
+            this.comboBox2.Location = new System.Drawing.Point(190, 6);
+            this.comboBox2.Size = new System.Drawing.Size(100, 23);
+            this.comboBox2.Name = "comboBox2";
+            this.panel22.Controls.Add(this.pictureBox114);
+            this.panel22.Controls.Add(this.pictureBox116);
+            this.panel22.Controls.Add(this.pictureBox118);
+            this.panel22.Controls.Add(this.pictureBox119);
+            this.panel22.Controls.Add(this.comboBox2);
+            // panel17
+            this.panel17.Name = "panel17";
+            this.panel17.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer8.Panel1.Controls.Add(this.panel17);
+            // splitContainer9
+            this.splitContainer9.Name = "splitContainer9";
+            this.splitContainer9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer9.Panel2Collapsed = true;
+            this.splitContainer8.Panel2.Controls.Add(this.splitContainer9);
+            // dataGridView2
+            this.dataGridView2.Name = "dataGridView2";
+            this.dataGridView2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView2.AllowUserToAddRows = false;
+            this.dataGridView2.ReadOnly = true;
+            this.panel17.Controls.Add(this.dataGridView2);
+            // chart1
+            this.chart1.Name = "chart1";
+            this.chart1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer9.Panel1.Controls.Add(this.chart1);
+            // splitContainer10
+            this.splitContainer10.Name = "splitContainer10";
+            this.splitContainer10.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer10.Panel2Collapsed = true;
+            this.splitContainer9.Panel2.Controls.Add(this.splitContainer10);
+            // chart2
+            this.chart2.Name = "chart2";
+            this.chart2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer10.Panel1.Controls.Add(this.chart2);
+            // chart3
+            this.chart3.Name = "chart3";
+            this.chart3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer10.Panel2.Controls.Add(this.chart3);
+            // label2
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(6, 6);
+            this.label2.Name = "label2";
+            this.label2.Text = "";
+            // pictureBox95
+            this.pictureBox95.Location = new System.Drawing.Point(44, 6);
+            this.pictureBox95.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox95.Name = "pictureBox95";
+            this.pictureBox95.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox95.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.splitContainer3.Panel2.Controls.Add(this.label2);
+            this.splitContainer3.Panel2.Controls.Add(this.pictureBox95);
+            // treeView1
+            this.treeView1.Name = "treeView1";
+            this.treeView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeView1.HideSelection = false;
+            this.splitContainer5.Panel1.Controls.Add(this.treeView1);
+            // panel7
+            this.panel7.Name = "panel7";
+            this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel7.Visible = false;
+            // panel6
+            this.panel6.Name = "panel6";
+            this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel6.Visible = false;
+            // panel9
+            this.panel9.Name = "panel9";
+            this.panel9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel9.Visible = false;
+            this.splitContainer5.Panel2.Controls.Add(this.panel7);
+            this.splitContainer5.Panel2.Controls.Add(this.panel6);
+            this.splitContainer5.Panel2.Controls.Add(this.panel9);
+            // panel2
+            this.panel2.Name = "panel2";
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel7.Controls.Add(this.panel2);
+            // pictureBox68
+            this.pictureBox68.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox68.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox68.Name = "pictureBox68";
+            this.pictureBox68.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox68.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox69
+            this.pictureBox69.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox69.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox69.Name = "pictureBox69";
+            this.pictureBox69.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox69.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox71
+            this.pictureBox71.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox71.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox71.Name = "pictureBox71";
+            this.pictureBox71.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox71.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // hScrollBar3
+            this.hScrollBar3.Location = new System.Drawing.Point(144, 6);
+            this.hScrollBar3.Size = new System.Drawing.Size(200, 17);
+            this.hScrollBar3.Name = "hScrollBar3";
+            this.panel2.Controls.Add(this.pictureBox68);
+            this.panel2.Controls.Add(this.pictureBox69);
+            this.panel2.Controls.Add(this.pictureBox71);
+            this.panel2.Controls.Add(this.hScrollBar3);
+            // panel4
+            this.panel4.Location = new System.Drawing.Point(6, 6);
+            this.panel4.Size = new System.Drawing.Size(150, 60);
+            this.panel4.Name = "panel4";
+            // panel5
+            this.panel5.Location = new System.Drawing.Point(162, 6);
+            this.panel5.Size = new System.Drawing.Size(100, 60);
+            this.panel5.Name = "panel5";
+            this.panel6.Controls.Add(this.panel4);
+            this.panel6.Controls.Add(this.panel5);
+            // pictureBox85
+            this.pictureBox85.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox85.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox85.Name = "pictureBox85";
+            this.pictureBox85.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox85.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox86
+            this.pictureBox86.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox86.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox86.Name = "pictureBox86";
+            this.pictureBox86.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox86.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox87
+            this.pictureBox87.Location = new System.Drawing.Point(98, 6);
+            this.pictureBox87.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox87.Name = "pictureBox87";
+            this.pictureBox87.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox87.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel4.Controls.Add(this.pictureBox85);
+            this.panel4.Controls.Add(this.pictureBox86);
+            this.panel4.Controls.Add(this.pictureBox87);
+            // pictureBox88
+            this.pictureBox88.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox88.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox88.Name = "pictureBox88";
+            this.pictureBox88.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox88.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // pictureBox89
+            this.pictureBox89.Location = new System.Drawing.Point(52, 6);
+            this.pictureBox89.Size = new System.Drawing.Size(40, 40);
+            this.pictureBox89.Name = "pictureBox89";
+            this.pictureBox89.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox89.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel5.Controls.Add(this.pictureBox88);
+            this.panel5.Controls.Add(this.pictureBox89);
+            this.backgroundWorker1.WorkerReportsProgress = true;
+            this.backgroundWorker1.WorkerSupportsCancellation = true;
+            this.Modbus1_time.Interval = 500;
+            this.Modbus5_time.Interval = 500;
+            this.Modbus6_time.Interval = 500;
+            this.Modbus9_time.Interval = 500;
+            this.Modbus10_time.Interval = 500;
+            this.timer2_2.Interval = 100;
+            this.timer4.Interval = 100;
+            this.timer5.Interval = 100;
+            this.timer6.Interval = 100;
+            this.timer7.Interval = 100;
+            this.timer9.Interval = 100;
+            this.timer10.Interval = 100;
+            this.timer11.Interval = 100;
+            this.timer12.Interval = 100;
+            this.timer13.Interval = 100;
+            this.timer14.Interval = 100;
+            this.timer15.Interval = 100;
+            this.timer16.Interval = 100;
+            this.timer18.Interval = 100;
+            this.timer23.Interval = 100;
+            this.timer24.Interval = 100;
+            this.timer25.Interval = 100;
+            this.timer26.Interval = 100;
+            this.timer27.Interval = 100;
+            this.timer28.Interval = 100;
+            this.timer29.Interval = 100;
+            this.timer30.Interval = 100;
+            this.timer31.Interval = 100;
+            this.timer32.Interval = 100;
+            this.timer33.Interval = 100;
+            this.timer34.Interval = 100;
+            this.timer35.Interval = 100;
+            this.timer36.Interval = 100;
+            this.timer37.Interval = 100;
+            this.Modbus8_time.Interval = 500;
+            this.timer2.Interval = 100;
+            this.timer3.Interval = 100;
+            this.timer8.Interval = 100;
+            this.timer17.Interval = 100;
+            this.timer19.Interval = 100;
+            this.timer20.Interval = 100;
+            this.timer21.Interval = 100;
+            this.timer22.Interval = 100;
+            this.Modbus11_time.Interval = 500;
+            this.timer38.Interval = 100;
+            this.timer1.Interval = 100;
+            this.pictureBox23.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox23_MouseDown);
+            this.pictureBox24.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox24_MouseDown);
+            this.pictureBox25.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox25_MouseDown);
+            this.pictureBox26.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox26_MouseDown);
+            this.pictureBox27.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox27_MouseDown);
+            this.pictureBox27.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox27_MouseUp);
+            this.checkBox6.CheckedChanged += new System.EventHandler(this.checkBox6_CheckedChanged);
+            this.checkBox7.CheckedChanged += new System.EventHandler(this.checkBox7_CheckedChanged);
+            this.checkBox8.CheckedChanged += new System.EventHandler(this.checkBox8_CheckedChanged);
+            this.checkBox9.CheckedChanged += new System.EventHandler(this.checkBox9_CheckedChanged);
+            this.checkBox10.CheckedChanged += new System.EventHandler(this.checkBox10_CheckedChanged);
+            this.checkBox11.CheckedChanged += new System.EventHandler(this.checkBox11_CheckedChanged);
+            this.checkBox12.CheckedChanged += new System.EventHandler(this.checkBox12_CheckedChanged);
+            this.sp4.Panel1.Controls.Add(this.panel10);
+            this.panel10.Controls.Add(this.pictureBox43);
+            this.panel10.Controls.Add(this.pictureBox44);
+            this.panel10.Controls.Add(this.pictureBox47);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 108);
+            this.pictureBox44.Location = new System.Drawing.Point(52, 108);
+            this.pictureBox47.Location = new System.Drawing.Point(98, 108);
+            this.panel1.Controls.Add(this.pictureBox1);
+            this.panel1.Controls.Add(this.pictureBox2);
+            this.pictureBox1.Location = new System.Drawing.Point(742, 6);
+            this.pictureBox2.Location = new System.Drawing.Point(742, 6);
+            this.pic_TB7.Click += new System.EventHandler(this.pic_TB7_Click);
+            this.pic_TB8.Click += new System.EventHandler(this.pic_TB8_Click);
+            this.pic_TB9.Click += new System.EventHandler(this.pic_TB9_Click);
+            this.pic_TB10.Click += new System.EventHandler(this.pic_TB10_Click);
+            this.pic_TB11.Click += new System.EventHandler(this.pic_TB11_Click);
+            this.toolTip1.SetToolTip(this.pic_TB1, "連線 Connect");
+            this.toolTip1.SetToolTip(this.pic_TB2, "新增資料 New");
+            this.toolTip1.SetToolTip(this.pic_TB3, "開啟 Open");
+            this.toolTip1.SetToolTip(this.pic_TB4, "儲存 Save");
+            this.toolTip1.SetToolTip(this.pic_TB5, "複製 Copy");
+            this.toolTip1.SetToolTip(this.pic_TB6, "貼上 Paste");
+            this.toolTip1.SetToolTip(this.pic_TB7, "點讀取 Read points");
+            this.toolTip1.SetToolTip(this.pic_TB8, "參數讀取 Read parameters");
+            this.toolTip1.SetToolTip(this.pic_TB9, "點回寫 Write points");
+            this.toolTip1.SetToolTip(this.pic_TB10, "參數回寫 Write parameters");
+            this.toolTip1.SetToolTip(this.pic_TB11, "全部回寫 Write all");
+            this.toolTip1.SetToolTip(this.pic_TB12, "單位 Unit mm/pulse");
+            this.toolTip1.SetToolTip(this.pic_TB13, "連線終止 Disconnect");
+            this.toolTip1.SetToolTip(this.pic_TB14, "語言 Language");
+            this.toolStripButton1.Visible = false;
+            this.toolStripButton2.Visible = false;
+            this.toolStripButton3.Visible = false;
+            this.toolStripButton4.Visible = false;
+            this.pic_TB14.Click += new System.EventHandler(this.pic_TB14_Click);
+            this.pic_TB12.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.toolStripButton11.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.point_DGV.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton1, this.toolStripButton2, this.toolStripButton3, this.toolStripButton4, this.toolStripButton11, this.toolStripButton14 });
+            this.toolStripButton1.Text = "連線 Connect";
+            this.toolStripButton2.Text = "新增資料 New";
+            this.toolStripButton3.Text = "開啟 Open";
+            this.toolStripButton4.Text = "儲存 Save";
+            this.toolStripButton11.Text = "mm";
+            this.toolStripButton14.Text = "結束 Exit";
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.State, this.progressBar1 });
+            this.State.Spring = true;
+            this.State.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.剪下ToolStripMenuItem, this.複製ToolStripMenuItem, this.貼上ToolStripMenuItem, this.動作ToolStripMenuItem });
+            this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.複製ToolStripMenuItem1 });
+            this.剪下ToolStripMenuItem.Text = "剪下";
+            this.剪下ToolStripMenuItem.Visible = false;
+            this.複製ToolStripMenuItem.Text = "複製";
+            this.貼上ToolStripMenuItem.Text = "貼上";
+            this.動作ToolStripMenuItem.Text = "動作";
+            this.複製ToolStripMenuItem1.Text = "複製";
+            this.mode.Name = "mode";
+            this.mode.Items.AddRange(new object[] { "00:INC", "01:ABS", "02:ORG", "03:+TSL", "04:-TSL", "12:INC-R", "13:ABS-R", "15:INC-T", "16:ABS-T" });
+            this.mode.HeaderText = "mode";
+            this.point_DGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "no" }, this.mode });
+            this.part_DGV.ColumnCount = 5;
+            this.part_DGV.Columns[0].HeaderText = "位址 Address";
+            this.part_DGV.Columns[1].HeaderText = "名稱 Name";
+            this.part_DGV.Columns[2].HeaderText = "說明 Description";
+            this.part_DGV.Columns[3].HeaderText = "範圍 Range";
+            this.part_DGV.Columns[4].HeaderText = "設定值 Value";
+            this.part_DGV.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridView1.ColumnCount = 2;
+            this.dataGridView1.Columns[0].HeaderText = "No.";
+            this.dataGridView1.Columns[1].HeaderText = "異警 Alarm";
+            this.chart1.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
+            this.chart2.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
+            this.chart3.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("ChartArea1"));
+            this.ClientSize = new System.Drawing.Size(1280, 820);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Name = "Form1";
+            this.Text = "XC100";
+            this.Load += new System.EventHandler(this.Form1_Load);
+            this.hScrollBar6.Maximum = 1000;
+            this.hScrollBar7.Maximum = 1000;
+            this.numericUpDown1.Maximum = new decimal(1000);
+            this.numericUpDown2.Maximum = new decimal(1000);
+            this.pic_TB13.Click += new System.EventHandler(this.pic_TB13_Click);
+            this.pic_TB1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.pic_TB2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.pic_TB3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.pic_TB4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.pic_TB5.Click += new System.EventHandler(this.複製ToolStripMenuItem_Click);
+            this.pic_TB6.Click += new System.EventHandler(this.貼上ToolStripMenuItem_Click);
+            this.INCHING_value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.INCHING_value_KeyDown);
+            this.INCHING_value.Leave += new System.EventHandler(this.INCHING_value_Leave);
+            this.INCHING_value.ValueChanged += new System.EventHandler(this.INCHING_value_ValueChanged);
+            this.Jog_Speed.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Jog_Speed_KeyDown);
+            this.Jog_Speed.Leave += new System.EventHandler(this.Jog_Speed_Leave);
+            this.Jog_Speed.ValueChanged += new System.EventHandler(this.Jog_Speed_ValueChanged);
+            this.Modbus1_time.Tick += new System.EventHandler(this.Modbus1_time_Tick);
+            this.Modbus5_time.Tick += new System.EventHandler(this.Modbus5_time_Tick);
+            this.Modbus6_time.Tick += new System.EventHandler(this.Modbus6_time_Tick);
+            this.Modbus8_time.Tick += new System.EventHandler(this.Modbus8_time_Tick);
+            this.Modbus9_time.Tick += new System.EventHandler(this.Modbus9_time_Tick);
+            this.Modbus10_time.Tick += new System.EventHandler(this.Modbus10_time_Tick);
+            this.Modbus11_time.Tick += new System.EventHandler(this.Modbus11_time_Tick);
+            this.Positive_JOG.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Positive_JOG_MouseDown);
+            this.Positive_JOG.MouseEnter += new System.EventHandler(this.Positive_JOG_MouseEnter);
+            this.Positive_JOG.MouseLeave += new System.EventHandler(this.Positive_JOG_MouseLeave);
+            this.Positive_JOG.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Positive_JOG_MouseUp);
+            this.START_B.MouseDown += new System.Windows.Forms.MouseEventHandler(this.START_B_MouseDown);
+            this.START_B.MouseEnter += new System.EventHandler(this.START_B_MouseEnter);
+            this.START_B.MouseLeave += new System.EventHandler(this.START_B_MouseLeave);
+            this.STOP_B.MouseDown += new System.Windows.Forms.MouseEventHandler(this.STOP_B_MouseDown);
+            this.STOP_B.MouseEnter += new System.EventHandler(this.STOP_B_MouseEnter);
+            this.STOP_B.MouseLeave += new System.EventHandler(this.STOP_B_MouseLeave);
+            this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.button8.Click += new System.EventHandler(this.button8_Click);
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBox2.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.checkBox3.CheckedChanged += new System.EventHandler(this.checkBox3_CheckedChanged);
+            this.checkBox4.CheckedChanged += new System.EventHandler(this.checkBox4_CheckedChanged);
+            this.checkBox5.CheckedChanged += new System.EventHandler(this.checkBox5_CheckedChanged);
+            this.checkBox14.CheckedChanged += new System.EventHandler(this.checkBox14_CheckedChanged);
+            this.checkBox15.CheckedChanged += new System.EventHandler(this.checkBox15_CheckedChanged);
+            this.comboBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox1_KeyPress);
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBox1.TextChanged += new System.EventHandler(this.comboBox1_TextChanged);
+            this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.hScrollBar1.ValueChanged += new System.EventHandler(this.hScrollBar1_ValueChanged);
+            this.hScrollBar2.ValueChanged += new System.EventHandler(this.hScrollBar2_ValueChanged);
+            this.hScrollBar4.ValueChanged += new System.EventHandler(this.hScrollBar4_ValueChanged);
+            this.hScrollBar5.ValueChanged += new System.EventHandler(this.hScrollBar5_ValueChanged);
+            this.hScrollBar6.MouseLeave += new System.EventHandler(this.hScrollBar6_MouseLeave);
+            this.hScrollBar6.ValueChanged += new System.EventHandler(this.hScrollBar6_ValueChanged);
+            this.hScrollBar7.MouseLeave += new System.EventHandler(this.hScrollBar7_MouseLeave);
+            this.hScrollBar7.ValueChanged += new System.EventHandler(this.hScrollBar7_ValueChanged);
+            this.in_checkBox1.CheckedChanged += new System.EventHandler(this.in_checkBox1_CheckedChanged);
+            this.in_checkBox2.CheckedChanged += new System.EventHandler(this.in_checkBox2_CheckedChanged);
+            this.in_checkBox3.CheckedChanged += new System.EventHandler(this.in_checkBox3_CheckedChanged);
+            this.in_checkBox4.CheckedChanged += new System.EventHandler(this.in_checkBox4_CheckedChanged);
+            this.in_checkBox5.CheckedChanged += new System.EventHandler(this.in_checkBox5_CheckedChanged);
+            this.in_checkBox6.CheckedChanged += new System.EventHandler(this.in_checkBox6_CheckedChanged);
+            this.in_checkBox7.CheckedChanged += new System.EventHandler(this.in_checkBox7_CheckedChanged);
+            this.in_checkBox8.CheckedChanged += new System.EventHandler(this.in_checkBox8_CheckedChanged);
+            this.in_checkBox9.CheckedChanged += new System.EventHandler(this.in_checkBox9_CheckedChanged);
+            this.in_checkBox10.CheckedChanged += new System.EventHandler(this.in_checkBox10_CheckedChanged);
+            this.in_checkBox11.CheckedChanged += new System.EventHandler(this.in_checkBox11_CheckedChanged);
+            this.in_checkBox12.CheckedChanged += new System.EventHandler(this.in_checkBox12_CheckedChanged);
+            this.in_checkBox13.CheckedChanged += new System.EventHandler(this.in_checkBox13_CheckedChanged);
+            this.in_checkBox14.CheckedChanged += new System.EventHandler(this.in_checkBox14_CheckedChanged);
+            this.label6.TextChanged += new System.EventHandler(this.label6_TextChanged);
+            this.label69.TextChanged += new System.EventHandler(this.label69_TextChanged);
+            this.label91.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label91_MouseDown);
+            this.label91.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label91_MouseMove);
+            this.label94.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label94_MouseDown);
+            this.label94.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label94_MouseMove);
+            this.label95.DoubleClick += new System.EventHandler(this.label95_DoubleClick);
+            this.label95.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label95_MouseDown);
+            this.label95.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label95_MouseMove);
+            this.label116.DoubleClick += new System.EventHandler(this.label116_DoubleClick);
+            this.label116.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label116_MouseDown);
+            this.label116.MouseHover += new System.EventHandler(this.label116_MouseHover);
+            this.label116.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label116_MouseMove);
+            this.move_Speed1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.move_Speed1_KeyDown);
+            this.move_Speed1.Leave += new System.EventHandler(this.move_Speed1_Leave);
+            this.move_Speed1.ValueChanged += new System.EventHandler(this.move_Speed1_ValueChanged);
+            this.move_Speed2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.move_Speed2_KeyDown);
+            this.move_Speed2.Leave += new System.EventHandler(this.move_Speed2_Leave);
+            this.move_Speed2.ValueChanged += new System.EventHandler(this.move_Speed2_ValueChanged);
+            this.move_value1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.move_value1_KeyDown);
+            this.move_value1.Leave += new System.EventHandler(this.move_value1_Leave);
+            this.move_value1.ValueChanged += new System.EventHandler(this.move_value1_ValueChanged);
+            this.move_value2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.move_value2_KeyDown);
+            this.move_value2.Leave += new System.EventHandler(this.move_value2_Leave);
+            this.move_value2.ValueChanged += new System.EventHandler(this.move_value2_ValueChanged);
+            this.numericUpDown1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.numericUpDown1_KeyDown);
+            this.numericUpDown1.Leave += new System.EventHandler(this.numericUpDown1_Leave);
+            this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.numericUpDown2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.numericUpDown2_KeyDown);
+            this.numericUpDown2.Leave += new System.EventHandler(this.numericUpDown2_Leave);
+            this.numericUpDown2.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDown3.ValueChanged += new System.EventHandler(this.numericUpDown3_ValueChanged);
+            this.panel11.DoubleClick += new System.EventHandler(this.panel11_DoubleClick);
+            this.panel11.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel11_MouseDown);
+            this.panel11.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panel11_MouseMove);
+            this.part_DGV.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.part_DGV_CellBeginEdit);
+            this.part_DGV.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.part_DGV_CellEndEdit);
+            this.part_DGV.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.part_DGV_CellFormatting);
+            this.part_DGV.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.part_DGV_CellLeave);
+            this.pic_TB1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB1_MouseDown);
+            this.pic_TB1.MouseEnter += new System.EventHandler(this.pic_TB1_MouseEnter);
+            this.pic_TB1.MouseLeave += new System.EventHandler(this.pic_TB1_MouseLeave);
+            this.pic_TB1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB1_MouseUp);
+            this.pic_TB2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB2_MouseDown);
+            this.pic_TB2.MouseEnter += new System.EventHandler(this.pic_TB2_MouseEnter);
+            this.pic_TB2.MouseLeave += new System.EventHandler(this.pic_TB2_MouseLeave);
+            this.pic_TB2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB2_MouseUp);
+            this.pic_TB3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB3_MouseDown);
+            this.pic_TB3.MouseEnter += new System.EventHandler(this.pic_TB3_MouseEnter);
+            this.pic_TB3.MouseLeave += new System.EventHandler(this.pic_TB3_MouseLeave);
+            this.pic_TB3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB3_MouseUp);
+            this.pic_TB4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB4_MouseDown);
+            this.pic_TB4.MouseEnter += new System.EventHandler(this.pic_TB4_MouseEnter);
+            this.pic_TB4.MouseLeave += new System.EventHandler(this.pic_TB4_MouseLeave);
+            this.pic_TB4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB4_MouseUp);
+            this.pic_TB5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB5_MouseDown);
+            this.pic_TB5.MouseEnter += new System.EventHandler(this.pic_TB5_MouseEnter);
+            this.pic_TB5.MouseLeave += new System.EventHandler(this.pic_TB5_MouseLeave);
+            this.pic_TB5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB5_MouseUp);
+            this.pic_TB6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB6_MouseDown);
+            this.pic_TB6.MouseEnter += new System.EventHandler(this.pic_TB6_MouseEnter);
+            this.pic_TB6.MouseLeave += new System.EventHandler(this.pic_TB6_MouseLeave);
+            this.pic_TB6.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB6_MouseUp);
+            this.pic_TB7.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB7_MouseDown);
+            this.pic_TB7.MouseEnter += new System.EventHandler(this.pic_TB7_MouseEnter);
+            this.pic_TB7.MouseLeave += new System.EventHandler(this.pic_TB7_MouseLeave);
+            this.pic_TB7.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB7_MouseUp);
+            this.pic_TB8.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB8_MouseDown);
+            this.pic_TB8.MouseEnter += new System.EventHandler(this.pic_TB8_MouseEnter);
+            this.pic_TB8.MouseLeave += new System.EventHandler(this.pic_TB8_MouseLeave);
+            this.pic_TB8.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB8_MouseUp);
+            this.pic_TB9.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB9_MouseDown);
+            this.pic_TB9.MouseEnter += new System.EventHandler(this.pic_TB9_MouseEnter);
+            this.pic_TB9.MouseLeave += new System.EventHandler(this.pic_TB9_MouseLeave);
+            this.pic_TB9.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB9_MouseUp);
+            this.pic_TB10.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB10_MouseDown);
+            this.pic_TB10.MouseEnter += new System.EventHandler(this.pic_TB10_MouseEnter);
+            this.pic_TB10.MouseLeave += new System.EventHandler(this.pic_TB10_MouseLeave);
+            this.pic_TB10.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB10_MouseUp);
+            this.pic_TB11.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB11_MouseDown);
+            this.pic_TB11.MouseEnter += new System.EventHandler(this.pic_TB11_MouseEnter);
+            this.pic_TB11.MouseLeave += new System.EventHandler(this.pic_TB11_MouseLeave);
+            this.pic_TB11.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB11_MouseUp);
+            this.pic_TB12.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB12_MouseDown);
+            this.pic_TB12.MouseEnter += new System.EventHandler(this.pic_TB12_MouseEnter);
+            this.pic_TB12.MouseLeave += new System.EventHandler(this.pic_TB12_MouseLeave);
+            this.pic_TB12.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB12_MouseUp);
+            this.pic_TB13.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB13_MouseDown);
+            this.pic_TB13.MouseEnter += new System.EventHandler(this.pic_TB13_MouseEnter);
+            this.pic_TB13.MouseLeave += new System.EventHandler(this.pic_TB13_MouseLeave);
+            this.pic_TB13.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB13_MouseUp);
+            this.pic_TB14.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_TB14_MouseDown);
+            this.pic_TB14.MouseEnter += new System.EventHandler(this.pic_TB14_MouseEnter);
+            this.pic_TB14.MouseLeave += new System.EventHandler(this.pic_TB14_MouseLeave);
+            this.pic_TB14.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_TB14_MouseUp);
+            this.pictureBox21.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox21_MouseDown);
+            this.pictureBox21.MouseEnter += new System.EventHandler(this.pictureBox21_MouseEnter);
+            this.pictureBox21.MouseLeave += new System.EventHandler(this.pictureBox21_MouseLeave);
+            this.pictureBox21.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox21_MouseUp);
+            this.pictureBox22.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox22_MouseDown);
+            this.pictureBox22.MouseEnter += new System.EventHandler(this.pictureBox22_MouseEnter);
+            this.pictureBox22.MouseLeave += new System.EventHandler(this.pictureBox22_MouseLeave);
+            this.pictureBox22.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox22_MouseUp);
+            this.pictureBox28.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox28_MouseDown);
+            this.pictureBox28.MouseEnter += new System.EventHandler(this.pictureBox28_MouseEnter);
+            this.pictureBox28.MouseLeave += new System.EventHandler(this.pictureBox28_MouseLeave);
+            this.pictureBox28.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox28_MouseUp);
+            this.pictureBox29.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox29_MouseDown);
+            this.pictureBox29.MouseEnter += new System.EventHandler(this.pictureBox29_MouseEnter);
+            this.pictureBox29.MouseLeave += new System.EventHandler(this.pictureBox29_MouseLeave);
+            this.pictureBox29.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox29_MouseUp);
+            this.pictureBox30.DoubleClick += new System.EventHandler(this.pictureBox30_DoubleClick);
+            this.pictureBox30.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox30_MouseDown);
+            this.pictureBox30.MouseHover += new System.EventHandler(this.pictureBox30_MouseHover);
+            this.pictureBox30.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox30_MouseMove);
+            this.pictureBox31.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox31_MouseDown);
+            this.pictureBox31.MouseEnter += new System.EventHandler(this.pictureBox31_MouseEnter);
+            this.pictureBox31.MouseLeave += new System.EventHandler(this.pictureBox31_MouseLeave);
+            this.pictureBox31.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox31_MouseUp);
+            this.pictureBox32.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox32_MouseDown);
+            this.pictureBox32.MouseEnter += new System.EventHandler(this.pictureBox32_MouseEnter);
+            this.pictureBox32.MouseLeave += new System.EventHandler(this.pictureBox32_MouseLeave);
+            this.pictureBox32.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox32_MouseUp);
+            this.pictureBox33.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox33_MouseDown);
+            this.pictureBox33.MouseEnter += new System.EventHandler(this.pictureBox33_MouseEnter);
+            this.pictureBox33.MouseLeave += new System.EventHandler(this.pictureBox33_MouseLeave);
+            this.pictureBox33.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox33_MouseUp);
+            this.pictureBox34.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox34_MouseDown);
+            this.pictureBox34.MouseEnter += new System.EventHandler(this.pictureBox34_MouseEnter);
+            this.pictureBox34.MouseLeave += new System.EventHandler(this.pictureBox34_MouseLeave);
+            this.pictureBox34.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox34_MouseUp);
+            this.pictureBox35.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox35_MouseDown);
+            this.pictureBox35.MouseEnter += new System.EventHandler(this.pictureBox35_MouseEnter);
+            this.pictureBox35.MouseLeave += new System.EventHandler(this.pictureBox35_MouseLeave);
+            this.pictureBox35.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox35_MouseUp);
+            this.pictureBox37.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox37_MouseDown);
+            this.pictureBox37.MouseEnter += new System.EventHandler(this.pictureBox37_MouseEnter);
+            this.pictureBox37.MouseLeave += new System.EventHandler(this.pictureBox37_MouseLeave);
+            this.pictureBox37.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox37_MouseUp);
+            this.pictureBox38.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox38_MouseDown);
+            this.pictureBox38.MouseEnter += new System.EventHandler(this.pictureBox38_MouseEnter);
+            this.pictureBox38.MouseLeave += new System.EventHandler(this.pictureBox38_MouseLeave);
+            this.pictureBox38.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox38_MouseUp);
+            this.pictureBox39.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox39_MouseDown);
+            this.pictureBox39.MouseEnter += new System.EventHandler(this.pictureBox39_MouseEnter);
+            this.pictureBox39.MouseLeave += new System.EventHandler(this.pictureBox39_MouseLeave);
+            this.pictureBox39.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox39_MouseUp);
+            this.pictureBox41.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox41_MouseDown);
+            this.pictureBox41.MouseEnter += new System.EventHandler(this.pictureBox41_MouseEnter);
+            this.pictureBox41.MouseLeave += new System.EventHandler(this.pictureBox41_MouseLeave);
+            this.pictureBox41.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox41_MouseUp);
+            this.pictureBox42.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox42_MouseDown);
+            this.pictureBox42.MouseEnter += new System.EventHandler(this.pictureBox42_MouseEnter);
+            this.pictureBox42.MouseLeave += new System.EventHandler(this.pictureBox42_MouseLeave);
+            this.pictureBox42.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox42_MouseUp);
+            this.pictureBox43.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox43_MouseDown);
+            this.pictureBox43.MouseEnter += new System.EventHandler(this.pictureBox43_MouseEnter);
+            this.pictureBox43.MouseLeave += new System.EventHandler(this.pictureBox43_MouseLeave);
+            this.pictureBox43.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox43_MouseUp);
+            this.pictureBox44.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox44_MouseDown);
+            this.pictureBox44.MouseEnter += new System.EventHandler(this.pictureBox44_MouseEnter);
+            this.pictureBox44.MouseLeave += new System.EventHandler(this.pictureBox44_MouseLeave);
+            this.pictureBox44.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox44_MouseUp);
+            this.pictureBox45.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox45_MouseDown);
+            this.pictureBox45.MouseEnter += new System.EventHandler(this.pictureBox45_MouseEnter);
+            this.pictureBox45.MouseLeave += new System.EventHandler(this.pictureBox45_MouseLeave);
+            this.pictureBox45.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox45_MouseUp);
+            this.pictureBox46.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox46_MouseDown);
+            this.pictureBox46.MouseEnter += new System.EventHandler(this.pictureBox46_MouseEnter);
+            this.pictureBox46.MouseLeave += new System.EventHandler(this.pictureBox46_MouseLeave);
+            this.pictureBox46.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox46_MouseUp);
+            this.pictureBox47.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox47_MouseDown);
+            this.pictureBox47.MouseEnter += new System.EventHandler(this.pictureBox47_MouseEnter);
+            this.pictureBox47.MouseLeave += new System.EventHandler(this.pictureBox47_MouseLeave);
+            this.pictureBox47.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox47_MouseUp);
+            this.pictureBox69.LocationChanged += new System.EventHandler(this.pictureBox69_LocationChanged);
+            this.pictureBox69.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox69_MouseDown);
+            this.pictureBox69.MouseEnter += new System.EventHandler(this.pictureBox69_MouseEnter);
+            this.pictureBox69.MouseLeave += new System.EventHandler(this.pictureBox69_MouseLeave);
+            this.pictureBox69.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox69_MouseMove);
+            this.pictureBox69.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox69_MouseUp);
+            this.pictureBox70.Click += new System.EventHandler(this.pictureBox70_Click);
+            this.pictureBox70.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox70_MouseDown);
+            this.pictureBox70.MouseEnter += new System.EventHandler(this.pictureBox70_MouseEnter);
+            this.pictureBox70.MouseLeave += new System.EventHandler(this.pictureBox70_MouseLeave);
+            this.pictureBox70.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox70_MouseUp);
+            this.pictureBox72.Click += new System.EventHandler(this.pictureBox72_Click);
+            this.pictureBox72.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox72_MouseDown);
+            this.pictureBox72.MouseEnter += new System.EventHandler(this.pictureBox72_MouseEnter);
+            this.pictureBox72.MouseLeave += new System.EventHandler(this.pictureBox72_MouseLeave);
+            this.pictureBox72.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox72_MouseUp);
+            this.pictureBox73.Click += new System.EventHandler(this.pictureBox73_Click);
+            this.pictureBox73.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox73_MouseDown);
+            this.pictureBox73.MouseEnter += new System.EventHandler(this.pictureBox73_MouseEnter);
+            this.pictureBox73.MouseLeave += new System.EventHandler(this.pictureBox73_MouseLeave);
+            this.pictureBox73.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox73_MouseUp);
+            this.pictureBox74.Click += new System.EventHandler(this.pictureBox74_Click);
+            this.pictureBox74.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox74_MouseDown);
+            this.pictureBox74.MouseEnter += new System.EventHandler(this.pictureBox74_MouseEnter);
+            this.pictureBox74.MouseLeave += new System.EventHandler(this.pictureBox74_MouseLeave);
+            this.pictureBox74.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox74_MouseUp);
+            this.pictureBox75.Click += new System.EventHandler(this.pictureBox75_Click);
+            this.pictureBox75.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox75_MouseDown);
+            this.pictureBox75.MouseEnter += new System.EventHandler(this.pictureBox75_MouseEnter);
+            this.pictureBox75.MouseLeave += new System.EventHandler(this.pictureBox75_MouseLeave);
+            this.pictureBox75.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox75_MouseUp);
+            this.pictureBox76.Click += new System.EventHandler(this.pictureBox76_Click);
+            this.pictureBox76.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox76_MouseDown);
+            this.pictureBox76.MouseEnter += new System.EventHandler(this.pictureBox76_MouseEnter);
+            this.pictureBox76.MouseLeave += new System.EventHandler(this.pictureBox76_MouseLeave);
+            this.pictureBox76.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox76_MouseUp);
+            this.pictureBox77.Click += new System.EventHandler(this.pictureBox77_Click);
+            this.pictureBox77.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox77_MouseDown);
+            this.pictureBox77.MouseEnter += new System.EventHandler(this.pictureBox77_MouseEnter);
+            this.pictureBox77.MouseLeave += new System.EventHandler(this.pictureBox77_MouseLeave);
+            this.pictureBox77.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox77_MouseUp);
+            this.pictureBox78.Click += new System.EventHandler(this.pictureBox78_Click);
+            this.pictureBox78.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox78_MouseDown);
+            this.pictureBox78.MouseEnter += new System.EventHandler(this.pictureBox78_MouseEnter);
+            this.pictureBox78.MouseLeave += new System.EventHandler(this.pictureBox78_MouseLeave);
+            this.pictureBox78.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox78_MouseUp);
+            this.pictureBox79.Click += new System.EventHandler(this.pictureBox79_Click);
+            this.pictureBox79.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox79_MouseDown);
+            this.pictureBox79.MouseEnter += new System.EventHandler(this.pictureBox79_MouseEnter);
+            this.pictureBox79.MouseLeave += new System.EventHandler(this.pictureBox79_MouseLeave);
+            this.pictureBox79.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox79_MouseUp);
+            this.pictureBox80.Click += new System.EventHandler(this.pictureBox80_Click);
+            this.pictureBox80.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox80_MouseDown);
+            this.pictureBox80.MouseEnter += new System.EventHandler(this.pictureBox80_MouseEnter);
+            this.pictureBox80.MouseLeave += new System.EventHandler(this.pictureBox80_MouseLeave);
+            this.pictureBox80.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox80_MouseUp);
+            this.pictureBox81.Click += new System.EventHandler(this.pictureBox81_Click);
+            this.pictureBox81.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox81_MouseDown);
+            this.pictureBox81.MouseEnter += new System.EventHandler(this.pictureBox81_MouseEnter);
+            this.pictureBox81.MouseLeave += new System.EventHandler(this.pictureBox81_MouseLeave);
+            this.pictureBox81.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox81_MouseUp);
+            this.pictureBox82.Click += new System.EventHandler(this.pictureBox82_Click);
+            this.pictureBox82.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox82_MouseDown);
+            this.pictureBox82.MouseEnter += new System.EventHandler(this.pictureBox82_MouseEnter);
+            this.pictureBox82.MouseLeave += new System.EventHandler(this.pictureBox82_MouseLeave);
+            this.pictureBox82.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox82_MouseUp);
+            this.pictureBox83.Click += new System.EventHandler(this.pictureBox83_Click);
+            this.pictureBox83.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox83_MouseDown);
+            this.pictureBox83.MouseEnter += new System.EventHandler(this.pictureBox83_MouseEnter);
+            this.pictureBox83.MouseLeave += new System.EventHandler(this.pictureBox83_MouseLeave);
+            this.pictureBox83.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox83_MouseUp);
+            this.pictureBox84.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox84_MouseDown);
+            this.pictureBox84.MouseEnter += new System.EventHandler(this.pictureBox84_MouseEnter);
+            this.pictureBox84.MouseLeave += new System.EventHandler(this.pictureBox84_MouseLeave);
+            this.pictureBox84.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox84_MouseUp);
+            this.pictureBox86.LocationChanged += new System.EventHandler(this.pictureBox86_LocationChanged);
+            this.pictureBox86.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox86_MouseDown);
+            this.pictureBox86.MouseEnter += new System.EventHandler(this.pictureBox86_MouseEnter);
+            this.pictureBox86.MouseLeave += new System.EventHandler(this.pictureBox86_MouseLeave);
+            this.pictureBox86.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox86_MouseMove);
+            this.pictureBox86.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox86_MouseUp);
+            this.pictureBox88.LocationChanged += new System.EventHandler(this.pictureBox88_LocationChanged);
+            this.pictureBox88.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox88_MouseDown);
+            this.pictureBox88.MouseEnter += new System.EventHandler(this.pictureBox88_MouseEnter);
+            this.pictureBox88.MouseLeave += new System.EventHandler(this.pictureBox88_MouseLeave);
+            this.pictureBox88.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox88_MouseMove);
+            this.pictureBox88.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox88_MouseUp);
+            this.pictureBox90.Click += new System.EventHandler(this.pictureBox90_Click);
+            this.pictureBox90.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox90_MouseDown);
+            this.pictureBox90.MouseEnter += new System.EventHandler(this.pictureBox90_MouseEnter);
+            this.pictureBox90.MouseLeave += new System.EventHandler(this.pictureBox90_MouseLeave);
+            this.pictureBox90.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox90_MouseUp);
+            this.pictureBox93.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox93_MouseDown);
+            this.pictureBox93.MouseEnter += new System.EventHandler(this.pictureBox93_MouseEnter);
+            this.pictureBox93.MouseLeave += new System.EventHandler(this.pictureBox93_MouseLeave);
+            this.pictureBox93.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox93_MouseUp);
+            this.pictureBox94.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox94_MouseDown);
+            this.pictureBox94.MouseEnter += new System.EventHandler(this.pictureBox94_MouseEnter);
+            this.pictureBox94.MouseLeave += new System.EventHandler(this.pictureBox94_MouseLeave);
+            this.pictureBox94.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox94_MouseUp);
+            this.pictureBox96.Click += new System.EventHandler(this.pictureBox96_Click);
+            this.pictureBox96.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox96_MouseDown);
+            this.pictureBox96.MouseEnter += new System.EventHandler(this.pictureBox96_MouseEnter);
+            this.pictureBox96.MouseLeave += new System.EventHandler(this.pictureBox96_MouseLeave);
+            this.pictureBox96.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox96_MouseMove);
+            this.pictureBox96.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox96_MouseUp);
+            this.pictureBox97.Click += new System.EventHandler(this.pictureBox97_Click);
+            this.pictureBox97.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox97_MouseDown);
+            this.pictureBox97.MouseEnter += new System.EventHandler(this.pictureBox97_MouseEnter);
+            this.pictureBox97.MouseLeave += new System.EventHandler(this.pictureBox97_MouseLeave);
+            this.pictureBox97.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox97_MouseUp);
+            this.pictureBox98.Click += new System.EventHandler(this.pictureBox98_Click);
+            this.pictureBox98.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox98_MouseDown);
+            this.pictureBox98.MouseEnter += new System.EventHandler(this.pictureBox98_MouseEnter);
+            this.pictureBox98.MouseLeave += new System.EventHandler(this.pictureBox98_MouseLeave);
+            this.pictureBox98.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox98_MouseUp);
+            this.pictureBox99.Click += new System.EventHandler(this.pictureBox99_Click);
+            this.pictureBox99.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox99_MouseDown);
+            this.pictureBox99.MouseEnter += new System.EventHandler(this.pictureBox99_MouseEnter);
+            this.pictureBox99.MouseLeave += new System.EventHandler(this.pictureBox99_MouseLeave);
+            this.pictureBox99.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox99_MouseUp);
+            this.pictureBox100.Click += new System.EventHandler(this.pictureBox100_Click);
+            this.pictureBox100.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox100_MouseDown);
+            this.pictureBox100.MouseEnter += new System.EventHandler(this.pictureBox100_MouseEnter);
+            this.pictureBox100.MouseLeave += new System.EventHandler(this.pictureBox100_MouseLeave);
+            this.pictureBox100.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox100_MouseUp);
+            this.pictureBox101.Click += new System.EventHandler(this.pictureBox101_Click);
+            this.pictureBox101.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox101_MouseDown);
+            this.pictureBox101.MouseEnter += new System.EventHandler(this.pictureBox101_MouseEnter);
+            this.pictureBox101.MouseLeave += new System.EventHandler(this.pictureBox101_MouseLeave);
+            this.pictureBox101.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox101_MouseUp);
+            this.pictureBox102.Click += new System.EventHandler(this.pictureBox102_Click);
+            this.pictureBox102.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox102_MouseDown);
+            this.pictureBox102.MouseEnter += new System.EventHandler(this.pictureBox102_MouseEnter);
+            this.pictureBox102.MouseLeave += new System.EventHandler(this.pictureBox102_MouseLeave);
+            this.pictureBox102.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox102_MouseUp);
+            this.pictureBox103.LocationChanged += new System.EventHandler(this.pictureBox103_LocationChanged);
+            this.pictureBox103.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox103_MouseDown);
+            this.pictureBox103.MouseEnter += new System.EventHandler(this.pictureBox103_MouseEnter);
+            this.pictureBox103.MouseLeave += new System.EventHandler(this.pictureBox103_MouseLeave);
+            this.pictureBox103.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox103_MouseMove);
+            this.pictureBox103.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox103_MouseUp);
+            this.pictureBox114.Click += new System.EventHandler(this.pictureBox114_Click);
+            this.pictureBox114.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox114_MouseDown);
+            this.pictureBox114.MouseEnter += new System.EventHandler(this.pictureBox114_MouseEnter);
+            this.pictureBox114.MouseLeave += new System.EventHandler(this.pictureBox114_MouseLeave);
+            this.pictureBox114.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox114_MouseUp);
+            this.pictureBox116.Click += new System.EventHandler(this.pictureBox116_Click);
+            this.pictureBox116.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox116_MouseDown);
+            this.pictureBox116.MouseEnter += new System.EventHandler(this.pictureBox116_MouseEnter);
+            this.pictureBox116.MouseLeave += new System.EventHandler(this.pictureBox116_MouseLeave);
+            this.pictureBox116.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox116_MouseUp);
+            this.pictureBox118.Click += new System.EventHandler(this.pictureBox118_Click);
+            this.pictureBox118.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox118_MouseDown);
+            this.pictureBox118.MouseEnter += new System.EventHandler(this.pictureBox118_MouseEnter);
+            this.pictureBox118.MouseLeave += new System.EventHandler(this.pictureBox118_MouseLeave);
+            this.pictureBox118.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox118_MouseUp);
+            this.pictureBox119.Click += new System.EventHandler(this.pictureBox119_Click);
+            this.pictureBox119.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox119_MouseDown);
+            this.pictureBox119.MouseEnter += new System.EventHandler(this.pictureBox119_MouseEnter);
+            this.pictureBox119.MouseLeave += new System.EventHandler(this.pictureBox119_MouseLeave);
+            this.pictureBox119.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox119_MouseUp);
+            this.pictureBox122.Click += new System.EventHandler(this.pictureBox122_Click);
+            this.pictureBox122.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox122_MouseDown);
+            this.pictureBox122.MouseEnter += new System.EventHandler(this.pictureBox122_MouseEnter);
+            this.pictureBox122.MouseLeave += new System.EventHandler(this.pictureBox122_MouseLeave);
+            this.pictureBox122.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox122_MouseUp);
+            this.pictureBox123.Click += new System.EventHandler(this.pictureBox123_Click);
+            this.pictureBox123.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox123_MouseDown);
+            this.pictureBox123.MouseEnter += new System.EventHandler(this.pictureBox123_MouseEnter);
+            this.pictureBox123.MouseLeave += new System.EventHandler(this.pictureBox123_MouseLeave);
+            this.pictureBox123.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox123_MouseUp);
+            this.pictureBox124.LocationChanged += new System.EventHandler(this.pictureBox124_LocationChanged);
+            this.pictureBox124.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox124_MouseDown);
+            this.pictureBox124.MouseEnter += new System.EventHandler(this.pictureBox124_MouseEnter);
+            this.pictureBox124.MouseLeave += new System.EventHandler(this.pictureBox124_MouseLeave);
+            this.pictureBox124.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox124_MouseMove);
+            this.pictureBox124.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox124_MouseUp);
+            this.pictureBox128.Click += new System.EventHandler(this.pictureBox128_Click);
+            this.pictureBox128.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox128_MouseDown);
+            this.pictureBox128.MouseEnter += new System.EventHandler(this.pictureBox128_MouseEnter);
+            this.pictureBox128.MouseLeave += new System.EventHandler(this.pictureBox128_MouseLeave);
+            this.pictureBox128.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox128_MouseUp);
+            this.pictureBox129.Click += new System.EventHandler(this.pictureBox129_Click);
+            this.pictureBox129.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox129_MouseDown);
+            this.pictureBox129.MouseEnter += new System.EventHandler(this.pictureBox129_MouseEnter);
+            this.pictureBox129.MouseLeave += new System.EventHandler(this.pictureBox129_MouseLeave);
+            this.pictureBox129.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox129_MouseUp);
+            this.pictureBox130.Click += new System.EventHandler(this.pictureBox130_Click);
+            this.pictureBox130.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox130_MouseDown);
+            this.pictureBox130.MouseEnter += new System.EventHandler(this.pictureBox130_MouseEnter);
+            this.pictureBox130.MouseLeave += new System.EventHandler(this.pictureBox130_MouseLeave);
+            this.pictureBox130.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox130_MouseUp);
+            this.pictureBox131.Click += new System.EventHandler(this.pictureBox131_Click);
+            this.pictureBox131.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox131_MouseDown);
+            this.pictureBox131.MouseEnter += new System.EventHandler(this.pictureBox131_MouseEnter);
+            this.pictureBox131.MouseLeave += new System.EventHandler(this.pictureBox131_MouseLeave);
+            this.pictureBox131.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox131_MouseUp);
+            this.pictureBox132.LocationChanged += new System.EventHandler(this.pictureBox132_LocationChanged);
+            this.pictureBox132.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox132_MouseDown);
+            this.pictureBox132.MouseEnter += new System.EventHandler(this.pictureBox132_MouseEnter);
+            this.pictureBox132.MouseLeave += new System.EventHandler(this.pictureBox132_MouseLeave);
+            this.pictureBox132.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox132_MouseMove);
+            this.pictureBox132.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox132_MouseUp);
+            this.pictureBox134.Click += new System.EventHandler(this.pictureBox134_Click);
+            this.pictureBox135.LocationChanged += new System.EventHandler(this.pictureBox135_LocationChanged);
+            this.pictureBox135.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox135_MouseDown);
+            this.pictureBox135.MouseEnter += new System.EventHandler(this.pictureBox135_MouseEnter);
+            this.pictureBox135.MouseLeave += new System.EventHandler(this.pictureBox135_MouseLeave);
+            this.pictureBox135.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox135_MouseMove);
+            this.pictureBox135.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox135_MouseUp);
+            this.pictureBox137.Click += new System.EventHandler(this.pictureBox137_Click);
+            this.pictureBox137.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox137_MouseDown);
+            this.pictureBox137.MouseEnter += new System.EventHandler(this.pictureBox137_MouseEnter);
+            this.pictureBox137.MouseLeave += new System.EventHandler(this.pictureBox137_MouseLeave);
+            this.pictureBox137.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox137_MouseUp);
+            this.pictureBox140.Click += new System.EventHandler(this.pictureBox140_Click);
+            this.pictureBox140.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox140_MouseDown);
+            this.pictureBox140.MouseEnter += new System.EventHandler(this.pictureBox140_MouseEnter);
+            this.pictureBox140.MouseLeave += new System.EventHandler(this.pictureBox140_MouseLeave);
+            this.pictureBox140.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox140_MouseUp);
+            this.pictureBox141.Click += new System.EventHandler(this.pictureBox141_Click);
+            this.pictureBox141.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox141_MouseDown);
+            this.pictureBox141.MouseEnter += new System.EventHandler(this.pictureBox141_MouseEnter);
+            this.pictureBox141.MouseLeave += new System.EventHandler(this.pictureBox141_MouseLeave);
+            this.pictureBox141.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox141_MouseUp);
+            this.pictureBox142.LocationChanged += new System.EventHandler(this.pictureBox142_LocationChanged);
+            this.pictureBox142.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox142_MouseDown);
+            this.pictureBox142.MouseEnter += new System.EventHandler(this.pictureBox142_MouseEnter);
+            this.pictureBox142.MouseLeave += new System.EventHandler(this.pictureBox142_MouseLeave);
+            this.pictureBox142.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox142_MouseMove);
+            this.pictureBox142.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox142_MouseUp);
+            this.point_DGV.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.point_DGV_CellBeginEdit);
+            this.point_DGV.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.point_DGV_CellClick);
+            this.point_DGV.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.point_DGV_CellEndEdit);
+            this.point_DGV.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.point_DGV_CellEnter);
+            this.point_DGV.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.point_DGV_CellLeave);
+            this.point_DGV.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.point_DGV_CellMouseDown);
+            this.point_DGV.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.point_DGV_DataError);
+            this.point_DGV.DoubleClick += new System.EventHandler(this.point_DGV_DoubleClick);
+            this.point_DGV.KeyDown += new System.Windows.Forms.KeyEventHandler(this.point_DGV_KeyDown);
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            this.timer2_2.Tick += new System.EventHandler(this.timer2_2_Tick);
+            this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
+            this.timer4.Tick += new System.EventHandler(this.timer4_Tick);
+            this.timer5.Tick += new System.EventHandler(this.timer5_Tick);
+            this.timer6.Tick += new System.EventHandler(this.timer6_Tick);
+            this.timer7.Tick += new System.EventHandler(this.timer7_Tick);
+            this.timer8.Tick += new System.EventHandler(this.timer8_Tick);
+            this.timer9.Tick += new System.EventHandler(this.timer9_Tick);
+            this.timer10.Tick += new System.EventHandler(this.timer10_Tick);
+            this.timer11.Tick += new System.EventHandler(this.timer11_Tick);
+            this.timer12.Tick += new System.EventHandler(this.timer12_Tick);
+            this.timer13.Tick += new System.EventHandler(this.timer13_Tick);
+            this.timer14.Tick += new System.EventHandler(this.timer14_Tick);
+            this.timer15.Tick += new System.EventHandler(this.timer15_Tick);
+            this.timer16.Tick += new System.EventHandler(this.timer16_Tick);
+            this.timer17.Tick += new System.EventHandler(this.timer17_Tick);
+            this.timer18.Tick += new System.EventHandler(this.timer18_Tick);
+            this.timer19.Tick += new System.EventHandler(this.timer19_Tick);
+            this.timer20.Tick += new System.EventHandler(this.timer20_Tick);
+            this.timer21.Tick += new System.EventHandler(this.timer21_Tick);
+            this.timer22.Tick += new System.EventHandler(this.timer22_Tick);
+            this.timer23.Tick += new System.EventHandler(this.timer23_Tick);
+            this.timer24.Tick += new System.EventHandler(this.timer24_Tick);
+            this.timer25.Tick += new System.EventHandler(this.timer25_Tick);
+            this.timer26.Tick += new System.EventHandler(this.timer26_Tick);
+            this.timer27.Tick += new System.EventHandler(this.timer27_Tick);
+            this.timer28.Tick += new System.EventHandler(this.timer28_Tick);
+            this.timer29.Tick += new System.EventHandler(this.timer29_Tick);
+            this.timer30.Tick += new System.EventHandler(this.timer30_Tick);
+            this.timer31.Tick += new System.EventHandler(this.timer31_Tick);
+            this.timer32.Tick += new System.EventHandler(this.timer32_Tick);
+            this.timer33.Tick += new System.EventHandler(this.timer33_Tick);
+            this.timer34.Tick += new System.EventHandler(this.timer34_Tick);
+            this.timer35.Tick += new System.EventHandler(this.timer35_Tick);
+            this.timer36.Tick += new System.EventHandler(this.timer36_Tick);
+            this.timer37.Tick += new System.EventHandler(this.timer37_Tick);
+            this.timer38.Tick += new System.EventHandler(this.timer38_Tick);
+            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.toolStripButton14.Click += new System.EventHandler(this.toolStripButton14_Click);
+            this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.剪下ToolStripMenuItem.Click += new System.EventHandler(this.剪下ToolStripMenuItem_Click);
+            this.動作ToolStripMenuItem.Click += new System.EventHandler(this.動作ToolStripMenuItem_Click);
+            this.複製ToolStripMenuItem.Click += new System.EventHandler(this.複製ToolStripMenuItem_Click);
+            this.複製ToolStripMenuItem1.Click += new System.EventHandler(this.複製ToolStripMenuItem1_Click);
+            this.貼上ToolStripMenuItem.Click += new System.EventHandler(this.貼上ToolStripMenuItem_Click);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB12)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB13)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox93)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.part_DGV)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.point_DGV)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox72)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox134)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer13)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sp4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sp3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sp2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sp1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox142)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox141)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox140)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox137)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox135)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox132)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox131)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox130)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox129)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox128)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox124)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox123)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox122)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox119)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox118)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox116)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox114)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox103)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox102)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox101)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox100)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox99)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox98)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox97)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox96)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox95)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox94)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox90)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox89)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox88)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox87)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox86)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox85)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox84)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox83)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox82)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox81)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox80)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox79)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox78)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox77)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox76)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox75)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox74)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox73)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox71)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox70)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox69)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox68)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox66)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox65)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox64)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox63)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox62)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox61)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox60)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox59)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox58)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox57)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox56)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox55)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox54)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox53)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox52)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox51)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox50)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox49)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox48)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox46)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox45)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox42)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox39)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox37)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox35)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox33)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox27)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox25)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox24)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox23)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox22)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox21)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox19)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox18)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox17)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox16)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox15)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox14)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox12)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB14)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_TB7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.STOP_B)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.START_B)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Positive_JOG)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.move_value2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.move_value1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.move_Speed2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.move_Speed1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Jog_Speed)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.INCHING_value)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chart1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            this.panel11.ResumeLayout(false);
+            this.panel11.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.Panel2.PerformLayout();
+            this.splitContainer13.Panel1.ResumeLayout(false);
+            this.splitContainer13.Panel1.PerformLayout();
+            this.splitContainer13.Panel2.ResumeLayout(false);
+            this.splitContainer13.Panel2.PerformLayout();
+            this.sp1.Panel1.ResumeLayout(false);
+            this.sp1.Panel1.PerformLayout();
+            this.sp1.Panel2.ResumeLayout(false);
+            this.sp1.Panel2.PerformLayout();
+            this.sp2.Panel1.ResumeLayout(false);
+            this.sp2.Panel1.PerformLayout();
+            this.sp2.Panel2.ResumeLayout(false);
+            this.sp2.Panel2.PerformLayout();
+            this.sp3.Panel1.ResumeLayout(false);
+            this.sp3.Panel1.PerformLayout();
+            this.sp3.Panel2.ResumeLayout(false);
+            this.sp3.Panel2.PerformLayout();
+            this.sp4.Panel1.ResumeLayout(false);
+            this.sp4.Panel1.PerformLayout();
+            this.sp4.Panel2.ResumeLayout(false);
+            this.sp4.Panel2.PerformLayout();
+            this.panel24.ResumeLayout(false);
+            this.panel24.PerformLayout();
+            this.panel16.ResumeLayout(false);
+            this.panel16.PerformLayout();
+            this.panel8.ResumeLayout(false);
+            this.panel8.PerformLayout();
+            this.panel25.ResumeLayout(false);
+            this.panel25.PerformLayout();
+            this.panel10.ResumeLayout(false);
+            this.panel10.PerformLayout();
+            this.panel44.ResumeLayout(false);
+            this.panel44.PerformLayout();
+            this.panel45.ResumeLayout(false);
+            this.panel45.PerformLayout();
+            this.panel29.ResumeLayout(false);
+            this.panel29.PerformLayout();
+            this.panel26.ResumeLayout(false);
+            this.panel26.PerformLayout();
+            this.groupBox14.ResumeLayout(false);
+            this.groupBox14.PerformLayout();
+            this.groupBox11.ResumeLayout(false);
+            this.groupBox11.PerformLayout();
+            this.panel41.ResumeLayout(false);
+            this.panel41.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.panel12.ResumeLayout(false);
+            this.panel12.PerformLayout();
+            this.panel13.ResumeLayout(false);
+            this.panel13.PerformLayout();
+            this.panel35.ResumeLayout(false);
+            this.panel35.PerformLayout();
+            this.panel3.ResumeLayout(false);
+            this.panel3.PerformLayout();
+            this.splitContainer3.Panel1.ResumeLayout(false);
+            this.splitContainer3.Panel1.PerformLayout();
+            this.panel22.ResumeLayout(false);
+            this.panel22.PerformLayout();
+            this.splitContainer8.Panel1.ResumeLayout(false);
+            this.splitContainer8.Panel1.PerformLayout();
+            this.splitContainer8.Panel2.ResumeLayout(false);
+            this.splitContainer8.Panel2.PerformLayout();
+            this.panel17.ResumeLayout(false);
+            this.panel17.PerformLayout();
+            this.splitContainer9.Panel1.ResumeLayout(false);
+            this.splitContainer9.Panel1.PerformLayout();
+            this.splitContainer9.Panel2.ResumeLayout(false);
+            this.splitContainer9.Panel2.PerformLayout();
+            this.splitContainer10.Panel1.ResumeLayout(false);
+            this.splitContainer10.Panel1.PerformLayout();
+            this.splitContainer10.Panel2.ResumeLayout(false);
+            this.splitContainer10.Panel2.PerformLayout();
+            this.splitContainer3.Panel2.ResumeLayout(false);
+            this.splitContainer3.Panel2.PerformLayout();
+            this.splitContainer5.Panel1.ResumeLayout(false);
+            this.splitContainer5.Panel1.PerformLayout();
+            this.splitContainer5.Panel2.ResumeLayout(false);
+            this.splitContainer5.Panel2.PerformLayout();
+            this.panel7.ResumeLayout(false);
+            this.panel7.PerformLayout();
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            this.panel6.ResumeLayout(false);
+            this.panel6.PerformLayout();
+            this.panel4.ResumeLayout(false);
+            this.panel4.PerformLayout();
+            this.panel5.ResumeLayout(false);
+            this.panel5.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.CheckBox checkBox3;
+        private System.Windows.Forms.CheckBox checkBox4;
+        private System.Windows.Forms.CheckBox checkBox5;
+        private System.Windows.Forms.CheckBox checkBox6;
+        private System.Windows.Forms.CheckBox checkBox7;
+        private System.Windows.Forms.CheckBox in_checkBox1;
+        private System.Windows.Forms.CheckBox in_checkBox2;
+        private System.Windows.Forms.CheckBox in_checkBox3;
+        private System.Windows.Forms.CheckBox in_checkBox4;
+        private System.Windows.Forms.CheckBox in_checkBox5;
+        private System.Windows.Forms.CheckBox in_checkBox6;
+        private System.Windows.Forms.CheckBox in_checkBox7;
+        private System.Windows.Forms.CheckBox in_checkBox13;
+        private System.Windows.Forms.CheckBox in_checkBox14;
+        private System.Windows.Forms.CheckBox move_cb1;
+        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.DataGridViewComboBoxColumn mode;
+        private System.Windows.Forms.DataVisualization.Charting.Chart chart1;
+        private System.Windows.Forms.DataVisualization.Charting.Chart chart2;
+        private System.Windows.Forms.DataVisualization.Charting.Chart chart3;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox11;
+        private System.Windows.Forms.GroupBox groupBox14;
+        private System.Windows.Forms.HScrollBar hScrollBar1;
+        private System.Windows.Forms.HScrollBar hScrollBar2;
+        private System.Windows.Forms.HScrollBar hScrollBar3;
+        private System.Windows.Forms.HScrollBar hScrollBar4;
+        private System.Windows.Forms.HScrollBar hScrollBar5;
+        private System.Windows.Forms.HScrollBar hScrollBar6;
+        private System.Windows.Forms.HScrollBar hScrollBar7;
+        private System.Windows.Forms.Label Out2_label1;
+        private System.Windows.Forms.Label Out2_label2;
+        private System.Windows.Forms.Label Out2_label3;
+        private System.Windows.Forms.Label Out2_label4;
+        private System.Windows.Forms.Label Out2_label5;
+        private System.Windows.Forms.Label Out2_label6;
+        private System.Windows.Forms.Label Out2_label7;
+        private System.Windows.Forms.Label Out2_label8;
+        private System.Windows.Forms.Label Out2_label9;
+        private System.Windows.Forms.Label Out2_label10;
+        private System.Windows.Forms.Label Out_label1;
+        private System.Windows.Forms.Label Out_label2;
+        private System.Windows.Forms.Label Out_label3;
+        private System.Windows.Forms.Label Out_label4;
+        private System.Windows.Forms.Label Out_label5;
+        private System.Windows.Forms.Label Out_label6;
+        private System.Windows.Forms.Label Out_label7;
+        private System.Windows.Forms.Label Out_label8;
+        private System.Windows.Forms.Label Out_label9;
+        private System.Windows.Forms.Label Out_label10;
+        private System.Windows.Forms.ToolStripStatusLabel State;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.Label label50;
+        private System.Windows.Forms.Label label51;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.Label label67;
+        private System.Windows.Forms.Label label69;
+        private System.Windows.Forms.Label label70;
+        private System.Windows.Forms.Label label72;
+        private System.Windows.Forms.Label label73;
+        private System.Windows.Forms.Label label74;
+        private System.Windows.Forms.Label label75;
+        private System.Windows.Forms.Label label77;
+        private System.Windows.Forms.Label label79;
+        private System.Windows.Forms.Label label82;
+        private System.Windows.Forms.Label label83;
+        private System.Windows.Forms.Label label84;
+        private System.Windows.Forms.Label label85;
+        private System.Windows.Forms.Label label86;
+        private System.Windows.Forms.Label label89;
+        private System.Windows.Forms.Label label92;
+        private System.Windows.Forms.Label label94;
+        private System.Windows.Forms.Label label99;
+        private System.Windows.Forms.Label label105;
+        private System.Windows.Forms.Label label108;
+        private System.Windows.Forms.Label label109;
+        private System.Windows.Forms.Label label110;
+        private System.Windows.Forms.Label label111;
+        private System.Windows.Forms.Label label112;
+        private System.Windows.Forms.Label label113;
+        private System.Windows.Forms.Label label115;
+        private System.Windows.Forms.Label label139;
+        private System.Windows.Forms.Label label140;
+        private System.Windows.Forms.Label label141;
+        private System.Windows.Forms.Label label142;
+        private System.Windows.Forms.Label label155;
+        private System.Windows.Forms.NumericUpDown INCHING_value;
+        private System.Windows.Forms.NumericUpDown Jog_Speed;
+        private System.Windows.Forms.NumericUpDown move_Speed1;
+        private System.Windows.Forms.NumericUpDown move_Speed2;
+        private System.Windows.Forms.NumericUpDown move_value1;
+        private System.Windows.Forms.NumericUpDown move_value2;
+        private System.Windows.Forms.NumericUpDown numericUpDown1;
+        private System.Windows.Forms.NumericUpDown numericUpDown2;
+        private System.Windows.Forms.NumericUpDown numericUpDown3;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.Panel panel7;
+        private System.Windows.Forms.Panel panel8;
+        private System.Windows.Forms.Panel panel9;
+        private System.Windows.Forms.Panel panel11;
+        private System.Windows.Forms.Panel panel17;
+        private System.Windows.Forms.Panel panel24;
+        private System.Windows.Forms.Panel panel25;
+        private System.Windows.Forms.Panel panel26;
+        private System.Windows.Forms.Panel panel29;
+        private System.Windows.Forms.Panel panel35;
+        private System.Windows.Forms.Panel panel41;
+        private System.Windows.Forms.Panel panel44;
+        private System.Windows.Forms.Panel panel45;
+        private System.Windows.Forms.PictureBox Positive_JOG;
+        private System.Windows.Forms.PictureBox START_B;
+        private System.Windows.Forms.PictureBox STOP_B;
+        private System.Windows.Forms.PictureBox pic_TB7;
+        private System.Windows.Forms.PictureBox pic_TB8;
+        private System.Windows.Forms.PictureBox pic_TB9;
+        private System.Windows.Forms.PictureBox pic_TB10;
+        private System.Windows.Forms.PictureBox pic_TB11;
+        private System.Windows.Forms.PictureBox pic_TB14;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.PictureBox pictureBox9;
+        private System.Windows.Forms.PictureBox pictureBox10;
+        private System.Windows.Forms.PictureBox pictureBox11;
+        private System.Windows.Forms.PictureBox pictureBox12;
+        private System.Windows.Forms.PictureBox pictureBox13;
+        private System.Windows.Forms.PictureBox pictureBox14;
+        private System.Windows.Forms.PictureBox pictureBox15;
+        private System.Windows.Forms.PictureBox pictureBox16;
+        private System.Windows.Forms.PictureBox pictureBox17;
+        private System.Windows.Forms.PictureBox pictureBox18;
+        private System.Windows.Forms.PictureBox pictureBox19;
+        private System.Windows.Forms.PictureBox pictureBox20;
+        private System.Windows.Forms.PictureBox pictureBox21;
+        private System.Windows.Forms.PictureBox pictureBox22;
+        private System.Windows.Forms.PictureBox pictureBox23;
+        private System.Windows.Forms.PictureBox pictureBox24;
+        private System.Windows.Forms.PictureBox pictureBox25;
+        private System.Windows.Forms.PictureBox pictureBox26;
+        private System.Windows.Forms.PictureBox pictureBox27;
+        private System.Windows.Forms.PictureBox pictureBox28;
+        private System.Windows.Forms.PictureBox pictureBox29;
+        private System.Windows.Forms.PictureBox pictureBox30;
+        private System.Windows.Forms.PictureBox pictureBox31;
+        private System.Windows.Forms.PictureBox pictureBox32;
+        private System.Windows.Forms.PictureBox pictureBox33;
+        private System.Windows.Forms.PictureBox pictureBox34;
+        private System.Windows.Forms.PictureBox pictureBox35;
+        private System.Windows.Forms.PictureBox pictureBox37;
+        private System.Windows.Forms.PictureBox pictureBox38;
+        private System.Windows.Forms.PictureBox pictureBox39;
+        private System.Windows.Forms.PictureBox pictureBox40;
+        private System.Windows.Forms.PictureBox pictureBox41;
+        private System.Windows.Forms.PictureBox pictureBox42;
+        private System.Windows.Forms.PictureBox pictureBox43;
+        private System.Windows.Forms.PictureBox pictureBox44;
+        private System.Windows.Forms.PictureBox pictureBox45;
+        private System.Windows.Forms.PictureBox pictureBox46;
+        private System.Windows.Forms.PictureBox pictureBox47;
+        private System.Windows.Forms.PictureBox pictureBox48;
+        private System.Windows.Forms.PictureBox pictureBox49;
+        private System.Windows.Forms.PictureBox pictureBox50;
+        private System.Windows.Forms.PictureBox pictureBox51;
+        private System.Windows.Forms.PictureBox pictureBox52;
+        private System.Windows.Forms.PictureBox pictureBox53;
+        private System.Windows.Forms.PictureBox pictureBox54;
+        private System.Windows.Forms.PictureBox pictureBox55;
+        private System.Windows.Forms.PictureBox pictureBox56;
+        private System.Windows.Forms.PictureBox pictureBox57;
+        private System.Windows.Forms.PictureBox pictureBox58;
+        private System.Windows.Forms.PictureBox pictureBox59;
+        private System.Windows.Forms.PictureBox pictureBox60;
+        private System.Windows.Forms.PictureBox pictureBox61;
+        private System.Windows.Forms.PictureBox pictureBox62;
+        private System.Windows.Forms.PictureBox pictureBox63;
+        private System.Windows.Forms.PictureBox pictureBox64;
+        private System.Windows.Forms.PictureBox pictureBox65;
+        private System.Windows.Forms.PictureBox pictureBox66;
+        private System.Windows.Forms.PictureBox pictureBox68;
+        private System.Windows.Forms.PictureBox pictureBox69;
+        private System.Windows.Forms.PictureBox pictureBox70;
+        private System.Windows.Forms.PictureBox pictureBox71;
+        private System.Windows.Forms.PictureBox pictureBox73;
+        private System.Windows.Forms.PictureBox pictureBox74;
+        private System.Windows.Forms.PictureBox pictureBox75;
+        private System.Windows.Forms.PictureBox pictureBox76;
+        private System.Windows.Forms.PictureBox pictureBox77;
+        private System.Windows.Forms.PictureBox pictureBox78;
+        private System.Windows.Forms.PictureBox pictureBox79;
+        private System.Windows.Forms.PictureBox pictureBox80;
+        private System.Windows.Forms.PictureBox pictureBox81;
+        private System.Windows.Forms.PictureBox pictureBox82;
+        private System.Windows.Forms.PictureBox pictureBox83;
+        private System.Windows.Forms.PictureBox pictureBox84;
+        private System.Windows.Forms.PictureBox pictureBox85;
+        private System.Windows.Forms.PictureBox pictureBox86;
+        private System.Windows.Forms.PictureBox pictureBox87;
+        private System.Windows.Forms.PictureBox pictureBox88;
+        private System.Windows.Forms.PictureBox pictureBox89;
+        private System.Windows.Forms.PictureBox pictureBox90;
+        private System.Windows.Forms.PictureBox pictureBox94;
+        private System.Windows.Forms.PictureBox pictureBox95;
+        private System.Windows.Forms.PictureBox pictureBox96;
+        private System.Windows.Forms.PictureBox pictureBox97;
+        private System.Windows.Forms.PictureBox pictureBox98;
+        private System.Windows.Forms.PictureBox pictureBox99;
+        private System.Windows.Forms.PictureBox pictureBox100;
+        private System.Windows.Forms.PictureBox pictureBox101;
+        private System.Windows.Forms.PictureBox pictureBox102;
+        private System.Windows.Forms.PictureBox pictureBox103;
+        private System.Windows.Forms.PictureBox pictureBox114;
+        private System.Windows.Forms.PictureBox pictureBox116;
+        private System.Windows.Forms.PictureBox pictureBox118;
+        private System.Windows.Forms.PictureBox pictureBox119;
+        private System.Windows.Forms.PictureBox pictureBox122;
+        private System.Windows.Forms.PictureBox pictureBox123;
+        private System.Windows.Forms.PictureBox pictureBox124;
+        private System.Windows.Forms.PictureBox pictureBox128;
+        private System.Windows.Forms.PictureBox pictureBox129;
+        private System.Windows.Forms.PictureBox pictureBox130;
+        private System.Windows.Forms.PictureBox pictureBox131;
+        private System.Windows.Forms.PictureBox pictureBox132;
+        private System.Windows.Forms.PictureBox pictureBox135;
+        private System.Windows.Forms.PictureBox pictureBox137;
+        private System.Windows.Forms.PictureBox pictureBox140;
+        private System.Windows.Forms.PictureBox pictureBox141;
+        private System.Windows.Forms.PictureBox pictureBox142;
+        private System.Windows.Forms.SplitContainer sp1;
+        private System.Windows.Forms.SplitContainer sp2;
+        private System.Windows.Forms.SplitContainer sp3;
+        private System.Windows.Forms.SplitContainer sp4;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.SplitContainer splitContainer8;
+        private System.Windows.Forms.SplitContainer splitContainer9;
+        private System.Windows.Forms.SplitContainer splitContainer10;
+        private System.Windows.Forms.SplitContainer splitContainer13;
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.Timer Modbus1_time;
+        private System.Windows.Forms.Timer Modbus5_time;
+        private System.Windows.Forms.Timer Modbus6_time;
+        private System.Windows.Forms.Timer Modbus9_time;
+        private System.Windows.Forms.Timer Modbus10_time;
+        private System.Windows.Forms.Timer timer2_2;
+        private System.Windows.Forms.Timer timer4;
+        private System.Windows.Forms.Timer timer5;
+        private System.Windows.Forms.Timer timer6;
+        private System.Windows.Forms.Timer timer7;
+        private System.Windows.Forms.Timer timer9;
+        private System.Windows.Forms.Timer timer10;
+        private System.Windows.Forms.Timer timer11;
+        private System.Windows.Forms.Timer timer12;
+        private System.Windows.Forms.Timer timer13;
+        private System.Windows.Forms.Timer timer14;
+        private System.Windows.Forms.Timer timer15;
+        private System.Windows.Forms.Timer timer16;
+        private System.Windows.Forms.Timer timer18;
+        private System.Windows.Forms.Timer timer23;
+        private System.Windows.Forms.Timer timer24;
+        private System.Windows.Forms.Timer timer25;
+        private System.Windows.Forms.Timer timer26;
+        private System.Windows.Forms.Timer timer27;
+        private System.Windows.Forms.Timer timer28;
+        private System.Windows.Forms.Timer timer29;
+        private System.Windows.Forms.Timer timer30;
+        private System.Windows.Forms.Timer timer31;
+        private System.Windows.Forms.Timer timer32;
+        private System.Windows.Forms.Timer timer33;
+        private System.Windows.Forms.Timer timer34;
+        private System.Windows.Forms.Timer timer35;
+        private System.Windows.Forms.Timer timer36;
+        private System.Windows.Forms.Timer timer37;
+        private System.Windows.Forms.ToolStripButton toolStripButton11;
+        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripButton toolStripButton3;
+        private System.Windows.Forms.ToolStripButton toolStripButton4;
+        private System.Windows.Forms.ToolStripButton toolStripButton14;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button button8;
+        private System.Windows.Forms.PictureBox pictureBox134;
+        private System.Windows.Forms.Timer Modbus8_time;
+        private System.Windows.Forms.ToolStripMenuItem 剪下ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 複製ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 複製ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 貼上ToolStripMenuItem;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.Panel panel12;
+        private System.Windows.Forms.Panel panel13;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
     }
 }
