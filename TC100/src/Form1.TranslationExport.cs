@@ -90,7 +90,7 @@ namespace TC100
                     attFile.Attributes = FileAttributes.Normal;
                     fs = new FileStream(FileName, FileMode.Open, FileAccess.ReadWrite);
                     System.IO.StreamReader re = new System.IO.StreamReader(fs, System.Text.Encoding.UTF8);
-                    string trans1 = i == 0 ? "" : re.ReadToEnd().ToString();
+                    string trans1 = i == 0 ? "" : re.ReadToEnd();
                     re.Close();
                     File.Delete(FileName);
                     File.Create(FileName).Close();

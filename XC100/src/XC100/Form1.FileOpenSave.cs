@@ -551,7 +551,7 @@ namespace XC100
                                         // sides must list the same rows.
                                         if (i == Par_0813h_add || i == Par_0815h_add)
                                         {
-                                            dt08.Rows[i][4] = Unit_Conversion_1_1((int)int.Parse(str_AY[read_rate])).ToString("f2");
+                                            dt08.Rows[i][4] = Unit_Conversion_1_1(int.Parse(str_AY[read_rate])).ToString("f2");
                                             
                                         }
                                         else{
@@ -582,7 +582,7 @@ namespace XC100
                                         part_read(i, 7, write_new);
                                         if (i == Par_0905h_add)
                                         {
-                                            dt09.Rows[i][4] = Unit_Conversion_1_1((int)int.Parse(str_AY[read_rate])).ToString("f2");                                            
+                                            dt09.Rows[i][4] = Unit_Conversion_1_1(int.Parse(str_AY[read_rate])).ToString("f2");                                            
                                         }
                                         else
                                         {

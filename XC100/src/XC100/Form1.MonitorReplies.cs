@@ -337,11 +337,11 @@ namespace XC100
                                             // All three origin-return buttons are disabled and
                                             // given the same inactive image, so none can be
                                             // pressed while the link is down.
-                                            pictureBox29.Image = (Image)LoadResourcImg("原點復歸1");
-                                            pictureBox21.Image = (Image)LoadResourcImg("原點復歸1");
-                                            pictureBox22.Image = (Image)LoadResourcImg("原點復歸1");
+                                            pictureBox29.Image = LoadResourcImg("原點復歸1");
+                                            pictureBox21.Image = LoadResourcImg("原點復歸1");
+                                            pictureBox22.Image = LoadResourcImg("原點復歸1");
                                             label47.Text = Language_Change("DisplayText2_26");//斷線
-                                            pictureBox137.Image = (Image)LoadResourcImg("恢復連線");
+                                            pictureBox137.Image = LoadResourcImg("恢復連線");
                                             pictureBox137.Visible = true;
 
                                             // Power_cut_off asks the operator to confirm. OK
