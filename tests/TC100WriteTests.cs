@@ -29,6 +29,8 @@ public class TC100WriteTests
                 Ui.Call(f, "part_DGV_CellEndEdit", grid, new DataGridViewCellEventArgs(4, 0));
                 Ui.Call(f, "pic_TB10_Click", null, EventArgs.Empty);
                 Assert.True(Ui.Wait(() => File.ReadAllText(dump).Contains("0400=012C")));
+                // the write job ends and the monitor starts again before a person connects anew
+                Ui.Wait(() => false, 1000);
 
                 TcLink.Connect(f);
                 Assert.Equal("300", Ui.Get<DataTable>(f, "dt04").Rows[0][4].ToString());
