@@ -108,8 +108,12 @@ public class XC100MotionTests
             {
                 Assert.Equal("50", Text(f, "label39"));
                 Assert.False(Ui.Get<GroupBox>(f, "groupBox11").Enabled);
+                c.Set("2014=0032");
+                Assert.True(Ui.Wait(() => c.Reg("2014") == "0032"));
                 ServoOn(f);
                 Assert.Equal("0001", c.Reg("100C"));
+                // the move speed shown (0) is sent with the servo on
+                Written(c, "2014", "0000");
                 string shown = null;
                 Ui.OnDialog("MessageBoxForm", d => { shown = "done"; d.Close(); }, () =>
                 {

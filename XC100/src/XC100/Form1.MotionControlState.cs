@@ -667,12 +667,10 @@ namespace XC100
             Perform_value_connection2();
             timer10.Enabled = true; timer6.Enabled = true;
 
-            // The speed frame built from move_Speed1 goes into row 0 and is flagged for sending.
-            // The servo-on frame below then overwrites the same row and sets the flag again, so
-            // the speed frame only reaches the port if the sender takes it in between.
+            // The speed frame built from move_Speed1 goes into row 0 of table 2 and the servo-on
+            // frame below into row 1, so both are sent, in that order.
             hex_value = Generating_instruction_2014(move_Speed1.Value.ToString());
-            Mobile_Instruction_table_1.Rows[0][0] = hex_value;
-            m_SendData1 = true;
+            Mobile_Instruction_table_2.Rows[0][0] = hex_value;
 
             string sh = SW_NUM.ToString() + " 30 36 32 30 31 31 30 30 30 30";
             string sLRC = LRC2(sh);
@@ -680,8 +678,8 @@ namespace XC100
             sLRC = convert16(sLRC).TrimEnd();
             sh = sh + " " + sLRC;
 
-            Mobile_Instruction_table_1.Rows[0][0] = "3A " + sh + " 0D 0A";
-            m_SendData1 = true;
+            Mobile_Instruction_table_2.Rows[1][0] = "3A " + sh + " 0D 0A";
+            m_SendData2 = true;
 
             // on_off_Key 1 marks the servo as on. The alarm reset buttons are disabled and the
             // origin return buttons are enabled.
