@@ -36,6 +36,12 @@ public class TC100ToolbarTests
                     new[] { grid.Rows[10].Cells[2].Value, grid.Rows[10].Cells[3].Value, grid.Rows[11].Cells[2].Value, grid.Rows[11].Cells[3].Value });
                 Assert.Equal(new[] { 1, 1 }, new[] { Ui.Get<int[]>(f, "point_table_num")[10], Ui.Get<int[]>(f, "point_table_num")[11] });
                 Assert.Equal(Color.FromArgb(196, 255, 255), grid.Rows[11].DefaultCellStyle.BackColor);
+                // All rows copied and pasted (the paste starts on the hidden row 0): the grid that is saved
+                // gets the rows the point grid shows.
+                grid.SelectAll();
+                Ui.Call(f, "複製ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Ui.Call(f, "貼上ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(grid.Rows[2].Cells[2].Value, Ui.Get<DataGridView>(f, "dataGridView2").Rows[2].Cells[2].Value);
                 // The parameter grid's copy puts its cells on the clipboard; a point paste is then refused.
                 var tree = Ui.Get<TreeView>(f, "treeView1");
                 tree.SelectedNode = tree.Nodes[0].Nodes[3].Nodes[1];

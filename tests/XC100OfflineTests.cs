@@ -220,6 +220,12 @@ public class XC100OfflineTests
             copy(5, () => Ui.Call(f, "point_DGV_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.C)));
             paste(9, () => Ui.Call(f, "point_DGV_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V)));
             Assert.Equal("7.25", Cell(f, 9, 2));
+            // all rows copied and pasted (the paste starts on the hidden row 0): the grid that is saved
+            // gets the rows the point grid shows
+            grid.SelectAll();
+            Answering(() => Ui.Call(f, "複製ToolStripMenuItem_Click", null, EventArgs.Empty), warn);
+            Answering(() => Ui.Call(f, "貼上ToolStripMenuItem_Click", null, EventArgs.Empty), warn);
+            Assert.Equal(Cell(f, 4, 2), Ui.Get<DataGridView>(f, "dataGridView2").Rows[4].Cells[2].Value.ToString());
             Assert.False(refused);
         }
         finally { f.Dispose(); }

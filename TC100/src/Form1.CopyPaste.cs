@@ -126,7 +126,7 @@ namespace TC100
 
         /// <summary>
         /// Pastes the clipboard text from the selected start cell, into point_DGV (never from row
-        /// 0) and then into dataGridView2 from the unadjusted start row.
+        /// 0) and then into dataGridView2 from the same row.
         /// </summary>
         private void PasteClipboardValue1()
         {
@@ -154,7 +154,7 @@ namespace TC100
                 ++iRowIndex;
             }
             //dataGridView2
-            iRowIndex = startCell.RowIndex;
+            iRowIndex = startCell.RowIndex == 0 ? 1 : startCell.RowIndex;
             foreach (int rowKey in clipboardValues.Keys)
             {
                 int iColumnIndex = startCell.ColumnIndex;

@@ -200,8 +200,7 @@ namespace XC100
             int iRowIndex = startCell.RowIndex;
 
             // On point_DGV a paste never starts in row 0; a start cell in row 0 is moved down to
-            // row 1. The second pass, into dataGridView2, starts again from the unadjusted start
-            // row.
+            // row 1. The second pass, into dataGridView2, starts from the same row.
             if (iRowIndex == 0)
             {
                 iRowIndex = 1;
@@ -231,7 +230,7 @@ namespace XC100
                 ++iRowIndex;
             }
             //dataGridView2
-            iRowIndex = startCell.RowIndex;
+            iRowIndex = startCell.RowIndex == 0 ? 1 : startCell.RowIndex;
 
             // The same clipboard block is written a second time into dataGridView2, at the same
             // start cell, so the two grids receive matching values.
